@@ -1,0 +1,162 @@
+using System;
+using System.Data;
+using System.Data.OleDb;
+using System.Windows.Forms;
+
+namespace InterestSubvention
+{
+    public partial class clsReportSearch
+    {
+        private static string strConn = Connection.ConnectionString;
+
+        /// <summary>
+        /// Computes one subvention row for a loan period and inserts it; returns true on success
+        /// and throws on any failure.
+        /// </summary>
+        private bool fnProductCalculationTwoseasonn(int FrmId, int TransId, DateTime StartDate, double DebitAmount,
+            DateTime EndDate, double ProductAmount, double balanceAmt, int SeasId, int typeLastDay, int DueStatus)
+        {
+            string MyConnection2 = Connection.ConnectionString;
+            OleDbConnection conn = new OleDbConnection(MyConnection2);
+            OleDbCommand myCommand = new OleDbCommand();
+
+            try
+            {
+                string sql;
+                string rm = "NoDues";
+                myCommand.CommandType = CommandType.Text;
+                myCommand.Connection = conn;
+
+                int StatuDue = fnCheckFarmerStatus2(FrmId, SeasId);
+                if (StatuDue == 1)
+                {
+                    rm = "NoDues";
+                    DueStatus = 1;
+                }
+                else
+                    rm = "OverDues";
+                int Total_Days = 0, GOI_Days = 0, Addt_Days = 0;
+                int TotalProduct = 0, GOIProduct = 0, AddtProduct = 0;
+                double sixPer = 0.0, twoPer = 0.0, threePer = 0.0;
+                double sixPer1 = 0.0, twoPer1 = 0.0, threePer1 = 0.0;
+                double testAt = 0.0, testAt1 = 0.0;
+
+                // Whole-day count by rounding; the end date itself is excluded here, e.g. 1 Apr to
+                // 1 May gives 30.
+                Total_Days = Convert.ToInt32(EndDate.Subtract(StartDate).TotalDays);
+                string DtEnd = "2022/03/28";
+                if (SeasId == 2)
+                    DtEnd = "2022/06/15";
+                DateTime LSTDay = Convert.ToDateTime(DtEnd);
+                // Only when the balance runs to the season's last day and typeLastDay is 0 is that
+                // final day counted, so 30 becomes 31.
+                if (EndDate.Date == LSTDay.Date && typeLastDay == 0)
+                {
+                    Total_Days = Total_Days + 1;
+                }
+                // The first 365 days go to the GOI figures and the rest to the additional ones,
+                // e.g. 400 days splits into 365 and 35.
+                if (Total_Days > 365)
+                {
+                    GOI_Days = 365;
+                    Addt_Days = Total_Days - 365;
+                }
+                else
+                {
+                    GOI_Days = Total_Days;
+                    Addt_Days = 0;
+                }
+                if (typeLastDay == 0)
+                {
+                    // Resetting this means the stored ProductAmount is zero whenever the balance,
+                    // not the product amount, drives the calculation.
+                    ProductAmount = 0;
+                    // Rounds balanceAmt to the nearest whole number before multiplying, so
+                    // fractional amounts are lost; the int product overflows once amount times
+                    // days passes Int32.MaxValue, e.g. 6,000,000 over 366 days.
+                    TotalProduct = Convert.ToInt32(balanceAmt) * Total_Days;
+                    GOIProduct = Convert.ToInt32(balanceAmt) * GOI_Days;
+                    AddtProduct = Convert.ToInt32(balanceAmt) * Addt_Days;
+                }
+                else
+                {
+                    TotalProduct = Convert.ToInt32(ProductAmount) * Total_Days;
+                    GOIProduct = Convert.ToInt32(ProductAmount) * GOI_Days;
+                    AddtProduct = Convert.ToInt32(ProductAmount) * Addt_Days;
+                }
+                // Products are amount-days, so dividing by 365 * 100 turns a yearly percentage
+                // into money, e.g. 100,000 over 365 days at 6 gives 6,000.
+                double divi = (double)365 * (double)100;
+                sixPer = (GOIProduct * 6) / divi;
+                twoPer = (GOIProduct * 2) / divi;
+                sixPer1 = (AddtProduct * 6) / divi;
+                twoPer1 = (AddtProduct * 2) / divi;
+                // The three-percent parts stay zero unless the farmer has no dues, either from the
+                // DueStatus argument or from the status lookup setting it to 1.
+                if (DueStatus > 0)
+                {
+                    threePer = (GOIProduct * 3) / divi;
+                    threePer1 = (AddtProduct * 3) / divi;
+                }
+                else
+                    rm = "OverDues";
+
+                // Collects the six-percent GOI part with every additional-day part; the second
+                // total holds the GOI two- and three-percent parts.
+                testAt = Convert.ToDouble(sixPer + sixPer1 + twoPer1 + threePer1);
+                testAt1 = Convert.ToDouble(twoPer + threePer);
+
+                sql = "INSERT INTO [MainCalculatinInfo] ([FarmId],[FarTransId],[DebitDate],[DebitAmount],[ProdDate],[ProductAmount],[BalaceAmount],[TotalDays],[TotalProduct],[DaysGOI],[ProductGOI],[AdditionalDays],[AdditionalDaysProduct],[SeasonId],";
+                sql += "[SixPer],[TwoPer],[ThreePer],[SixPerAdd],[TwoPerAdd],[ThreePerAdd],[TestAmount1],[TestAmount2],[Remark])";
+                sql += " VALUES (@FarmId,@FarTransId,@DebitDate,@DebitAmount,@ProdDate,@ProductAmount,@BalaceAmount, @TotalDays,@TotalProduct,@DaysGOI,@ProductGOI,@AdditionalDays,@AdditionalDaysProduct,@SeasonId,";
+                sql += " @SixPer,@TwoPer,@ThreePer,@SixPerAdd,@TwoPerAdd,@ThreePerAdd,@TestAmount1,@TestAmount2,@Remark)";
+
+                myCommand.CommandText = sql;
+                // OleDb binds parameters by position rather than name, so these must keep the same
+                // order as the VALUES list.
+                myCommand.Parameters.AddWithValue("@FarmId", FrmId);
+                myCommand.Parameters.AddWithValue("@FarTransId", TransId);
+                myCommand.Parameters.AddWithValue("@DebitDate", StartDate);
+                myCommand.Parameters.AddWithValue("@DebitAmount", DebitAmount);
+                myCommand.Parameters.AddWithValue("@ProdDate", EndDate);
+                myCommand.Parameters.AddWithValue("@ProductAmount", ProductAmount);
+                myCommand.Parameters.AddWithValue("@BalaceAmount", balanceAmt);
+                myCommand.Parameters.AddWithValue("@TotalDays", Total_Days);
+                myCommand.Parameters.AddWithValue("@TotalProduct", TotalProduct);
+                myCommand.Parameters.AddWithValue("@DaysGOI", GOI_Days);
+                myCommand.Parameters.AddWithValue("@ProductGOI", GOIProduct);
+                myCommand.Parameters.AddWithValue("@AdditionalDays", Addt_Days);
+                myCommand.Parameters.AddWithValue("@AdditionalDaysProduct", AddtProduct);
+                myCommand.Parameters.AddWithValue("@SeasonId", SeasId);
+                myCommand.Parameters.AddWithValue("@SixPer", sixPer);
+                myCommand.Parameters.AddWithValue("@TwoPer", twoPer);
+                myCommand.Parameters.AddWithValue("@ThreePer", threePer);
+                myCommand.Parameters.AddWithValue("@SixPerAdd", sixPer1);
+                myCommand.Parameters.AddWithValue("@TwoPerAdd", twoPer1);
+                myCommand.Parameters.AddWithValue("@ThreePerAdd", threePer1);
+                myCommand.Parameters.AddWithValue("@TestAmount1", testAt);
+                myCommand.Parameters.AddWithValue("@TestAmount2", testAt1);
+                myCommand.Parameters.AddWithValue("@Remark", rm);
+                if (conn.State == ConnectionState.Closed)
+                    conn.Open();
+
+                myCommand.ExecuteNonQuery();
+                myCommand.Parameters.Clear();
+                return true;
+            }
+            catch (Exception exc)
+            {
+                // Only the message is passed on; the original exception type and stack trace are
+                // lost.
+                throw new Exception(exc.Message);
+            }
+            finally
+            {
+                if (conn.State == ConnectionState.Open)
+                    conn.Close();
+                conn.Dispose();
+                myCommand = null;
+            }
+        }
+    }
+}
