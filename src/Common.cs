@@ -45,6 +45,8 @@ namespace InterestSubvention
         public static DateTime KharifSeasonEnd = Convert.ToDateTime("2022-09-30");
         public static DateTime RabiSeasonStart = Convert.ToDateTime("2022-10-01");
         public static DateTime RabiSeasonEnd = Convert.ToDateTime("2023-03-31");
+        public enum Season { Kharif = 1, Rabi = 2 }
+        public enum LoanType { KCC = 1, Dairy = 2, Fishries = 3 }
 
         /// <summary>
         /// Read once when the type is first used.

@@ -1,5 +1,4 @@
 using System;
-using Database;
 
 namespace InterestSubvention
 {

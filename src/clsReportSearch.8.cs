@@ -1,4 +1,3 @@
-using Microsoft.VisualBasic.PowerPacks.Printing.Compatibility.VB6;
 using System;
 using System.Data;
 using System.Data.OleDb;
