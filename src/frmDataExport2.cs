@@ -19,7 +19,30 @@ namespace InterestSubvention
         #region settings
         public void SummaryReportUpload()
         {
-            string cs = "Data Source=203.0.113.10,1232;Initial Catalog=SubventionOnlineDB;User Id=<db-user>;Password=<db-password>; Connection Timeout=600;";
+            try
+            {
+                int GrandTotalCount = SummaryReportUploadRows();
+                if (GrandTotalCount > 0)
+                {
+                    tbxPassword.Text = "";
+                    MessageBox.Show("Data records uploaded successfully.", "Information", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    progressBar1.Visible = false;
+                    lblCount.Text = GrandTotalCount.ToString();
+                }
+                else
+                {
+                    MessageBox.Show("कोई सर्च रिकॉर्ड प्राप्त नहीं हुआ है", "Information", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                }
+            }
+            catch (Exception exc)
+            {
+                MessageBox.Show(exc.ToString(), "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+        }
+        // The upload itself, without messages: the number of rows sent, 0 when there are none.
+        internal int SummaryReportUploadRows()
+        {
+            string cs = System.Configuration.ConfigurationManager.ConnectionStrings["SubventionOnlineDB"].ConnectionString;
             SqlConnection cn = new SqlConnection(cs);
             SqlCommand cmd = new SqlCommand();
             try
@@ -76,19 +99,9 @@ namespace InterestSubvention
                             lblCount.Text = TotalCount.ToString();
                         }
                     }
-                    tbxPassword.Text = "";
-                    MessageBox.Show("Data records uploaded successfully.", "Information", MessageBoxButtons.OK, MessageBoxIcon.Information);
-                    progressBar1.Visible = false;
-                    lblCount.Text = GrandTotalCount.ToString();
+                    return GrandTotalCount;
                 }
-                else
-                {
-                    MessageBox.Show("कोई सर्च रिकॉर्ड प्राप्त नहीं हुआ है", "Information", MessageBoxButtons.OK, MessageBoxIcon.Information);
-                }
-            }
-            catch (Exception exc)
-            {
-                MessageBox.Show(exc.ToString(), "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return 0;
             }
             finally
             {
@@ -100,7 +113,7 @@ namespace InterestSubvention
         public void UploadTwoPercentOnline()
         {
             lblCount.Text = "0";
-            string cs = "Data Source=203.0.113.10,1232;Initial Catalog=SubventionOnlineDB;User Id=<db-user>;Password=<db-password>; Connection Timeout=600;";
+            string cs = System.Configuration.ConfigurationManager.ConnectionStrings["SubventionOnlineDB"].ConnectionString;
             SqlConnection cn = new SqlConnection(cs);
             SqlCommand cmd = new SqlCommand();
             try
@@ -176,7 +189,7 @@ namespace InterestSubvention
         public void UploadThreePercentOnline()
         {
             lblCount.Text = "0";
-            string cs = "Data Source=203.0.113.10,1232;Initial Catalog=SubventionOnlineDB;User Id=<db-user>;Password=<db-password>; Connection Timeout=600;";
+            string cs = System.Configuration.ConfigurationManager.ConnectionStrings["SubventionOnlineDB"].ConnectionString;
             SqlConnection cn = new SqlConnection(cs);
             SqlCommand cmd = new SqlCommand();
             try
@@ -252,7 +265,7 @@ namespace InterestSubvention
         public void IncentiveDirectUpload()
         {
             lblCount.Text = "0";
-            string cs = "Data Source=203.0.113.10,1232;Initial Catalog=SubventionOnlineDB;User Id=<db-user>;Password=<db-password>; Connection Timeout=600;";
+            string cs = System.Configuration.ConfigurationManager.ConnectionStrings["SubventionOnlineDB"].ConnectionString;
             SqlConnection cn = new SqlConnection(cs);
             SqlCommand cmd = new SqlCommand();
             try
@@ -327,7 +340,7 @@ namespace InterestSubvention
         public void EkjaiDirectUpload()
         {
             lblCount.Text = "0";
-            string cs = "Data Source=203.0.113.10,1232;Initial Catalog=SubventionOnlineDB;User Id=<db-user>;Password=<db-password>; Connection Timeout=600;";
+            string cs = System.Configuration.ConfigurationManager.ConnectionStrings["SubventionOnlineDB"].ConnectionString;
             SqlConnection cn = new SqlConnection(cs);
             SqlCommand cmd = new SqlCommand();
             try
@@ -400,13 +413,8 @@ namespace InterestSubvention
                 cn.Dispose();
             }
         }
-        private void Backup()
+        internal static void Backup()
         {
-            string file = "InterestSubventionBackup.accdb";
-            string sourcePath = System.IO.Path.Combine(Environment.CurrentDirectory, Application.StartupPath + "/InterestSubventionDB.accdb");
-            string newFileName = System.IO.Path.GetFileNameWithoutExtension(file)
-                     + "_" + DateTime.Now.ToString("yyyy-MM-dd HH-mm") + System.IO.Path.GetExtension(file);
-            string destinationPath = newFileName;
             FolderBrowserDialog folderBrowserDialog1 = new FolderBrowserDialog();
 
             if (folderBrowserDialog1.ShowDialog() == DialogResult.OK)
@@ -414,11 +422,22 @@ namespace InterestSubvention
 
                 String path;
                 path = folderBrowserDialog1.SelectedPath.ToString();
-                destinationPath = System.IO.Path.Combine(path, destinationPath);
-                System.IO.File.Copy(sourcePath, destinationPath, true);
+                Backup(path);
                 MessageBox.Show("Database successful Backup!");
 
             }
+        }
+        // Copies the database file (in |DataDirectory|, the startup folder unless set) into the folder path; returns the copy's path.
+        internal static string Backup(string path)
+        {
+            string file = "InterestSubventionBackup.accdb";
+            string sourcePath = System.IO.Path.Combine(Environment.CurrentDirectory, (AppDomain.CurrentDomain.GetData("DataDirectory") as string ?? Application.StartupPath) + "/InterestSubventionDB.accdb");
+            string newFileName = System.IO.Path.GetFileNameWithoutExtension(file)
+                     + "_" + DateTime.Now.ToString("yyyy-MM-dd HH-mm") + System.IO.Path.GetExtension(file);
+            string destinationPath = newFileName;
+            destinationPath = System.IO.Path.Combine(path, destinationPath);
+            System.IO.File.Copy(sourcePath, destinationPath, true);
+            return destinationPath;
         }
         #endregion
 
