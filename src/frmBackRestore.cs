@@ -45,7 +45,7 @@ namespace InterestSubvention
         }
 
         // Copies the backup file over the database file (in |DataDirectory|, the startup folder unless set).
-        internal static void Restore(string backupFile)
+        public static void Restore(string backupFile)
         {
             string targetPath = Path.Combine(Environment.CurrentDirectory, (AppDomain.CurrentDomain.GetData("DataDirectory") as string ?? Application.StartupPath) + "/InterestSubventionDB.accdb");
             File.Copy(backupFile, targetPath, true);

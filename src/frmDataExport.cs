@@ -47,7 +47,7 @@ namespace InterestSubvention
         }
 
         // Writes the society's villages (FarmerPlaceInfo) and farmers (FarmerInfo) with the schema to fileName; returns what it wrote.
-        internal static DataSet ExportData(string fileName)
+        public static DataSet ExportData(string fileName)
         {
             CMDPlace objPlace = new CMDPlace();
             CMDCommand objFarmer = new CMDCommand();

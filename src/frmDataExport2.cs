@@ -40,7 +40,7 @@ namespace InterestSubvention
             }
         }
         // The upload itself, without messages: the number of rows sent, 0 when there are none.
-        internal int SummaryReportUploadRows()
+        public int SummaryReportUploadRows()
         {
             string cs = System.Configuration.ConfigurationManager.ConnectionStrings["SubventionOnlineDB"].ConnectionString;
             SqlConnection cn = new SqlConnection(cs);
@@ -428,7 +428,7 @@ namespace InterestSubvention
             }
         }
         // Copies the database file (in |DataDirectory|, the startup folder unless set) into the folder path; returns the copy's path.
-        internal static string Backup(string path)
+        public static string Backup(string path)
         {
             string file = "InterestSubventionBackup.accdb";
             string sourcePath = System.IO.Path.Combine(Environment.CurrentDirectory, (AppDomain.CurrentDomain.GetData("DataDirectory") as string ?? Application.StartupPath) + "/InterestSubventionDB.accdb");
