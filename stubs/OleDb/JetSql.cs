@@ -122,7 +122,7 @@ namespace System.Data.OleDb
                         {
                             if (k.Is("Yes") || k.Is("True")) { sb.Append('1'); continue; }
                             if (k.Is("No") || k.Is("False")) { sb.Append('0'); continue; }
-                            if (k.Is("TOP") && prev >= 0 && (t[prev].Is("SELECT") || t[prev].Is("DISTINCT")) && t[next].Kind == Kind.Number)
+                            if (k.Is("TOP") && prev >= 0 && next >= 0 && (t[prev].Is("SELECT") || t[prev].Is("DISTINCT")) && t[next].Kind == Kind.Number)
                             { limit = t[next].Text; i = next; continue; }
                         }
                         if (k.Kind == Kind.Word && call)
@@ -215,6 +215,8 @@ namespace System.Data.OleDb
         {
             if (registered) return;
             SqliteFunction.RegisterFunction(typeof(AccessRound));
+            SqliteFunction.RegisterFunction(typeof(Val));
+            SqliteFunction.RegisterFunction(typeof(DateAdd));
             registered = true;
         }
 
@@ -227,6 +229,45 @@ namespace System.Data.OleDb
                 if (args[0] == null || args[0] is DBNull) return DBNull.Value;
                 int digits = args.Length > 1 ? Convert.ToInt32(args[1]) : 0;
                 return (double)Math.Round(Convert.ToDecimal(args[0], CultureInfo.InvariantCulture), digits, MidpointRounding.ToEven);
+            }
+        }
+
+        // Val(x): the number x begins with, spaces ignored; 0 when none.
+        [SqliteFunction(Name = "val", Arguments = 1, FuncType = FunctionType.Scalar)]
+        private sealed class Val : SqliteFunction
+        {
+            public override object Invoke(object[] args)
+            {
+                if (args[0] == null || args[0] is DBNull) return DBNull.Value;
+                string s = Convert.ToString(args[0], CultureInfo.InvariantCulture).Replace(" ", "");
+                int n = 0;
+                while (n < s.Length && (char.IsDigit(s[n]) || (s[n] == '.' && s.IndexOf('.') == n) || (n == 0 && (s[n] == '-' || s[n] == '+')))) n++;
+                double v;
+                return double.TryParse(s.Substring(0, n), NumberStyles.Float, CultureInfo.InvariantCulture, out v) ? v : 0.0;
+            }
+        }
+
+        // DateAdd(interval, number, date) for the intervals yyyy, q, m, y, d, w, ww, h, n, s.
+        [SqliteFunction(Name = "dateadd", Arguments = 3, FuncType = FunctionType.Scalar)]
+        private sealed class DateAdd : SqliteFunction
+        {
+            public override object Invoke(object[] args)
+            {
+                if (args[2] == null || args[2] is DBNull) return DBNull.Value;
+                DateTime d = DateTime.Parse(Convert.ToString(args[2], CultureInfo.InvariantCulture), CultureInfo.InvariantCulture);
+                int n = Convert.ToInt32(args[1]);
+                switch (Convert.ToString(args[0]).ToLowerInvariant())
+                {
+                    case "yyyy": d = d.AddYears(n); break;
+                    case "q": d = d.AddMonths(3 * n); break;
+                    case "m": d = d.AddMonths(n); break;
+                    case "ww": d = d.AddDays(7 * n); break;
+                    case "h": d = d.AddHours(n); break;
+                    case "n": d = d.AddMinutes(n); break;
+                    case "s": d = d.AddSeconds(n); break;
+                    default: d = d.AddDays(n); break;
+                }
+                return d.ToString(DateFormat, CultureInfo.InvariantCulture);
             }
         }
     }
