@@ -3,6 +3,7 @@ using System.Configuration;
 using System.Data;
 using System.Globalization;
 using System.IO;
+using System.Reflection;
 using InterestSubvention;
 using Mono.Data.Sqlite;
 using OnlineServer;
@@ -90,7 +91,12 @@ public class DatabaseMenuTests
         using (frmDataExport2 form = new frmDataExport2())
         {
             PointUploadAt(server.Port);
-            ServerQuery(serverFile, "INSERT INTO " + table + " (SocId) VALUES (" + (socId + 1) + ")");
+            using (SqliteConnection conn = new SqliteConnection("Data Source=" + serverFile))
+            using (SqliteCommand other = new SqliteCommand("INSERT INTO " + table + " (SocId) VALUES (" + (socId + 1) + ")", conn))
+            {
+                conn.Open();
+                other.ExecuteNonQuery();
+            }
             clsReportSearch search = new clsReportSearch { SocId = Common.intSocId };
             DataTable expected;
             int sent = -1;
@@ -104,50 +110,59 @@ public class DatabaseMenuTests
                     case "SocSocietyWiseSummaryInfo": form.EkjaiDirectUpload(); expected = search.fnFormatExise().Tables[0]; break;
                     default: sent = form.SummaryReportUploadRows(); expected = search.fnSummaryReportUpload().Tables[0]; break;
                 }
-                DataTable actual = ServerQuery(serverFile, "SELECT * FROM " + table + " WHERE SocId=" + socId + " ORDER BY rowid");
+                DataTable actual = ServerRows(serverFile, table, "SocId=" + socId);
                 Assert.NotEqual(0, expected.Rows.Count);
                 Assert.Equal(expected.Rows.Count, actual.Rows.Count);
                 if (sent >= 0) Assert.Equal(expected.Rows.Count, sent);
                 for (int r = 0; r < expected.Rows.Count; r++)
                     for (int c = 0; c < expected.Columns.Count; c++)
                         if (!(table == "SocAccountInfoNew" && c == 16))   // the upload's time of day
-                            AssertSameValue(expected.Rows[r][c], actual.Rows[r][c]);
-                Assert.Equal(1, ServerQuery(serverFile, "SELECT * FROM " + table + " WHERE SocId<>" + socId).Rows.Count);
+                            AssertSameValue(expected.Rows[r][c], (string)actual.Rows[r][c]);
+                Assert.Equal(1, ServerRows(serverFile, table, "SocId<>" + socId).Rows.Count);
             }
         }
     }
 
-    // The upload reads its connection string from the setting; the test's configuration file gets it.
+    // The upload reads its connection string from the setting. The settings read from the configuration
+    // file are read-only; the test lifts that (Mono's field) to point the setting at its own server.
     private static void PointUploadAt(int port)
     {
-        Configuration config = ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.None);
-        config.ConnectionStrings.ConnectionStrings.Remove("SubventionOnlineDB");
-        config.ConnectionStrings.ConnectionStrings.Add(new ConnectionStringSettings("SubventionOnlineDB",
+        ConnectionStringSettingsCollection settings = ConfigurationManager.ConnectionStrings;
+        typeof(ConfigurationElement).GetField("readOnly", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(settings, false);
+        settings.Remove("SubventionOnlineDB");
+        settings.Add(new ConnectionStringSettings("SubventionOnlineDB",
             "Data Source=127.0.0.1," + port + ";Initial Catalog=SubventionOnlineDB;User Id=test;Password=test;Connection Timeout=30;"));
-        config.Save(ConfigurationSaveMode.Modified);
-        ConfigurationManager.RefreshSection("connectionStrings");
     }
 
-    private static DataTable ServerQuery(string file, string sql)
+    // The server's rows, each value as SQLite's quote() writes it: numbers bare, text in quotes.
+    private static DataTable ServerRows(string file, string table, string where)
     {
         using (SqliteConnection conn = new SqliteConnection("Data Source=" + file))
-        using (SqliteCommand cmd = new SqliteCommand(sql, conn))
         {
             conn.Open();
-            DataTable t = new DataTable();
-            t.Load(cmd.ExecuteReader());
-            return t;
+            string columns = "";
+            using (SqliteCommand info = new SqliteCommand("PRAGMA table_info(" + table + ")", conn))
+            using (SqliteDataReader reader = info.ExecuteReader())
+                while (reader.Read()) columns += (columns == "" ? "" : ",") + "quote(" + reader["name"] + ")";
+            using (SqliteCommand cmd = new SqliteCommand("SELECT " + columns + " FROM " + table + " WHERE " + where + " ORDER BY rowid", conn))
+            {
+                DataTable t = new DataTable();
+                t.Load(cmd.ExecuteReader());
+                return t;
+            }
         }
     }
 
-    // The upload sends every value as text; the server keeps numbers as numbers.
-    private static void AssertSameValue(object sent, object stored)
+    // The upload sends every value as text; the server keeps numbers as numbers, other text as sent.
+    private static void AssertSameValue(object sent, string stored)
     {
-        string a = sent.ToString(), b = Convert.ToString(stored, CultureInfo.InvariantCulture);
+        string a = sent.ToString();
         decimal x, y;
-        if (decimal.TryParse(a, NumberStyles.Float, CultureInfo.CurrentCulture, out x) && decimal.TryParse(b, NumberStyles.Float, CultureInfo.InvariantCulture, out y))
+        if (stored.StartsWith("'"))
+            Assert.Equal(a, stored.Substring(1, stored.Length - 2).Replace("''", "'"));
+        else if (decimal.TryParse(a, NumberStyles.Float, CultureInfo.CurrentCulture, out x) && decimal.TryParse(stored, NumberStyles.Float, CultureInfo.InvariantCulture, out y))
             Assert.Equal(x, y);
         else
-            Assert.Equal(a, b);
+            Assert.Equal(a, stored);
     }
 }
