@@ -238,12 +238,12 @@ namespace InterestSubvention
 
         private void toolStripMenuItem3_Click(object sender, EventArgs e)
         {
-            if (!CheckOpened("frmFarmerAccountCalculation"))
+            if (!CheckOpened("frmNewCalculation"))
             {
-                frmFarmerAccountCalculation frmFarmerAccountCalculation = new frmFarmerAccountCalculation();
+                frmNewCalculation frmNewCalculation = new frmNewCalculation();
                 // toolStripMenuItem3 is created with Visible = false in the designer, so this runs
                 // only once that item is made visible.
-                frmFarmerAccountCalculation.ShowDialog();
+                frmNewCalculation.ShowDialog();
             }
         }
 
