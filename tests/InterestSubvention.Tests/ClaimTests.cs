@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Linq;
 using System.Windows.Forms;
 using InterestSubvention;
 using Microsoft.Reporting.WinForms;
@@ -54,31 +55,14 @@ public class ClaimTests
         entry.fnUpdateBalanceAmount();
     }
 
-    /// <summary>The steps of Recalculate, in frmNewCalculation's order.</summary>
+    /// <summary>Recalculate > Recalculate, the work its button runs after the confirmation.</summary>
     private static void Recalculate()
     {
-        clsReportSearch society = new clsReportSearch();
-        society.fnDeleteMainCalculatinInfo();
-        foreach (DataRow farmer in new CMDCommand { SocId = Common.intSocId }.fnSocietyInfoSearch().Tables[0].Rows)
+        using (frmNewCalculation form = new frmNewCalculation())
         {
-            int farmId = Convert.ToInt32(farmer["FarmId"]);
-            ClsFarmarAccountInfo account = new ClsFarmarAccountInfo { FarmId = farmId };
-            account.fnUpdateBalanceAmount();
-            account.fnCheckFarmerStatus();
-            new clsReportSearch { FarmId = farmId, SeasonId = 1 }.fnDayWiseCalculationMain_KCCKharif();
-            new clsReportSearch { FarmId = farmId, SeasonId = 1 }.fnDayWiseCalculationMain_KCCRabi();
-            new clsReportSearch { FarmId = farmId, SeasonId = 1 }.fnDayWiseCalculationMain_DairyKharif();
-            new clsReportSearch { FarmId = farmId, SeasonId = 1 }.fnDayWiseCalculationMain_DairyRabi();
-            new clsReportSearch { FarmId = farmId, SeasonId = 1 }.fnDayWiseCalculationMain_FishriesKharif();
-            new clsReportSearch { FarmId = farmId, SeasonId = 1 }.fnDayWiseCalculationMain_FishriesRabi();
-            new clsReportSearch { FarmId = farmId, SeasonId = 1 }.fnDayWiseCalculationMain_OverKharif();
+            form.Show();
+            form.fnNewCalculation();
         }
-        society.fnDeleteNotvalidEntries();
-        society.fnUpdateNotvalidEntries();
-        society.fnMarkDueandOverduesFarmer();
-        society.fnInsertAccessLoan();
-        society.fnDeleteandUpdateAccessLoanCalculatinInfo_Conditional();
-        society.fnInsertintoFarmerAccountinfo();
     }
 
     private static void KccKharifCase()
@@ -93,15 +77,19 @@ public class ClaimTests
         Recalculate();
     }
 
-    /// <summary>The table the screen handed to its report, after checking the report renders it.</summary>
+    /// <summary>The table the screen handed to its report, after checking the report renders it
+    /// with a field for each of its columns.</summary>
     private static DataTable Shown(Form form)
     {
         ReportViewer viewer = (ReportViewer)form.Controls.Find("reportViewer1", true)[0];
         string mime, encoding, extension;
         string[] streams;
         Warning[] warnings;
-        viewer.LocalReport.Render("Excel", null, out mime, out encoding, out extension, out streams, out warnings);
-        return (DataTable)viewer.LocalReport.DataSources[0].Value;
+        byte[] rendered = viewer.LocalReport.Render("Excel", null, out mime, out encoding, out extension, out streams, out warnings);
+        DataTable table = (DataTable)viewer.LocalReport.DataSources[0].Value;
+        string fields = System.Text.Encoding.UTF8.GetString(rendered).Split('\r', '\n')[0];
+        Assert.Equal(string.Join("\t", table.Columns.Cast<DataColumn>().Select(c => c.ColumnName)), fields);
+        return table;
     }
 
     private static DataTable Format1(short loanType, int category)
