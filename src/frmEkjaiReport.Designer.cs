@@ -211,8 +211,6 @@ namespace InterestSubvention
             // frmEkjaiReport
             // 
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
-            this.AutoSize = true;
-            this.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             this.ClientSize = new System.Drawing.Size(1190, 480);
             this.Controls.Add(this.panel1);
             this.Controls.Add(this.panel2);
