@@ -526,7 +526,7 @@ namespace InterestSubvention
                     FarTransId = Convert.ToInt32(dsAccountInfo.Tables[0].Rows[Count2]["FarTransId"].ToString());
                     TotalBalanceAmt = Convert.ToDouble(dsAccountInfo.Tables[0].Rows[Count2]["Balance"].ToString());
                     SeasId = Convert.ToInt32(dsAccountInfo.Tables[0].Rows[Count2]["SeasonId"].ToString());
-                    LoanType = dsAccountInfo.Tables[0].Rows[0]["LoanType1"].ToString();
+                    LoanType = dsAccountInfo.Tables[0].Rows[Count2]["LoanType1"].ToString();
                     // A last balance of zero or less leaves the last row's TotalDays and
                     // TotalProduct as they were before this run.
                     if (FarTransId > 0 && TotalBalanceAmt > 0)

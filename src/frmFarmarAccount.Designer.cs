@@ -251,6 +251,7 @@ namespace InterestSubvention
             this.tbxRecoveryAmount.TabIndex = 167;
             this.tbxRecoveryAmount.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             this.tbxRecoveryAmount.WordWrap = false;
+            this.tbxRecoveryAmount.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.textBox_KeyPress);
             // 
             // label8
             // 
@@ -546,6 +547,7 @@ namespace InterestSubvention
             this.tbxLoanAmount.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             this.tbxLoanAmount.WordWrap = false;
             this.tbxLoanAmount.TextChanged += new System.EventHandler(this.tbxLoanAmount_TextChanged);
+            this.tbxLoanAmount.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.textBox_KeyPress);
             // 
             // label5
             // 

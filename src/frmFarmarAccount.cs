@@ -214,7 +214,7 @@ namespace InterestSubvention
             {
                 radiokccrecovery.Checked = false;
                 radiodairyrecovery.Checked = false;
-                radiofishries.Checked = false;
+                radiofishriesrecovery.Checked = false;
                 radiononrecovery.Visible = false;
                 radiononrecovery.Checked = false;
                 // With all three regular balances at zero, a positive total means only type 7
@@ -224,10 +224,10 @@ namespace InterestSubvention
                 {
                     radiokccrecovery.Checked = false;
                     radiodairyrecovery.Checked = false;
-                    radiofishries.Checked = false;
+                    radiofishriesrecovery.Checked = false;
                     radiokccrecovery.Enabled = false;
                     radiodairyrecovery.Enabled = false;
-                    radiofishries.Enabled = false;
+                    radiofishriesrecovery.Enabled = false;
                     radiononrecovery.Visible = true;
                     radiononrecovery.Checked = true;
                 }
@@ -245,7 +245,7 @@ namespace InterestSubvention
         /// <summary>
         /// The first branch fires only for '.', because the third condition requires it, and it
         /// warns that paise cannot be entered. The second branch drops any other non-digit except
-        /// control keys. No handler in the designer file is wired to this method.
+        /// control keys. It is wired to the loan and recovery amount boxes.
         /// </summary>
         private void textBox_KeyPress(object sender, KeyPressEventArgs e)
         {
@@ -265,7 +265,7 @@ namespace InterestSubvention
             if (tbxLoanAmount.Text != "" && tbxLoanAmount.Text != string.Empty)
             {
                 // This only warns and does not block input. MaxLength 6 keeps the parse within int
-                // range, but non-digit text would make Convert.ToInt32 throw.
+                // range, and textBox_KeyPress keeps typed non-digits out.
                 if (Convert.ToInt32(tbxLoanAmount.Text) > 300000)
                 {
                     MessageBox.Show("राशि 3 लाख से अधिक नहीं होनी चाहिये", "Warning", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
