@@ -155,20 +155,20 @@ namespace InterestSubvention
         }
 
         #endregion
-        public Boolean fnTransactionInfoCreate()
+        /// <summary>
+        /// True when TransDate is before the farmer's latest TransDate; fnTransactionInfoCreate
+        /// refuses such an entry.
+        /// </summary>
+        public Boolean fnBeforeLastTransDate()
         {
             String connecton = Connection.ConnectionString;
             OleDbConnection conn = new OleDbConnection(connecton);
-            OleDbCommand comm = new OleDbCommand();
             OleDbCommand MaxComman = new OleDbCommand();
             OleDbCommand LastTransDateComm = new OleDbCommand();
             try
             {
-                String strQry = "";
-                comm.CommandType = CommandType.Text;
                 MaxComman.CommandType = CommandType.Text;
                 LastTransDateComm.CommandType = CommandType.Text;
-                comm.Connection = conn;
                 MaxComman.Connection = conn;
                 LastTransDateComm.Connection = conn;
 
@@ -202,7 +202,29 @@ namespace InterestSubvention
                 // Entries dated before the latest existing TransDate for this farmer are refused.
                 // An entry on the same date is allowed. With no rows yet, the floor is a fixed
                 // date parsed with the current culture's date format.
-                if (Convert.ToDateTime(TransDate) < LastDate)
+                return Convert.ToDateTime(TransDate) < LastDate;
+            }
+            catch (Exception ex)
+            {
+                throw new Exception(ex.Message);
+            }
+            finally
+            {
+                if (conn.State == ConnectionState.Open) conn.Close();
+                conn.Dispose();
+            }
+        }
+        public Boolean fnTransactionInfoCreate()
+        {
+            String connecton = Connection.ConnectionString;
+            OleDbConnection conn = new OleDbConnection(connecton);
+            OleDbCommand comm = new OleDbCommand();
+            try
+            {
+                String strQry = "";
+                comm.CommandType = CommandType.Text;
+                comm.Connection = conn;
+                if (fnBeforeLastTransDate())
                 {
                     System.Windows.Forms.MessageBox.Show("वितरण/वसूली राशी की प्रविष्टि लेनदेन की अंतिम दिनांक के बाद ही की जा सकेगी!कृपया प्रविष्टि की जाने वाली दिनांक जांचे", "Warning", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Warning);
                     // Returns true even though nothing was written. Callers cannot tell a refused
@@ -249,7 +271,7 @@ namespace InterestSubvention
                     comm.Parameters.AddWithValue("@VaucherNo", VaucherNo);
                     comm.Parameters.AddWithValue("@SamarthanMulyMark", SamarthanMulyId);
                 }
-                // The date check above closes the connection it opened, so it is reopened here.
+                // fnBeforeLastTransDate uses its own connection, so this one is opened here.
                 if (conn.State == ConnectionState.Closed) conn.Open();
                 comm.ExecuteNonQuery();
                 comm.Parameters.Clear();
