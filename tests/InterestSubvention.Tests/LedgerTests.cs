@@ -1,0 +1,310 @@
+using System;
+using System.Data;
+using System.Reflection;
+using System.Text;
+using System.Windows.Forms;
+using InterestSubvention;
+using Microsoft.Reporting.WinForms;
+using Xunit;
+
+/// <summary>Farmer loans and recoveries: frmFarmarAccount, frmFarmarAccountView and the data
+/// classes behind them. The forms are driven through their own handlers on paths that show no
+/// message.</summary>
+public class LedgerTests
+{
+    // ---- helpers ----
+
+    /// <summary>A fresh database with one society and one village, as the start screen leaves
+    /// the Common statics.</summary>
+    static int NewSociety(string name)
+    {
+        CMDCommand society = new CMDCommand();
+        society.BranchName = "Branch";
+        society.NameOfSocietyHnd = name;
+        society.DistrictId = 1;
+        society.EntryDate = DateTime.Today;
+        society.fnDccbSocietyInfoCreate();
+        DataTable all = new CMDCommand().fnDccbSocietySearch().Tables[0];
+        int socId = Convert.ToInt32(all.Rows[all.Rows.Count - 1]["SocId"]);
+        Common.intSocId = (short)socId;
+        Common.strSocietyName = name;
+        Common.strSocietyNameFull = name + " (full)";
+        return socId;
+    }
+
+    static int NewPlace(int socId, string villageId)
+    {
+        CMDPlace place = new CMDPlace();
+        place.SocId = socId;
+        place.PlaceNameEng = "Village " + villageId;
+        place.PlaceNameHnd = "xzke " + villageId;
+        place.PlaceType = "Village";
+        place.DistrictId = 1;
+        place.TEHSIL_ID = "1";
+        place.VILLAGE_ID = villageId;
+        place.fnPlaceInfoCreateNew();
+        DataTable places = new Common().fnDataRetriveByQuery("SELECT Max(PlaceId) AS PlaceId FROM FarmerPlaceInfo").Tables[0];
+        return Convert.ToInt32(places.Rows[0]["PlaceId"]);
+    }
+
+    static int NewFarmer(int socId, int placeId, string code, string name)
+    {
+        CMDCommand farmer = new CMDCommand();
+        farmer.SocId = socId;
+        farmer.FarmerCode = code;
+        farmer.FarmerName = name;
+        farmer.FarmerFathHusbName = "Father";
+        farmer.Gender = "M";
+        farmer.PlaceId = placeId;
+        farmer.FCTypeId = 1;
+        farmer.FTypeId = 1;
+        farmer.AdharNumber = "123412341234";
+        farmer.SAccNumber = "S1";
+        farmer.MobileNo = "9000000000";
+        farmer.OtherDetails = "DMR1";
+        farmer.EntryDate = DateTime.Today;
+        farmer.fnFarmerInfoCreate();
+        farmer.FarmId = 0;
+        farmer.FarmerCode = code;
+        return Convert.ToInt32(farmer.fnFarmerSearch().Tables[0].Rows[0]["FarmId"]);
+    }
+
+    static int FreshFarmer()
+    {
+        TestDatabase.Fresh();
+        int socId = NewSociety("Samiti");
+        return NewFarmer(socId, NewPlace(socId, "101"), "1", "Ram");
+    }
+
+    /// <summary>One transaction row through the data class, as the form writes it.</summary>
+    static void Entry(int farmId, string date, double debit, double credit, short season, string loanType, string loanName)
+    {
+        ClsFarmarAccountInfo entry = new ClsFarmarAccountInfo();
+        entry.FarmId = farmId;
+        entry.TransDate = DateTime.Parse(date);
+        entry.EligibleDate = entry.TransDate;
+        entry.Debit = debit;
+        entry.Credit = credit;
+        entry.SeasonId = season;
+        entry.CashKindType = (short)(debit > 0 ? 1 : 0);
+        entry.EntryDate = DateTime.Today;
+        entry.LoanType = loanType;
+        entry.LoanName = loanName;
+        entry.VaucherNo = "1";
+        entry.fnTransactionInfoCreate();
+        entry.fnUpdateBalanceAmount();
+    }
+
+    static T Get<T>(object form, string field)
+    {
+        return (T)form.GetType().GetField(field, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+    }
+
+    static string Text(object form, string field)
+    {
+        return Get<Control>(form, field).Text;
+    }
+
+    static void Click(object form, string handler)
+    {
+        form.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, EventArgs.Empty });
+        Application.DoEvents();
+    }
+
+    static frmFarmarAccount Open(int farmId)
+    {
+        frmFarmarAccount form = new frmFarmarAccount();
+        form.FarmIdLoc = farmId;
+        form.Show();
+        Application.DoEvents();
+        return form;
+    }
+
+    /// <summary>Fills the disbursement panel as a user would and presses its save button.</summary>
+    static void Disburse(frmFarmarAccount form, string typeRadio, int amount, string date)
+    {
+        Get<RadioButton>(form, typeRadio).Checked = true;
+        Get<RadioButton>(form, "rdbCash").Checked = true;
+        Get<DateTimePicker>(form, "dtpLoanDisbursement").Value = DateTime.Parse(date);
+        Get<RadioButton>(form, "rdbKharif").Checked = true;
+        Get<TextBox>(form, "tbxLoanAmount").Text = amount.ToString();
+        Click(form, "btnSave_Click");
+    }
+
+    static void RecoverKccKharif(frmFarmarAccount form, int amount, string date)
+    {
+        Get<DateTimePicker>(form, "dtpLoanRecovery").Value = DateTime.Parse(date);
+        Get<RadioButton>(form, "radiokccrecovery").Checked = true;
+        Get<RadioButton>(form, "rdbKharifwasuli").Checked = true;
+        Get<TextBox>(form, "tbxRecoveryAmount").Text = amount.ToString();
+        Click(form, "btnSaveRecovery_Click");
+    }
+
+    // ---- the jobs ----
+
+    [Fact]
+    public void KccLoanOverThreeLakhIsSplitIntoNonEligible()
+    {
+        int farmId = FreshFarmer();
+        using (frmFarmarAccount form = Open(farmId))
+        {
+            Disburse(form, "radiokcctype", 250000, "2022-05-10");
+            Disburse(form, "radiokcctype", 100000, "2022-06-10");
+
+            Assert.Equal("300000", Text(form, "lblkccloan"));
+            Assert.Equal("300000", Text(form, "lblkcckharifloan"));
+            Assert.Equal("50000", Text(form, "lblAccessloan"));
+            Assert.Equal("350000", Text(form, "lblBalanceAmount"));
+            DataGridView grid = Get<DataGridView>(form, "dgridTransInfo");
+            Assert.Equal(3, grid.Rows.Count);
+            Assert.Equal("Non Eligible", grid.Rows[2].Cells["LoanType1"].Value);
+            Assert.Equal(350000.0, Convert.ToDouble(grid.Rows[2].Cells["Balance"].Value));
+        }
+    }
+
+    [Fact]
+    public void DairyAndFisheryOverTwoLakhIsSplitIntoNonEligible()
+    {
+        int farmId = FreshFarmer();
+        using (frmFarmarAccount form = Open(farmId))
+        {
+            Disburse(form, "radiodairy", 150000, "2022-05-10");
+            Disburse(form, "radiofishries", 100000, "2022-05-11");
+
+            Assert.Equal("150000", Text(form, "lbldairyloan"));
+            Assert.Equal("50000", Text(form, "lblfishriesloan"));
+            Assert.Equal("50000", Text(form, "lblAccessloan"));
+            Assert.Equal("250000", Text(form, "lblBalanceAmount"));
+        }
+    }
+
+    [Fact]
+    public void KccRecoveryTurnsNonEligibleBackAndLowersTheBalance()
+    {
+        int farmId = FreshFarmer();
+        using (frmFarmarAccount form = Open(farmId))
+        {
+            Disburse(form, "radiokcctype", 250000, "2022-05-10");
+            Disburse(form, "radiokcctype", 100000, "2022-06-10");
+            RecoverKccKharif(form, 100000, "2023-01-15");
+
+            Assert.Equal("250000", Text(form, "lblkccloan"));
+            Assert.Equal("250000", Text(form, "lblkcckharifloan"));
+            Assert.Equal("0", Text(form, "lblAccessloan"));
+            Assert.Equal("250000", Text(form, "lblBalanceAmount"));
+            Assert.Equal(4, Get<DataGridView>(form, "dgridTransInfo").Rows.Count);
+        }
+    }
+
+    [Fact]
+    public void VoucherIsKeptPerFarmerAndRenewedAfterKccRecovery()
+    {
+        int farmId = FreshFarmer();
+        int other = NewFarmer(Common.intSocId, NewPlace(Common.intSocId, "102"), "2", "Shyam");
+        using (frmFarmarAccount form = Open(farmId))
+        {
+            Assert.Equal("1", Text(form, "lbl_vaucherno"));
+            Disburse(form, "radiokcctype", 10000, "2022-05-10");
+        }
+        using (frmFarmarAccount form = Open(other))
+            Assert.Equal("2", Text(form, "lbl_vaucherno"));
+        using (frmFarmarAccount form = Open(farmId))
+        {
+            Assert.Equal("1", Text(form, "lbl_vaucherno"));
+            RecoverKccKharif(form, 5000, "2023-01-15");
+            Assert.Equal("2", Text(form, "lbl_vaucherno"));
+        }
+    }
+
+    [Fact]
+    public void EntryBeforeTheLastEntrysDateIsRefused()
+    {
+        int farmId = FreshFarmer();
+        Entry(farmId, "2022-06-10", 10000, 0, 1, "1", "KCC");
+        ClsFarmarAccountInfo recovery = new ClsFarmarAccountInfo();
+        recovery.FarmId = farmId;
+        recovery.TransDate = DateTime.Parse("2022-06-09");
+        Assert.True(recovery.fnBeforeLastTransDate());
+        recovery.TransDate = DateTime.Parse("2022-06-10");
+        Assert.False(recovery.fnBeforeLastTransDate());
+    }
+
+    // ---- the slips ----
+
+    [Fact]
+    public void AmountBoxesTakeDigitsOnly()
+    {
+        int farmId = FreshFarmer();
+        using (frmFarmarAccount form = Open(farmId))
+        {
+            MethodInfo onKeyPress = typeof(Control).GetMethod("OnKeyPress", BindingFlags.NonPublic | BindingFlags.Instance);
+            foreach (string box in new[] { "tbxLoanAmount", "tbxRecoveryAmount" })
+            {
+                KeyPressEventArgs letter = new KeyPressEventArgs('a');
+                KeyPressEventArgs digit = new KeyPressEventArgs('5');
+                onKeyPress.Invoke(Get<TextBox>(form, box), new object[] { letter });
+                onKeyPress.Invoke(Get<TextBox>(form, box), new object[] { digit });
+                Assert.True(letter.Handled);
+                Assert.False(digit.Handled);
+            }
+        }
+    }
+
+    [Fact]
+    public void OnlyNonEligibleDebtLeavesTheFisheryLoanEnabled()
+    {
+        int farmId = FreshFarmer();
+        Entry(farmId, "2022-05-10", 20000, 0, 1, "7", "KCCNonEligible");
+        using (frmFarmarAccount form = Open(farmId))
+        {
+            Assert.True(Get<RadioButton>(form, "radiononrecovery").Checked);
+            Assert.False(Get<RadioButton>(form, "radiofishriesrecovery").Enabled);
+            Assert.True(Get<RadioButton>(form, "radiofishries").Enabled);
+        }
+    }
+
+    [Fact]
+    public void LastRowsDaysRunToItsOwnLoanTypesDueDate()
+    {
+        int farmId = FreshFarmer();
+        Entry(farmId, "2022-06-01", 10000, 0, 1, "2", "Dairy");
+        Entry(farmId, "2022-07-01", 10000, 0, 1, "1", "KCC");
+        ClsFarmarAccountInfo account = new ClsFarmarAccountInfo();
+        account.FarmId = farmId;
+        account.fnCalculateProduct();
+        DataTable rows = account.fnFarmerAccountAll().Tables[0];
+        // 1 Jul 2022 to the KCC Kharif due date 30 Apr 2023, both days counted (the Dairy due
+        // date, 31 Mar 2023, would give 274).
+        Assert.Equal(304, Convert.ToInt32(rows.Rows[1]["TotalDays"]));
+        Assert.Equal(20000 * 304, Convert.ToInt32(rows.Rows[1]["TotalProduct"]));
+    }
+
+    // ---- the print format ----
+
+    [Fact]
+    public void AccountViewShowsTheLedgerWithInterestColumns()
+    {
+        int farmId = FreshFarmer();
+        Entry(farmId, "2022-06-01", 10000, 0, 1, "1", "KCC");
+        ClsFarmarAccountInfo account = new ClsFarmarAccountInfo();
+        account.FarmId = farmId;
+        account.fnCalculateProduct();
+        using (frmFarmarAccountView view = new frmFarmarAccountView())
+        {
+            view.FarmIdLoc = farmId;
+            view.Show();
+            Application.DoEvents();
+            LocalReport report = Get<ReportViewer>(view, "reportViewer1").LocalReport;
+            string mimeType, encoding, extension;
+            string[] streams;
+            Warning[] warnings;
+            string[] lines = Encoding.UTF8.GetString(report.Render("Excel", null, out mimeType, out encoding, out extension, out streams, out warnings))
+                .Split(new[] { Environment.NewLine }, StringSplitOptions.RemoveEmptyEntries);
+            Assert.Equal(2, lines.Length);
+            string[] header = lines[0].Split('\t');
+            string[] row = lines[1].Split('\t');
+            // 334 days (1 Jun 2022 to 30 Apr 2023) of 10000 at 10 % over 366 days.
+            Assert.Equal(3340000.0 * 10 / 36600, Convert.ToDouble(row[Array.IndexOf(header, "TotalInterest")]), 6);
+        }
+    }
+}
