@@ -133,8 +133,8 @@ namespace InterestSubvention
         }
         public short FCTypeId
         {
-            get { return _FCTypeId1; }
-            set { _FCTypeId1 = value; }
+            get { return _FCTypeId; }
+            set { _FCTypeId = value; }
         }
         public short FCTypeId1
         {
