@@ -77,7 +77,7 @@ public class LedgerTests
     }
 
     /// <summary>One transaction row through the data class, as the form writes it.</summary>
-    static void Entry(int farmId, string date, double debit, double credit, short season, string loanType, string loanName)
+    static void Entry(int farmId, string date, double debit, double credit, short season, string loanType, string loanName, short samarthanMuly = 0)
     {
         ClsFarmarAccountInfo entry = new ClsFarmarAccountInfo();
         entry.FarmId = farmId;
@@ -91,6 +91,7 @@ public class LedgerTests
         entry.LoanType = loanType;
         entry.LoanName = loanName;
         entry.VaucherNo = "1";
+        entry.SamarthanMulyId = samarthanMuly;
         entry.fnTransactionInfoCreate();
         entry.fnUpdateBalanceAmount();
     }
@@ -109,6 +110,16 @@ public class LedgerTests
     {
         form.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, EventArgs.Empty });
         Application.DoEvents();
+    }
+
+    /// <summary>The lines of the report rendered to Excel (the stand-in's tab-separated rows).</summary>
+    static string[] Rendered(LocalReport report)
+    {
+        string mimeType, encoding, extension;
+        string[] streams;
+        Warning[] warnings;
+        return Encoding.UTF8.GetString(report.Render("Excel", null, out mimeType, out encoding, out extension, out streams, out warnings))
+            .Split(new[] { Environment.NewLine }, StringSplitOptions.RemoveEmptyEntries);
     }
 
     static frmFarmarAccount Open(int farmId)
@@ -295,16 +306,114 @@ public class LedgerTests
             view.Show();
             Application.DoEvents();
             LocalReport report = Get<ReportViewer>(view, "reportViewer1").LocalReport;
-            string mimeType, encoding, extension;
-            string[] streams;
-            Warning[] warnings;
-            string[] lines = Encoding.UTF8.GetString(report.Render("Excel", null, out mimeType, out encoding, out extension, out streams, out warnings))
-                .Split(new[] { Environment.NewLine }, StringSplitOptions.RemoveEmptyEntries);
+            string[] lines = Rendered(report);
             Assert.Equal(2, lines.Length);
             string[] header = lines[0].Split('\t');
             string[] row = lines[1].Split('\t');
             // 334 days (1 Jun 2022 to 30 Apr 2023) of 10000 at 10 % over 366 days.
             Assert.Equal(3340000.0 * 10 / 36600, Convert.ToDouble(row[Array.IndexOf(header, "TotalInterest")]), 6);
         }
+    }
+
+    // ---- the farmer list (frmViewFarmerInfo) ----
+
+    /// <summary>Society A: Ram (code 1) and Ramesh (code 3) in village 101, Shyam (code 2) in
+    /// village 102; society B: another Ram. Returns A's farm ids and leaves A as the current society.</summary>
+    static int[] TwoSocieties(out int village101)
+    {
+        TestDatabase.Fresh();
+        int b = NewSociety("Other");
+        NewFarmer(b, NewPlace(b, "900"), "1", "Ram");
+        int a = NewSociety("Samiti");
+        village101 = NewPlace(a, "101");
+        int village102 = NewPlace(a, "102");
+        return new[] { NewFarmer(a, village101, "1", "Ram"), NewFarmer(a, village102, "2", "Shyam"), NewFarmer(a, village101, "3", "Ramesh") };
+    }
+
+    static frmViewFarmerInfo OpenList()
+    {
+        frmViewFarmerInfo form = new frmViewFarmerInfo();
+        form.Show();
+        Application.DoEvents();
+        return form;
+    }
+
+    static int[] Listed(frmViewFarmerInfo form)
+    {
+        DataGridView grid = Get<DataGridView>(form, "dgridFarmerInfo");
+        int[] ids = new int[grid.Rows.Count];
+        for (int i = 0; i < ids.Length; i++) ids[i] = Convert.ToInt32(grid.Rows[i].Cells[0].Value);
+        return ids;
+    }
+
+    [Fact]
+    public void SearchFiltersByVillageCodeAndName()
+    {
+        int village101;
+        int[] f = TwoSocieties(out village101);
+        using (frmViewFarmerInfo form = OpenList())
+        {
+            Click(form, "btnSave_Click");
+            Assert.Equal(f, Listed(form));
+            Assert.Equal("Total : 3", Text(form, "lblTotalRecord"));
+            Assert.Equal("वितरण", Get<DataGridView>(form, "dgridFarmerInfo").Columns[16].Name);
+
+            Get<ComboBox>(form, "cmbPlace").SelectedValue = village101;
+            Click(form, "btnSave_Click");
+            Assert.Equal(new[] { f[0], f[2] }, Listed(form));
+
+            Get<ComboBox>(form, "cmbPlace").SelectedIndex = 0;
+            Get<TextBox>(form, "tbxFarmerCode").Text = "2";
+            Click(form, "btnSave_Click");
+            Assert.Equal(new[] { f[1] }, Listed(form));
+
+            Get<TextBox>(form, "tbxFarmerCode").Text = "";
+            Get<TextBox>(form, "tbxFarmerName").Text = "Ram";
+            Click(form, "btnSave_Click");
+            Assert.Equal(new[] { f[0], f[2] }, Listed(form));
+
+            Get<TextBox>(form, "tbxFarmerName").Text = "Mohan";
+            Click(form, "btnSave_Click");
+            Assert.Equal("Total : 0", Text(form, "lblTotalRecord"));
+        }
+    }
+
+    [Fact]
+    public void ListsOfFarmersWithoutEntriesDairyFisheryAndSupportPrice()
+    {
+        int village101;
+        int[] f = TwoSocieties(out village101);
+        Entry(f[0], "2022-05-10", 10000, 0, 1, "1", "KCC", 1);
+        Entry(f[1], "2022-05-10", 10000, 0, 1, "2", "Dairy");
+        using (frmViewFarmerInfo form = OpenList())
+        {
+            Click(form, "button1_Click");
+            Assert.Equal(new[] { f[2] }, Listed(form));
+            Click(form, "btn_kccplusdairyview_Click");
+            Assert.Equal(new[] { f[1] }, Listed(form));
+            Click(form, "btn_samarthanmulyview_Click");
+            Assert.Equal(new[] { f[0] }, Listed(form));
+        }
+    }
+
+    /// <summary>The rows btnView_Click hands the report, rendered to Excel as CreateExcelPDF
+    /// renders them before it asks for a folder.</summary>
+    [Fact]
+    public void ExcelExportHoldsTheSocietysFarmers()
+    {
+        int village101;
+        int[] f = TwoSocieties(out village101);
+        CMDCommand search = new CMDCommand();
+        search.SocId = Common.intSocId;
+        LocalReport report = new ReportViewer().LocalReport;
+        report.ReportPath = @"Reports\rptFarmerInfoList.rdlc";
+        report.DataSources.Add(new ReportDataSource("FarmerInfo", search.fnFarmerSearch().Tables[0]));
+        report.SetParameters(new ReportParameter("prmNameOfPACS", Common.strSocietyNameFull));
+        string[] lines = Rendered(report);
+        Assert.Equal("SocId\tFarmId\tFarmerCode\tFarmerName\tPlaceId", lines[0]);
+        Assert.Equal(4, lines.Length);
+        Assert.Contains(Common.intSocId + "\t" + f[0] + "\t1\tRam\t" + village101, lines);
+        for (int i = 1; i < lines.Length; i++)
+            Assert.StartsWith(Common.intSocId + "\t", lines[i]);
     }
 }
