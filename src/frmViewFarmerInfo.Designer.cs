@@ -96,6 +96,7 @@ namespace InterestSubvention
             dataGridViewCellStyle3.WrapMode = System.Windows.Forms.DataGridViewTriState.True;
             this.dgridFarmerInfo.RowHeadersDefaultCellStyle = dataGridViewCellStyle3;
             this.dgridFarmerInfo.RowHeadersWidth = 25;
+            this.dgridFarmerInfo.RowTemplate.Height = 30;
             this.dgridFarmerInfo.Size = new System.Drawing.Size(1149, 350);
             this.dgridFarmerInfo.TabIndex = 0;
             this.dgridFarmerInfo.CellContentClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgridFarmerInfo_CellContentClick);
