@@ -67,11 +67,11 @@ namespace InterestSubvention
 
         private void calculationToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            if (!CheckOpened("frmFarmerWiseReport"))
+            if (!CheckOpened("frmFarmerwiseDistribution"))
             {
-                var frmFarmerWiseReport = new frmFarmerWiseReport();
-                frmFarmerWiseReport.MdiParent = this;
-                frmFarmerWiseReport.Show();
+                var frmFarmerwiseDistribution = new frmFarmerwiseDistribution();
+                frmFarmerwiseDistribution.MdiParent = this;
+                frmFarmerwiseDistribution.Show();
             }
         }
 
@@ -197,11 +197,11 @@ namespace InterestSubvention
 
         private void farmerWiseReportToolStripMenuItem_Click_1(object sender, EventArgs e)
         {
-            if (!CheckOpened("frmFarmerWiseReport"))
+            if (!CheckOpened("frmFarmerwiseDistribution"))
             {
-                frmFarmerWiseReport frmFarmerWiseReport = new frmFarmerWiseReport();
-                frmFarmerWiseReport.MdiParent = this;
-                frmFarmerWiseReport.Show();
+                frmFarmerwiseDistribution frmFarmerwiseDistribution = new frmFarmerwiseDistribution();
+                frmFarmerwiseDistribution.MdiParent = this;
+                frmFarmerwiseDistribution.Show();
             }
         }
 
@@ -217,11 +217,11 @@ namespace InterestSubvention
 
         private void farmerWiseToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            if (!CheckOpened("frmFarmerWiseReport"))
+            if (!CheckOpened("frmFarmerwiseDistribution"))
             {
-                frmFarmerWiseReport frmFarmerWiseReport = new frmFarmerWiseReport();
-                frmFarmerWiseReport.MdiParent = this;
-                frmFarmerWiseReport.Show();
+                frmFarmerwiseDistribution frmFarmerwiseDistribution = new frmFarmerwiseDistribution();
+                frmFarmerwiseDistribution.MdiParent = this;
+                frmFarmerwiseDistribution.Show();
             }
         }
 
