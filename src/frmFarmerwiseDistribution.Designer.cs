@@ -141,7 +141,7 @@ namespace InterestSubvention
             // 
             this.label5.AutoSize = true;
             this.label5.Font = new System.Drawing.Font("Kruti Dev 010", 15.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.label5.Location = new System.Drawing.Point(293, 18);
+            this.label5.Location = new System.Drawing.Point(290, 18);
             this.label5.Name = "label5";
             this.label5.Size = new System.Drawing.Size(33, 22);
             this.label5.TabIndex = 164;
@@ -152,9 +152,9 @@ namespace InterestSubvention
             this.cmbCategory.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.cmbCategory.Font = new System.Drawing.Font("Kruti Dev 010", 14.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.cmbCategory.FormattingEnabled = true;
-            this.cmbCategory.Location = new System.Drawing.Point(333, 13);
+            this.cmbCategory.Location = new System.Drawing.Point(340, 13);
             this.cmbCategory.Name = "cmbCategory";
-            this.cmbCategory.Size = new System.Drawing.Size(216, 28);
+            this.cmbCategory.Size = new System.Drawing.Size(210, 28);
             this.cmbCategory.TabIndex = 2;
             // 
             // chkSmallFarmer

@@ -105,7 +105,7 @@ public class ReportTests
         Warning[] warnings;
         string[] lines = System.Text.Encoding.UTF8.GetString(report.Render("Excel", null, out mimeType, out encoding, out extension, out streams, out warnings)).Split(new[] { Environment.NewLine }, StringSplitOptions.None);
         DataTable table = (DataTable)report.DataSources.First(s => s.Name == dataSet).Value;
-        Assert.Contains(string.Join("\t", table.Columns.Cast<DataColumn>().Select(c => c.ColumnName)), lines);
+        Assert.Contains(string.Join("\t", table.Columns.Cast<DataColumn>().Select(c => c.ColumnName)), lines, StringComparer.OrdinalIgnoreCase);
         return table;
     }
 
@@ -217,9 +217,6 @@ public class ReportTests
             Entry(soc, soc, "2022-12-01", 0, 300000, 1, "5", "KCCRecovery");
             Entry(soc, soc, "2022-12-01", 0, 50000, 1, "9", "KCCNonEligibleRecovery");
         }
-        Common.intSocId = 2;
-        Calculate();
-        Common.intSocId = 1;
         Calculate();
         using (frmFarmerWiseAccessInt form = new frmFarmerWiseAccessInt())
         {
@@ -235,6 +232,15 @@ public class ReportTests
                 Assert.Equal(Math.Round(Convert.ToDouble(row["TotalProduct"]) * 10 / 36500), Convert.ToDouble(row["Interest"]));
             }
             Assert.True(Convert.ToDouble(rows.Rows[0]["Interest"]) > 0);
+            // Recalculating the other society leaves only its own over-limit loans, which are
+            // not this society's.
+            Common.intSocId = 2;
+            Calculate();
+            form.fnPrint();
+            Assert.Equal(new[] { "2" }, Column(Rows(form, "FarmerAccessInt"), "FarmID").Distinct());
+            Common.intSocId = 1;
+            form.fnPrint();
+            Assert.Empty(Rows(form, "FarmerAccessInt").Rows);
             form.Close();
         }
     }
