@@ -172,36 +172,11 @@ public class ReportTests
         }
     }
 
-    // The calculation as Recalculate runs it for the chosen society (notes/forms.md 3.5).
+    // Recalculate > Recalculate for the chosen society.
     static void Calculate()
     {
-        new clsReportSearch().fnDeleteMainCalculatinInfo();
-        CMDCommand society = new CMDCommand();
-        society.SocId = Common.intSocId;
-        foreach (DataRow farmer in society.fnSocietyInfoSearch().Tables[0].Rows)
-        {
-            ClsFarmarAccountInfo account = new ClsFarmarAccountInfo();
-            account.FarmId = Convert.ToInt32(farmer["FarmId"]);
-            account.fnUpdateBalanceAmount();
-            account.fnCheckFarmerStatus();
-            clsReportSearch day = new clsReportSearch();
-            day.FarmId = account.FarmId;
-            day.SeasonId = 1;
-            day.fnDayWiseCalculationMain_KCCKharif();
-            day.fnDayWiseCalculationMain_KCCRabi();
-            day.fnDayWiseCalculationMain_DairyKharif();
-            day.fnDayWiseCalculationMain_DairyRabi();
-            day.fnDayWiseCalculationMain_FishriesKharif();
-            day.fnDayWiseCalculationMain_FishriesRabi();
-            day.fnDayWiseCalculationMain_OverKharif();
-        }
-        clsReportSearch steps = new clsReportSearch();
-        steps.fnDeleteNotvalidEntries();
-        steps.fnUpdateNotvalidEntries();
-        steps.fnMarkDueandOverduesFarmer();
-        steps.fnInsertAccessLoan();
-        steps.fnDeleteandUpdateAccessLoanCalculatinInfo_Conditional();
-        steps.fnInsertintoFarmerAccountinfo();
+        using (frmNewCalculation form = new frmNewCalculation())
+            form.fnNewCalculation();
     }
 
     [Fact]
@@ -256,9 +231,11 @@ public class ReportTests
             form.Show();
             form.fnPrint();
             DataTable summary = Rows(form, "SummaryReport");
-            Assert.Equal(new[] { "1" }, Column(summary, "LoanType"));
-            Assert.Equal(new[] { "1" }, Column(summary, "SeasonId"));
-            Assert.Equal(50000m, Convert.ToDecimal(summary.Rows[0]["TotalDebit"]));
+            // Farmer 2's Kharif loan is not repaid (status 0); farmer 1 repaid his (status 1).
+            Assert.Equal(new[] { "1", "1" }, Column(summary, "LoanType"));
+            Assert.Equal(new[] { "1", "1" }, Column(summary, "SeasonId"));
+            Assert.Equal(new[] { "0", "1" }, Column(summary, "FarmerStatus"));
+            Assert.Equal(new[] { 10000m, 50000m }, summary.Rows.Cast<DataRow>().Select(r => Convert.ToDecimal(r["TotalDebit"])).ToArray());
             DataTable wrong = Rows(form, "MistakReport");
             Assert.Equal(new[] { "2022-11-15" }, wrong.Rows.Cast<DataRow>().Select(r => Convert.ToDateTime(r["TransDate"]).ToString("yyyy-MM-dd")).ToArray());
             Control<RadioButton>(form, "rdbRabi").Checked = true;
