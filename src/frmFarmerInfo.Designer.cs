@@ -452,6 +452,7 @@ namespace InterestSubvention
             dataGridViewCellStyle3.WrapMode = System.Windows.Forms.DataGridViewTriState.True;
             this.dgridFarmerInfo.RowHeadersDefaultCellStyle = dataGridViewCellStyle3;
             this.dgridFarmerInfo.RowHeadersWidth = 25;
+            this.dgridFarmerInfo.RowTemplate.Height = 30;
             this.dgridFarmerInfo.Size = new System.Drawing.Size(1000, 250);
             this.dgridFarmerInfo.TabIndex = 0;
             // 

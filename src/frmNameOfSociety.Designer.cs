@@ -231,6 +231,7 @@ namespace InterestSubvention
             dataGridViewCellStyle3.WrapMode = System.Windows.Forms.DataGridViewTriState.True;
             this.dgridSociety.RowHeadersDefaultCellStyle = dataGridViewCellStyle3;
             this.dgridSociety.RowHeadersWidth = 25;
+            this.dgridSociety.RowTemplate.Height = 30;
             this.dgridSociety.Size = new System.Drawing.Size(674, 250);
             this.dgridSociety.TabIndex = 0;
             this.dgridSociety.CellContentClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgridSociety_CellContentClick);

@@ -42,12 +42,14 @@ namespace InterestSubvention
             fnShowColumn("BranchName", "शाखा");
             fnShowColumn("DistrictId", "जिला कोड");
 
+            // The button column is set up before it is added: Mono copies the text into the cells
+            // only when the column joins the grid.
             DataGridViewButtonColumn dgvButton = new DataGridViewButtonColumn();
-            dgridSociety.Columns.Add(dgvButton);
             dgvButton.Text = "एडिट";
             dgvButton.Name = "एडिट";
             dgvButton.Width = 70;
             dgvButton.UseColumnTextForButtonValue = true;
+            dgridSociety.Columns.Add(dgvButton);
         }
 
         private void fnShowColumn(string name, string header)

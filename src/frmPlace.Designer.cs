@@ -325,6 +325,7 @@ namespace InterestSubvention
             dataGridViewCellStyle3.WrapMode = System.Windows.Forms.DataGridViewTriState.True;
             this.dgridPlace.RowHeadersDefaultCellStyle = dataGridViewCellStyle3;
             this.dgridPlace.RowHeadersWidth = 25;
+            this.dgridPlace.RowTemplate.Height = 30;
             this.dgridPlace.Size = new System.Drawing.Size(674, 250);
             this.dgridPlace.TabIndex = 0;
             this.dgridPlace.CellContentClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgridPlace_CellContentClick);

@@ -46,12 +46,14 @@ namespace InterestSubvention
             fnShowColumn("TEHSIL_ID", "तहसील कोड");
             fnShowColumn("VILLAGE_ID", "ग्राम कोड");
 
+            // The button column is set up before it is added: Mono copies the text into the cells
+            // only when the column joins the grid.
             DataGridViewButtonColumn dgvButton = new DataGridViewButtonColumn();
-            dgridPlace.Columns.Add(dgvButton);
             dgvButton.Text = "एडिट";
             dgvButton.Name = "एडिट";
             dgvButton.Width = 70;
             dgvButton.UseColumnTextForButtonValue = true;
+            dgridPlace.Columns.Add(dgvButton);
         }
 
         private DataGridViewColumn fnShowColumn(string name, string header)
