@@ -192,7 +192,7 @@ namespace System.Data.OleDb
         }
 
         /// <summary>The .NET type Jet gives a result column: from the declared type of the column
-        /// it reads, else Decimal for a numeric expression (Sum of Currency is Currency).</summary>
+        /// it reads, else Decimal for a numeric expression (Sum of Currency is Currency), else text.</summary>
         internal static Type ColumnType(string declared, List<object[]> rows, int i)
         {
             string d = (declared ?? "").ToUpperInvariant();
@@ -204,9 +204,15 @@ namespace System.Data.OleDb
             if (d.StartsWith("DATETIME")) return typeof(DateTime);
             if (d.StartsWith("BOOLEAN")) return typeof(bool);
             if (d.Length > 0) return typeof(string);
+            // An expression with no value to go by (no rows, or all NULL) is read as text, which
+            // takes what the caller adds to the table.
+            Type type = typeof(string);
             foreach (object[] row in rows)
+            {
                 if (row[i] is string) return typeof(string);
-            return typeof(decimal);
+                if (row[i] != null && row[i] != DBNull.Value) type = typeof(decimal);
+            }
+            return type;
         }
 
         private static bool registered;
