@@ -359,7 +359,8 @@ namespace InterestSubvention
 
                         // The reload always uses fnGetFarmerInfo with the current filter fields.
                         // After an edit the grid shows the main search, even if another list was
-                        // on screen.
+                        // on screen. The clicked cell is let go first: its column is rebuilt.
+                        dgridFarmerInfo.CurrentCell = null;
                         fnGetFarmerInfo();
                     }
                     catch (Exception ex)
