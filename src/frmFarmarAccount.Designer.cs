@@ -593,8 +593,8 @@ namespace InterestSubvention
             // 
             // pnlloantype
             // 
-            this.pnlloantype.Controls.Add(this.radiodairy);
             this.pnlloantype.Controls.Add(this.radiofishries);
+            this.pnlloantype.Controls.Add(this.radiodairy);
             this.pnlloantype.Controls.Add(this.radiokcctype);
             this.pnlloantype.Location = new System.Drawing.Point(97, 26);
             this.pnlloantype.Name = "pnlloantype";
