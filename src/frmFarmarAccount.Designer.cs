@@ -251,6 +251,7 @@ namespace InterestSubvention
             this.tbxRecoveryAmount.TabIndex = 167;
             this.tbxRecoveryAmount.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             this.tbxRecoveryAmount.WordWrap = false;
+            this.tbxRecoveryAmount.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.textBox_KeyPress);
             // 
             // label8
             // 
@@ -546,6 +547,7 @@ namespace InterestSubvention
             this.tbxLoanAmount.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             this.tbxLoanAmount.WordWrap = false;
             this.tbxLoanAmount.TextChanged += new System.EventHandler(this.tbxLoanAmount_TextChanged);
+            this.tbxLoanAmount.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.textBox_KeyPress);
             // 
             // label5
             // 
@@ -591,8 +593,8 @@ namespace InterestSubvention
             // 
             // pnlloantype
             // 
-            this.pnlloantype.Controls.Add(this.radiodairy);
             this.pnlloantype.Controls.Add(this.radiofishries);
+            this.pnlloantype.Controls.Add(this.radiodairy);
             this.pnlloantype.Controls.Add(this.radiokcctype);
             this.pnlloantype.Location = new System.Drawing.Point(97, 26);
             this.pnlloantype.Name = "pnlloantype";
