@@ -247,15 +247,6 @@ namespace InterestSubvention
             }
         }
 
-        private void toolStripMenuItem4_Click(object sender, EventArgs e)
-        {
-            if (!CheckOpened("frmFarmerListImport"))
-            {
-                frmFarmerListImport frmFarmerListImport = new frmFarmerListImport();
-                frmFarmerListImport.ShowDialog();
-            }
-        }
-
         private void farmerwiseDistributionToolStripMenuItem_Click(object sender, EventArgs e)
         {
             if (!CheckOpened("frmFarmerwiseDistribution"))
