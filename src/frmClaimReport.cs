@@ -124,7 +124,7 @@ namespace InterestSubvention
             }
             catch (Exception ex)
             {
-                // Only the message text reaches the caller; btnSave_Click shows it in its error box.
+                // Only the message text reaches the caller; fnprint shows it in its own error box.
                 throw new Exception(ex.Message);
             }
             finally
@@ -139,128 +139,125 @@ namespace InterestSubvention
 
         }
 
-        /// <summary>
-        /// Errors reach the caller; btnSave_Click shows them.
-        /// </summary>
         public void fnprint()
-        {
-            int fcid = 0;
-            string demand = "";
-            string catname = "";
-
-            // Index 0 is the placeholder from Load, so this stops a run with no category
-            // chosen.
-            if (cmbCategory.SelectedIndex == 0)
-            {
-                MessageBox.Show("कृपया वर्ग सेलेक्ट करें/ Please Select Category.", "Information", MessageBoxButtons.OK, MessageBoxIcon.Information);
-                cmbCategory.BackColor = System.Drawing.Color.LightYellow;
-                errorProvider1.SetError(cmbCategory, "कृपया वर्ग सेलेक्ट करें");
-                return;
-            }
-            else
-            {
-                cmbCategory.BackColor = System.Drawing.Color.White;
-                errorProvider1.Clear();
-            }
-
-            if (cmbCategory.SelectedIndex > 0)
-            {
-                fcid = Convert.ToInt16(cmbCategory.SelectedValue.ToString());
-            }
-
-            // Season 1 is Kharif and 2 is Rabi. For loan types other than 1 the season panel
-            // is hidden and rdbKharif keeps its designer default, so seasonId is 1, though
-            // ZeroClaim ignores it for types 2 and 3.
-            seasonId = Convert.ToInt16(rdbKharif.Checked ? 1 : 2);
-            if (seasonId == 1)
-            {
-                this.reportViewer1.LocalReport.DisplayName = (LoanType == 1 ? "KCC" : LoanType == 2 ? "Dairy" : LoanType == 3 ? "Fishries" : "") + " Prarup 1 (Kharif)-" + cmbCategory.SelectedValue;
-            }
-            else
-            {
-                this.reportViewer1.LocalReport.DisplayName = (LoanType == 1 ? "KCC" : LoanType == 2 ? "Dairy" : LoanType == 3 ? "Fishries" : "") + " Prarup 2 (Rabi)-" + cmbCategory.SelectedValue;
-            }
-
-            // Categories 1 to 3 map to demand numbers 17, 41 and 64; category 4 and any other
-            // value leave demand as "".
-            if (cmbCategory.SelectedValue.ToString() == "1")
-            {
-                demand = "17";
-                catname = (seasonId == 1 ? "1 &" : "2 &") + "v ¼" + cmbCategory.Text + "½";
-            }
-            else if (cmbCategory.SelectedValue.ToString() == "2")
-            {
-                demand = "41";
-                catname = (seasonId == 1 ? "1 &" : "2 &") + "c ¼" + cmbCategory.Text + "½";
-            }
-            else if (cmbCategory.SelectedValue.ToString() == "3")
-            {
-                demand = "64";
-                catname = (seasonId == 1 ? "1 &" : "2 &") + "l ¼" + cmbCategory.Text + "½";
-            }
-            else if (cmbCategory.SelectedValue.ToString() == "4")
-            {
-                catname = (seasonId == 1 ? "1 &" : "2 &") + "n ¼" + cmbCategory.Text + "½";
-            }
-
-            // A LoanType outside 1 to 3 leaves Loantype and VitranType as they were, null on a
-            // first run, and that is what goes to the report.
-            if (LoanType == 1)
-            {
-                Loantype = "Q+ly";
-                VitranType = "Q+ly";
-            }
-            else if (LoanType == 2)
-            {
-                Loantype = "i'kqikyu dslhlh";
-                VitranType = "i'kqikyu gsrq";
-            }
-            else if (LoanType == 3)
-            {
-                Loantype = "eRL;ikyu ds-lh-lh-";
-                VitranType = "eRL;ikyu gsrq";
-            }
-
-            // ZeroClaim returns rows for the whole category; with no matching rows the report
-            // still renders, just with an empty table.
-            DataTable dt = ZeroClaim((seasonId).ToString(), fcid);
-            this.reportViewer1.LocalReport.DataSources.Clear();
-            this.reportViewer1.LocalReport.DataSources.Add(new ReportDataSource("MainReport", dt));
-            // ReportPath is a file path relative to the working folder, not an embedded
-            // resource like the one fnPrintMain uses.
-            if (LoanType == 1)
-                this.reportViewer1.LocalReport.ReportPath = @"Reports\rptMainReportSearch3.rdlc";
-            else
-                this.reportViewer1.LocalReport.ReportPath = @"Reports\FDFormat1.rdlc";
-            // The array length must equal the number of entries filled, and each name must
-            // match a parameter defined in the report, or SetParameters throws.
-            ReportParameter[] emprpt = new ReportParameter[10];
-            emprpt[0] = new ReportParameter("prmNameOfPACS", Common.strSocietyName);
-            emprpt[1] = new ReportParameter("prmCategory", catname);
-            emprpt[2] = new ReportParameter("prmSeason", seasonId == 1 ? Common.KharifSeason : Common.RabiSeason);
-            emprpt[3] = new ReportParameter("prmDemandNo", demand);
-            // ProductAmount and TotalFarmer are not refreshed here; they hold whatever
-            // fnGetTotal and fnGetTotalFarmer last set, or "0".
-            emprpt[4] = new ReportParameter("prmProductAmount", ProductAmount);
-            emprpt[5] = new ReportParameter("prmTotalFarmer", TotalFarmer);
-            emprpt[6] = new ReportParameter("prmSeasonDate", seasonId == 1 ? Common.KharifSeasonDate : Common.RabiSeasonDate);
-            emprpt[7] = new ReportParameter("prmLoanType", Loantype);
-            emprpt[8] = new ReportParameter("prmLimit", LoanType == 1 ? "¼:-3-00 yk[k rd½" : "");
-            emprpt[9] = new ReportParameter("prmVitranType", VitranType);
-            this.reportViewer1.LocalReport.SetParameters(emprpt);
-            this.reportViewer1.RefreshReport();
-        }
-
-        private void btnSave_Click(object sender, EventArgs e)
         {
             try
             {
-                fnprint();
+                int fcid = 0;
+                string demand = "";
+                string catname = "";
+
+                // Index 0 is the placeholder from Load, so this stops a run with no category
+                // chosen.
+                if (cmbCategory.SelectedIndex == 0)
+                {
+                    MessageBox.Show("कृपया वर्ग सेलेक्ट करें/ Please Select Category.", "Information", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    cmbCategory.BackColor = System.Drawing.Color.LightYellow;
+                    errorProvider1.SetError(cmbCategory, "कृपया वर्ग सेलेक्ट करें");
+                    return;
+                }
+                else
+                {
+                    cmbCategory.BackColor = System.Drawing.Color.White;
+                    errorProvider1.Clear();
+                }
+
+                if (cmbCategory.SelectedIndex > 0)
+                {
+                    fcid = Convert.ToInt16(cmbCategory.SelectedValue.ToString());
+                }
+
+                // Season 1 is Kharif and 2 is Rabi. For loan types other than 1 the season panel
+                // is hidden and rdbKharif keeps its designer default, so seasonId is 1, though
+                // ZeroClaim ignores it for types 2 and 3.
+                seasonId = Convert.ToInt16(rdbKharif.Checked ? 1 : 2);
+                if (seasonId == 1)
+                {
+                    this.reportViewer1.LocalReport.DisplayName = (LoanType == 1 ? "KCC" : LoanType == 2 ? "Dairy" : LoanType == 3 ? "Fishries" : "") + " Prarup 1 (Kharif)-" + cmbCategory.SelectedValue;
+                }
+                else
+                {
+                    this.reportViewer1.LocalReport.DisplayName = (LoanType == 1 ? "KCC" : LoanType == 2 ? "Dairy" : LoanType == 3 ? "Fishries" : "") + " Prarup 2 (Rabi)-" + cmbCategory.SelectedValue;
+                }
+
+                // Categories 1 to 3 map to demand numbers 17, 41 and 64; category 4 and any other
+                // value leave demand as "".
+                if (cmbCategory.SelectedValue.ToString() == "1")
+                {
+                    demand = "17";
+                    catname = (seasonId == 1 ? "1 &" : "2 &") + "v ¼" + cmbCategory.Text + "½";
+                }
+                else if (cmbCategory.SelectedValue.ToString() == "2")
+                {
+                    demand = "41";
+                    catname = (seasonId == 1 ? "1 &" : "2 &") + "c ¼" + cmbCategory.Text + "½";
+                }
+                else if (cmbCategory.SelectedValue.ToString() == "3")
+                {
+                    demand = "64";
+                    catname = (seasonId == 1 ? "1 &" : "2 &") + "l ¼" + cmbCategory.Text + "½";
+                }
+                else if (cmbCategory.SelectedValue.ToString() == "4")
+                {
+                    catname = (seasonId == 1 ? "1 &" : "2 &") + "n ¼" + cmbCategory.Text + "½";
+                }
+
+                // A LoanType outside 1 to 3 leaves Loantype and VitranType as they were, null on a
+                // first run, and that is what goes to the report.
+                if (LoanType == 1)
+                {
+                    Loantype = "Q+ly";
+                    VitranType = "Q+ly";
+                }
+                else if (LoanType == 2)
+                {
+                    Loantype = "i'kqikyu dslhlh";
+                    VitranType = "i'kqikyu gsrq";
+                }
+                else if (LoanType == 3)
+                {
+                    Loantype = "eRL;ikyu ds-lh-lh-";
+                    VitranType = "eRL;ikyu gsrq";
+                }
+
+                // ZeroClaim returns rows for the whole category; with no matching rows the report
+                // still renders, just with an empty table.
+                DataTable dt = ZeroClaim((seasonId).ToString(), fcid);
+                this.reportViewer1.LocalReport.DataSources.Clear();
+                this.reportViewer1.LocalReport.DataSources.Add(new ReportDataSource("MainReport", dt));
+                // ReportPath is a file path relative to the working folder, not an embedded
+                // resource like the one fnPrintMain uses.
+                if (LoanType == 1)
+                    this.reportViewer1.LocalReport.ReportPath = @"Reports\rptMainReportSearch3.rdlc";
+                else
+                    this.reportViewer1.LocalReport.ReportPath = @"Reports\FDFormat1.rdlc";
+                // The array length must equal the number of entries filled, and each name must
+                // match a parameter defined in the report, or SetParameters throws.
+                ReportParameter[] emprpt = new ReportParameter[10];
+                emprpt[0] = new ReportParameter("prmNameOfPACS", Common.strSocietyName);
+                emprpt[1] = new ReportParameter("prmCategory", catname);
+                emprpt[2] = new ReportParameter("prmSeason", seasonId == 1 ? Common.KharifSeason : Common.RabiSeason);
+                emprpt[3] = new ReportParameter("prmDemandNo", demand);
+                // ProductAmount and TotalFarmer are not refreshed here; they hold whatever
+                // fnGetTotal and fnGetTotalFarmer last set, or "0".
+                emprpt[4] = new ReportParameter("prmProductAmount", ProductAmount);
+                emprpt[5] = new ReportParameter("prmTotalFarmer", TotalFarmer);
+                emprpt[6] = new ReportParameter("prmSeasonDate", seasonId == 1 ? Common.KharifSeasonDate : Common.RabiSeasonDate);
+                emprpt[7] = new ReportParameter("prmLoanType", Loantype);
+                emprpt[8] = new ReportParameter("prmLimit", LoanType == 1 ? "¼:-3-00 yk[k rd½" : "");
+                emprpt[9] = new ReportParameter("prmVitranType", VitranType);
+                this.reportViewer1.LocalReport.SetParameters(emprpt);
+                this.reportViewer1.RefreshReport();
             }
             catch (Exception ex)
             {
                 MessageBox.Show(ex.ToString(), "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
+        }
+
+        private void btnSave_Click(object sender, EventArgs e)
+        {
+            fnprint();
         }
 
         private void btnExit_Click(object sender, EventArgs e)
