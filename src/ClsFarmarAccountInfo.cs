@@ -155,20 +155,20 @@ namespace InterestSubvention
         }
 
         #endregion
-        /// <summary>
-        /// True when TransDate is before the farmer's latest TransDate; fnTransactionInfoCreate
-        /// refuses such an entry.
-        /// </summary>
-        public Boolean fnBeforeLastTransDate()
+        public Boolean fnTransactionInfoCreate()
         {
             String connecton = Connection.ConnectionString;
             OleDbConnection conn = new OleDbConnection(connecton);
+            OleDbCommand comm = new OleDbCommand();
             OleDbCommand MaxComman = new OleDbCommand();
             OleDbCommand LastTransDateComm = new OleDbCommand();
             try
             {
+                String strQry = "";
+                comm.CommandType = CommandType.Text;
                 MaxComman.CommandType = CommandType.Text;
                 LastTransDateComm.CommandType = CommandType.Text;
+                comm.Connection = conn;
                 MaxComman.Connection = conn;
                 LastTransDateComm.Connection = conn;
 
@@ -202,29 +202,7 @@ namespace InterestSubvention
                 // Entries dated before the latest existing TransDate for this farmer are refused.
                 // An entry on the same date is allowed. With no rows yet, the floor is a fixed
                 // date parsed with the current culture's date format.
-                return Convert.ToDateTime(TransDate) < LastDate;
-            }
-            catch (Exception ex)
-            {
-                throw new Exception(ex.Message);
-            }
-            finally
-            {
-                if (conn.State == ConnectionState.Open) conn.Close();
-                conn.Dispose();
-            }
-        }
-        public Boolean fnTransactionInfoCreate()
-        {
-            String connecton = Connection.ConnectionString;
-            OleDbConnection conn = new OleDbConnection(connecton);
-            OleDbCommand comm = new OleDbCommand();
-            try
-            {
-                String strQry = "";
-                comm.CommandType = CommandType.Text;
-                comm.Connection = conn;
-                if (fnBeforeLastTransDate())
+                if (Convert.ToDateTime(TransDate) < LastDate)
                 {
                     System.Windows.Forms.MessageBox.Show("वितरण/वसूली राशी की प्रविष्टि लेनदेन की अंतिम दिनांक के बाद ही की जा सकेगी!कृपया प्रविष्टि की जाने वाली दिनांक जांचे", "Warning", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Warning);
                     // Returns true even though nothing was written. Callers cannot tell a refused
@@ -271,7 +249,7 @@ namespace InterestSubvention
                     comm.Parameters.AddWithValue("@VaucherNo", VaucherNo);
                     comm.Parameters.AddWithValue("@SamarthanMulyMark", SamarthanMulyId);
                 }
-                // fnBeforeLastTransDate uses its own connection, so this one is opened here.
+                // The date check above closes the connection it opened, so it is reopened here.
                 if (conn.State == ConnectionState.Closed) conn.Open();
                 comm.ExecuteNonQuery();
                 comm.Parameters.Clear();
@@ -879,9 +857,9 @@ namespace InterestSubvention
                     SeasonId = Convert.ToInt32(odr["SeasonId"]);
                     CashKindType = Convert.ToInt32(odr["CashKindType"]);
                     LoanType = Convert.ToInt32(odr["LoanType"]);
-                    // Only loan types 1 and 2 count toward seasonal debits. Season 1 debits go to
-                    // Rdebit and season 2 debits go to RDebitKindInfo. Kind disbursements
-                    // (CashKindType 2) are also tallied separately for each season.
+                    // Loan types 1, 2 and 3 (KCC, dairy and fishery) count toward seasonal debits.
+                    // Season 1 debits go to Rdebit and season 2 debits go to RDebitKindInfo. Kind
+                    // disbursements (CashKindType 2) are also tallied separately for each season.
                     if ((SeasonId == 1) && (LoanType == 1) && (Kdebit > 0))
                     {
                         Rdebit = Rdebit + Kdebit;
@@ -893,12 +871,12 @@ namespace InterestSubvention
                         if (CashKindType == 2) Kkcredit = Kkcredit + Kdebit;
                     }
 
-                    if ((SeasonId == 1) && (LoanType == 2) && (Kdebit > 0))
+                    if ((SeasonId == 1) && (LoanType == 2 || LoanType == 3) && (Kdebit > 0))
                     {
                         Rdebit = Rdebit + Kdebit;
                         if (CashKindType == 2) Rkcredit = Rkcredit + Kdebit;
                     }
-                    else if ((SeasonId == 2) && (LoanType == 2) && (Kdebit > 0))
+                    else if ((SeasonId == 2) && (LoanType == 2 || LoanType == 3) && (Kdebit > 0))
                     {
                         RDebitKindInfo = RDebitKindInfo + Kdebit;
                         if (CashKindType == 2) Kkcredit = Kkcredit + Kdebit;

@@ -19,29 +19,6 @@ namespace InterestSubvention
         #region settings
         public void SummaryReportUpload()
         {
-            try
-            {
-                int GrandTotalCount = SummaryReportUploadRows();
-                if (GrandTotalCount > 0)
-                {
-                    tbxPassword.Text = "";
-                    MessageBox.Show("Data records uploaded successfully.", "Information", MessageBoxButtons.OK, MessageBoxIcon.Information);
-                    progressBar1.Visible = false;
-                    lblCount.Text = GrandTotalCount.ToString();
-                }
-                else
-                {
-                    MessageBox.Show("कोई सर्च रिकॉर्ड प्राप्त नहीं हुआ है", "Information", MessageBoxButtons.OK, MessageBoxIcon.Information);
-                }
-            }
-            catch (Exception exc)
-            {
-                MessageBox.Show(exc.ToString(), "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
-            }
-        }
-        // The upload itself, without messages: the number of rows sent, 0 when there are none.
-        public int SummaryReportUploadRows()
-        {
             string cs = System.Configuration.ConfigurationManager.ConnectionStrings["SubventionOnlineDB"].ConnectionString;
             SqlConnection cn = new SqlConnection(cs);
             SqlCommand cmd = new SqlCommand();
@@ -99,9 +76,19 @@ namespace InterestSubvention
                             lblCount.Text = TotalCount.ToString();
                         }
                     }
-                    return GrandTotalCount;
+                    tbxPassword.Text = "";
+                    MessageBox.Show("Data records uploaded successfully.", "Information", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    progressBar1.Visible = false;
+                    lblCount.Text = GrandTotalCount.ToString();
                 }
-                return 0;
+                else
+                {
+                    MessageBox.Show("कोई सर्च रिकॉर्ड प्राप्त नहीं हुआ है", "Information", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                }
+            }
+            catch (Exception exc)
+            {
+                MessageBox.Show(exc.ToString(), "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
             finally
             {

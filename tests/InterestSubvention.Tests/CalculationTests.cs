@@ -151,6 +151,22 @@ public class CalculationTests
     }
 
     [Fact]
+    public void FisheryOnlyFarmerRepaidBeforeDueDateIsNoDuesWithHisThreeAndFourPercent()
+    {
+        NewSociety();
+        int farmId = NewFarmer("1");
+        Entry(farmId, new DateTime(2022, 7, 1), 36500, 1, "3", "Fishries");
+        Entry(farmId, new DateTime(2023, 1, 1), -36500, 1, "8", "FishriesRecovery");
+
+        Recalculate();
+
+        DataRow r = Rows("SELECT * FROM MainCalculatinInfo")[0];
+        Assert.Equal(new object[] { 184, 276m, 736m, 552m, "NoDues", 3 },
+            new[] { r["TotalDays"], r["TwoPer"], r["SixPer"], r["ThreePer"], r["Remark"], r["LoanType"] });
+        Assert.Equal((byte)1, Rows("SELECT FarmerStatus FROM FarmerAccountInfo")[0]["FarmerStatus"]);
+    }
+
+    [Fact]
     public void NonEligibleLoanGoesToOverLimitAtTenPercent()
     {
         NewSociety();

@@ -108,7 +108,7 @@ public class DatabaseMenuTests
                     case "SocSocietyThreePercentInfo": form.UploadThreePercentOnline(); expected = search.fnFormat2and3percentUpload(3).Tables[0]; break;
                     case "SocSocietyIncentiveInfo": form.IncentiveDirectUpload(); expected = search.fnSummaryReportUpload_Format3().Tables[0]; break;
                     case "SocSocietyWiseSummaryInfo": form.EkjaiDirectUpload(); expected = search.fnFormatExise().Tables[0]; break;
-                    default: sent = form.SummaryReportUploadRows(); expected = search.fnSummaryReportUpload().Tables[0]; break;
+                    default: Dialogs.Answering(form.SummaryReportUpload); sent = int.Parse(form.Controls.Find("lblCount", true)[0].Text); expected = search.fnSummaryReportUpload().Tables[0]; break;
                 }
                 DataTable actual = ServerRows(serverFile, table, "SocId=" + socId);
                 Assert.NotEqual(0, expected.Rows.Count);
