@@ -802,6 +802,25 @@ namespace InterestSubvention
                         dgc = dgridTransInfo.Columns[16];
                         dgc.Visible = false;
 
+                        // The edit (18) and delete (19) buttons of dgridTransInfo_CellContentClick
+                        // follow the 18 data columns. Each is set up before it is added: Mono copies
+                        // the text into the cells only when the column joins the grid.
+                        DataGridViewButtonColumn dgvButton = new DataGridViewButtonColumn();
+                        dgvButton.Text = "एडिट";
+                        dgvButton.UseColumnTextForButtonValue = true;
+                        dgridTransInfo.Columns.Add(dgvButton);
+                        dgvButton.Name = "एडिट";
+                        dgvButton.Width = 70;
+                        dgvButton.DefaultCellStyle.Padding = new Padding(1, 0, 1, 0);
+
+                        DataGridViewButtonColumn dgvButton2 = new DataGridViewButtonColumn();
+                        dgvButton2.Text = "डिलीट";
+                        dgvButton2.UseColumnTextForButtonValue = true;
+                        dgridTransInfo.Columns.Add(dgvButton2);
+                        dgvButton2.Name = "डिलीट";
+                        dgvButton2.Width = 70;
+                        dgvButton2.DefaultCellStyle.Padding = new Padding(1, 0, 1, 0);
+
                    
                         int counter = 1;
                         foreach (DataGridViewRow dgr in dgridTransInfo.Rows)

@@ -116,6 +116,7 @@ namespace InterestSubvention
                 // be shown with ShowDialog. The main window takes no input until this dialog
                 // closes.
                 frm.ShowDialog();
+                this.Text = Common.strSocietyName;
             }
             
         }

@@ -157,22 +157,22 @@ namespace InterestSubvention
                     // the next one at 17. dgridFarmerInfo_CellContentClick depends on both
                     // indices.
                     DataGridViewButtonColumn dgvButton = new DataGridViewButtonColumn();
-                    dgridFarmerInfo.Columns.Add(dgvButton);
                     dgvButton.Text = "वितरण";
-                    dgvButton.Name = "वितरण";
-                    dgvButton.Width = 70;
-                    dgvButton.DefaultCellStyle.Padding = new Padding(1, 0, 1, 0);
                     // Without this, the button cells would show the cell value, which is empty,
                     // instead of the column Text.
                     dgvButton.UseColumnTextForButtonValue = true;
+                    dgridFarmerInfo.Columns.Add(dgvButton);
+                    dgvButton.Name = "वितरण";
+                    dgvButton.Width = 70;
+                    dgvButton.DefaultCellStyle.Padding = new Padding(1, 0, 1, 0);
 
                     DataGridViewButtonColumn dgvButton2 = new DataGridViewButtonColumn();
-                    dgridFarmerInfo.Columns.Add(dgvButton2);
                     dgvButton2.Text = "एडिट";
+                    dgvButton2.UseColumnTextForButtonValue = true;                    
+                    dgridFarmerInfo.Columns.Add(dgvButton2);
                     dgvButton2.Name = "एडिट";
                     dgvButton2.Width = 70;
                     dgvButton2.DefaultCellStyle.Padding = new Padding(1, 0, 1, 0);
-                    dgvButton2.UseColumnTextForButtonValue = true;                    
 
                 }
                 else
@@ -274,20 +274,20 @@ namespace InterestSubvention
                     column.Visible = false;
 
                     DataGridViewButtonColumn dgvButton = new DataGridViewButtonColumn();
-                    dgridFarmerInfo.Columns.Add(dgvButton);
                     dgvButton.Text = "वितरण";
+                    dgvButton.UseColumnTextForButtonValue = true;
+                    dgridFarmerInfo.Columns.Add(dgvButton);
                     dgvButton.Name = "वितरण";
                     dgvButton.Width = 70;
                     dgvButton.DefaultCellStyle.Padding = new Padding(1, 0, 1, 0);
-                    dgvButton.UseColumnTextForButtonValue = true;
 
                     DataGridViewButtonColumn dgvButton2 = new DataGridViewButtonColumn();
-                    dgridFarmerInfo.Columns.Add(dgvButton2);
                     dgvButton2.Text = "एडिट";
+                    dgvButton2.UseColumnTextForButtonValue = true;
+                    dgridFarmerInfo.Columns.Add(dgvButton2);
                     dgvButton2.Name = "एडिट";
                     dgvButton2.Width = 70;
                     dgvButton2.DefaultCellStyle.Padding = new Padding(1, 0, 1, 0);
-                    dgvButton2.UseColumnTextForButtonValue = true;
 
                 }
                 else
@@ -452,24 +452,24 @@ namespace InterestSubvention
                     column.Visible = false;
 
                     DataGridViewButtonColumn dgvButton = new DataGridViewButtonColumn();
-                    dgridFarmerInfo.Columns.Add(dgvButton);
                     dgvButton.Text = "वितरण";
+                    dgvButton.UseColumnTextForButtonValue = true;
+                    dgridFarmerInfo.Columns.Add(dgvButton);
                     dgvButton.Name = "वितरण";
                     dgvButton.Width = 70;
                     dgvButton.DefaultCellStyle.Padding = new Padding(1, 0, 1, 0);
                     // Only this list and btn_kccplusdairyview_Click set a font on the button
                     // columns. The other two lists keep the grid default.
                     dgvButton.DefaultCellStyle.Font = new Font("Kruti Dev 010", 12);
-                    dgvButton.UseColumnTextForButtonValue = true;
 
                     DataGridViewButtonColumn dgvButton2 = new DataGridViewButtonColumn();
-                    dgridFarmerInfo.Columns.Add(dgvButton2);
                     dgvButton2.Text = "एडिट";
+                    dgvButton2.UseColumnTextForButtonValue = true;
+                    dgridFarmerInfo.Columns.Add(dgvButton2);
                     dgvButton2.Name = "एडिट";
                     dgvButton2.Width = 70;
                     dgvButton2.DefaultCellStyle.Padding = new Padding(1, 0, 1, 0);
                     dgvButton2.DefaultCellStyle.Font = new Font("Kruti Dev 010", 12);
-                    dgvButton2.UseColumnTextForButtonValue = true;
 
                 }
                 else
@@ -659,22 +659,22 @@ namespace InterestSubvention
                     column.Visible = false;
 
                     DataGridViewButtonColumn dgvButton = new DataGridViewButtonColumn();
-                    dgridFarmerInfo.Columns.Add(dgvButton);
                     dgvButton.Text = "वितरण";
+                    dgvButton.UseColumnTextForButtonValue = true;
+                    dgridFarmerInfo.Columns.Add(dgvButton);
                     dgvButton.Name = "वितरण";
                     dgvButton.Width = 70;
                     dgvButton.DefaultCellStyle.Padding = new Padding(1, 0, 1, 0);
                     dgvButton.DefaultCellStyle.Font = new Font("Kruti Dev 010", 12);
-                    dgvButton.UseColumnTextForButtonValue = true;
 
                     DataGridViewButtonColumn dgvButton2 = new DataGridViewButtonColumn();
-                    dgridFarmerInfo.Columns.Add(dgvButton2);
                     dgvButton2.Text = "एडिट";
+                    dgvButton2.UseColumnTextForButtonValue = true;
+                    dgridFarmerInfo.Columns.Add(dgvButton2);
                     dgvButton2.Name = "एडिट";
                     dgvButton2.Width = 70;
                     dgvButton2.DefaultCellStyle.Padding = new Padding(1, 0, 1, 0);
                     dgvButton2.DefaultCellStyle.Font = new Font("Kruti Dev 010", 12);
-                    dgvButton2.UseColumnTextForButtonValue = true;
 
                 }
                 else

@@ -232,12 +232,34 @@ public class LedgerTests
     {
         int farmId = FreshFarmer();
         Entry(farmId, "2022-06-10", 10000, 0, 1, "1", "KCC");
-        ClsFarmarAccountInfo recovery = new ClsFarmarAccountInfo();
-        recovery.FarmId = farmId;
-        recovery.TransDate = DateTime.Parse("2022-06-09");
-        Assert.True(recovery.fnBeforeLastTransDate());
-        recovery.TransDate = DateTime.Parse("2022-06-10");
-        Assert.False(recovery.fnBeforeLastTransDate());
+        // The earlier date is warned of and not written; the same date is.
+        Dialogs.Answering(() => Entry(farmId, "2022-06-09", 0, 500, 1, "5", "KCCRecovery"));
+        Entry(farmId, "2022-06-10", 0, 700, 1, "5", "KCCRecovery");
+        DataRowCollection rows = new Common().fnDataRetriveByQuery("SELECT TransDate, Credit FROM FarmerTransactionInfo WHERE Credit > 0").Tables[0].Rows;
+        Assert.Equal(1, rows.Count);
+        Assert.Equal(new object[] { DateTime.Parse("2022-06-10"), 700m }, rows[0].ItemArray);
+    }
+
+    [Fact]
+    public void TransactionDeletedThroughTheGridIsGoneAndBalancesFollow()
+    {
+        int farmId = FreshFarmer();
+        using (frmFarmarAccount form = Open(farmId))
+        {
+            Disburse(form, "radiokcctype", 10000, "2022-05-10");
+            Disburse(form, "radiokcctype", 20000, "2022-06-10");
+            Disburse(form, "radiokcctype", 5000, "2022-07-10");
+            DataGridView grid = Get<DataGridView>(form, "dgridTransInfo");
+            Assert.Equal("डिलीट", grid.Rows[1].Cells[19].FormattedValue);
+
+            MethodInfo click = form.GetType().GetMethod("dgridTransInfo_CellContentClick", BindingFlags.NonPublic | BindingFlags.Instance);
+            Dialogs.Answering(() => click.Invoke(form, new object[] { grid, new DataGridViewCellEventArgs(19, 1) }), DialogResult.Yes);
+
+            Assert.Equal(2, grid.Rows.Count);
+            Assert.Equal("15000", Text(form, "lblBalanceAmount"));
+            Assert.Equal(new[] { 10000.0, 15000.0 }, new[] { Convert.ToDouble(grid.Rows[0].Cells["Balance"].Value), Convert.ToDouble(grid.Rows[1].Cells["Balance"].Value) });
+            Assert.Equal(0, new Common().fnDataRetriveByQuery("SELECT * FROM FarmerTransactionInfo WHERE Debit=20000").Tables[0].Rows.Count);
+        }
     }
 
     // ---- the slips ----
