@@ -710,6 +710,8 @@ namespace InterestSubvention
             {
                 ClsFarmarAccountInfo.FarmId = FarmIdLoc;
                 ds = ClsFarmarAccountInfo.fnFarmerAccountAll();
+                // The clicked cell (an edit or delete button) is let go first: the columns are rebuilt.
+                dgridTransInfo.CurrentCell = null;
                 if (ds.Tables.Count > 0)
                 {
                     if (ds.Tables[0].Rows.Count > 0)
