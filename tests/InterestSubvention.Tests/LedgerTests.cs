@@ -8,8 +8,8 @@ using Microsoft.Reporting.WinForms;
 using Xunit;
 
 /// <summary>Farmer loans and recoveries: frmFarmarAccount, frmFarmarAccountView and the data
-/// classes behind them. The forms are driven through their own handlers on paths that show no
-/// message.</summary>
+/// classes behind them. The forms are driven through their own handlers; where a path shows a
+/// message, Dialogs answers it.</summary>
 public class LedgerTests
 {
     // ---- helpers ----
