@@ -18,7 +18,7 @@ namespace InterestSubvention
                 MessageBox.Show("Password is required.", "Warning", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 tbxPassword.Focus();
             }
-            else if (tbxPassword.Text.ToLower() == "543210")
+            else if (tbxPassword.Text.ToLower() == System.Configuration.ConfigurationManager.AppSettings["DataPassword"])
             {
                 try
                 {

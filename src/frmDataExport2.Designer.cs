@@ -119,10 +119,10 @@ namespace InterestSubvention
             this.btnExit.Font = new System.Drawing.Font("Microsoft Sans Serif", 14.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.btnExit.Image = global::InterestSubvention.Properties.Resources.Erase;
             this.btnExit.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
-            this.btnExit.Location = new System.Drawing.Point(584, 249);
+            this.btnExit.Location = new System.Drawing.Point(125, 229);
             this.btnExit.Margin = new System.Windows.Forms.Padding(2);
             this.btnExit.Name = "btnExit";
-            this.btnExit.Size = new System.Drawing.Size(135, 61);
+            this.btnExit.Size = new System.Drawing.Size(152, 28);
             this.btnExit.TabIndex = 26;
             this.btnExit.Text = "Close";
             this.btnExit.UseVisualStyleBackColor = true;

@@ -41,14 +41,9 @@ namespace InterestSubvention
                     string strDeleteSQL2 = "DELETE FROM [SocAccountInfoNew] WHERE [SocId]=" + Common.intSocId;
                     cmd.CommandText = strDeleteSQL2;
                     if (cn.State == ConnectionState.Closed) cn.Open();
+                    // The delete and the inserts are one transaction: closing the connection before the commit rolls both back.
+                    cmd.Transaction = cn.BeginTransaction();
                     cmd.ExecuteNonQuery();
-                    if (cn.State == System.Data.ConnectionState.Open) cn.Close();
-
-                    cn = new SqlConnection(cs);
-                    cmd = new SqlCommand();
-                    cmd.Connection = cn;
-                    cmd.CommandType = System.Data.CommandType.Text;
-                    if (cn.State == ConnectionState.Closed) cn.Open();
 
                     int TotalCount = 0;
                     int GrandTotalCount = 0;
@@ -76,6 +71,7 @@ namespace InterestSubvention
                             lblCount.Text = TotalCount.ToString();
                         }
                     }
+                    cmd.Transaction.Commit();
                     tbxPassword.Text = "";
                     MessageBox.Show("Data records uploaded successfully.", "Information", MessageBoxButtons.OK, MessageBoxIcon.Information);
                     progressBar1.Visible = false;
@@ -97,7 +93,7 @@ namespace InterestSubvention
                 cn.Dispose();
             }
         }
-        public void UploadTwoPercentOnline()
+        public bool UploadTwoPercentOnline()
         {
             lblCount.Text = "0";
             string cs = System.Configuration.ConfigurationManager.ConnectionStrings["SubventionOnlineDB"].ConnectionString;
@@ -124,14 +120,8 @@ namespace InterestSubvention
                     strDeleteSQL1 = "DELETE FROM [SocSocietyTwoPercentInfo] WHERE [SocId]=" + Common.intSocId;
                     cmd.CommandText = strDeleteSQL1;
                     if (cn.State == ConnectionState.Closed) cn.Open();
+                    cmd.Transaction = cn.BeginTransaction();
                     cmd.ExecuteNonQuery();
-                    if (cn.State == System.Data.ConnectionState.Open) cn.Close();
-
-                    cn = new SqlConnection(cs);
-                    cmd = new SqlCommand();
-                    cmd.Connection = cn;
-                    cmd.CommandType = System.Data.CommandType.Text;
-                    if (cn.State == ConnectionState.Closed) cn.Open();
 
                     int TotalCount = 0;
                     int GrandTotalCount = 0;
@@ -159,12 +149,14 @@ namespace InterestSubvention
                             lblCount.Text = TotalCount.ToString();
                         }
                     }
+                    cmd.Transaction.Commit();
                     lblCount.Text = GrandTotalCount.ToString();
                 }
             }
             catch (Exception exc)
             {
                 MessageBox.Show(exc.ToString(), "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return false;
             }
             finally
             {
@@ -172,8 +164,9 @@ namespace InterestSubvention
                 if (cn.State == ConnectionState.Open) cn.Close();
                 cn.Dispose();
             }
+            return true;
         }
-        public void UploadThreePercentOnline()
+        public bool UploadThreePercentOnline()
         {
             lblCount.Text = "0";
             string cs = System.Configuration.ConfigurationManager.ConnectionStrings["SubventionOnlineDB"].ConnectionString;
@@ -200,14 +193,8 @@ namespace InterestSubvention
                     strDeleteSQL1 = "DELETE FROM [SocSocietyThreePercentInfo] WHERE  [SocId]=" + Common.intSocId;
                     cmd.CommandText = strDeleteSQL1;
                     if (cn.State == ConnectionState.Closed) cn.Open();
+                    cmd.Transaction = cn.BeginTransaction();
                     cmd.ExecuteNonQuery();
-                    if (cn.State == System.Data.ConnectionState.Open) cn.Close();
-
-                    cn = new SqlConnection(cs);
-                    cmd = new SqlCommand();
-                    cmd.Connection = cn;
-                    cmd.CommandType = System.Data.CommandType.Text;
-                    if (cn.State == ConnectionState.Closed) cn.Open();
 
                     int TotalCount = 0;
                     int GrandTotalCount = 0;
@@ -235,12 +222,14 @@ namespace InterestSubvention
                             lblCount.Text = TotalCount.ToString();
                         }
                     }
+                    cmd.Transaction.Commit();
                     lblCount.Text = GrandTotalCount.ToString();
                 }
             }
             catch (Exception exc)
             {
                 MessageBox.Show(exc.ToString(), "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return false;
             }
             finally
             {
@@ -248,8 +237,9 @@ namespace InterestSubvention
                 if (cn.State == ConnectionState.Open) cn.Close();
                 cn.Dispose();
             }
+            return true;
         }
-        public void IncentiveDirectUpload()
+        public bool IncentiveDirectUpload()
         {
             lblCount.Text = "0";
             string cs = System.Configuration.ConfigurationManager.ConnectionStrings["SubventionOnlineDB"].ConnectionString;
@@ -275,14 +265,8 @@ namespace InterestSubvention
                     strDeleteSQL1 = "DELETE FROM [SocSocietyIncentiveInfo] WHERE [SocId]=" + Common.intSocId;
                     cmd.CommandText = strDeleteSQL1;
                     if (cn.State == ConnectionState.Closed) cn.Open();
+                    cmd.Transaction = cn.BeginTransaction();
                     cmd.ExecuteNonQuery();
-                    if (cn.State == System.Data.ConnectionState.Open) cn.Close();
-
-                    cn = new SqlConnection(cs);
-                    cmd = new SqlCommand();
-                    cmd.Connection = cn;
-                    cmd.CommandType = System.Data.CommandType.Text;
-                    if (cn.State == ConnectionState.Closed) cn.Open();
 
                     int TotalCount = 0;
                     int GrandTotalCount = 0;
@@ -310,12 +294,14 @@ namespace InterestSubvention
                             lblCount.Text = TotalCount.ToString();
                         }
                     }
+                    cmd.Transaction.Commit();
                     lblCount.Text = GrandTotalCount.ToString();
                 }
             }
             catch (Exception exc)
             {
                 MessageBox.Show(exc.ToString(), "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return false;
             }
             finally
             {
@@ -323,8 +309,9 @@ namespace InterestSubvention
                 if (cn.State == ConnectionState.Open) cn.Close();
                 cn.Dispose();
             }
+            return true;
         }
-        public void EkjaiDirectUpload()
+        public bool EkjaiDirectUpload()
         {
             lblCount.Text = "0";
             string cs = System.Configuration.ConfigurationManager.ConnectionStrings["SubventionOnlineDB"].ConnectionString;
@@ -350,14 +337,8 @@ namespace InterestSubvention
                     strDeleteSQL1 = "DELETE FROM [SocSocietyWiseSummaryInfo] WHERE [SocId]=" + Common.intSocId;
                     cmd.CommandText = strDeleteSQL1;
                     if (cn.State == ConnectionState.Closed) cn.Open();
+                    cmd.Transaction = cn.BeginTransaction();
                     cmd.ExecuteNonQuery();
-                    if (cn.State == System.Data.ConnectionState.Open) cn.Close();
-
-                    cn = new SqlConnection(cs);
-                    cmd = new SqlCommand();
-                    cmd.Connection = cn;
-                    cmd.CommandType = System.Data.CommandType.Text;
-                    if (cn.State == ConnectionState.Closed) cn.Open();
 
                     int TotalCount = 0;
                     int GrandTotalCount = 0;
@@ -385,6 +366,7 @@ namespace InterestSubvention
                             lblCount.Text = TotalCount.ToString();
                         }
                     }
+                    cmd.Transaction.Commit();
                     progressBar1.Visible = false;
                     lblCount.Text = GrandTotalCount.ToString();
                 }
@@ -392,6 +374,7 @@ namespace InterestSubvention
             catch (Exception exc)
             {
                 MessageBox.Show(exc.ToString(), "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return false;
             }
             finally
             {
@@ -399,6 +382,7 @@ namespace InterestSubvention
                 if (cn.State == ConnectionState.Open) cn.Close();
                 cn.Dispose();
             }
+            return true;
         }
         internal static void Backup()
         {
@@ -446,7 +430,7 @@ namespace InterestSubvention
             else if (MessageBox.Show("Are you want take database backup for online upload?", "Warning", MessageBoxButtons.YesNo, MessageBoxIcon.Warning) == DialogResult.Yes)
             {
                 lblCount.Text = "0";
-                if (tbxPassword.Text.ToLower() == "543210")
+                if (tbxPassword.Text.ToLower() == System.Configuration.ConfigurationManager.AppSettings["DataPassword"])
                 {
                     try
                     {
@@ -462,7 +446,7 @@ namespace InterestSubvention
                             fileDialog.FileName = "OnlineDB_" + Common.strSocietyCode.Replace('/', '-') + "_" + DateTime.Now.ToString("yyyy-MM-dd HH-mm") + ".xml";
                             if (fileDialog.ShowDialog() == DialogResult.OK)
                             {
-                                if (!fileDialog.CheckFileExists)
+                                if (!File.Exists(fileDialog.FileName))
                                 {
                                     ds.WriteXml(fileDialog.FileName, System.Data.XmlWriteMode.WriteSchema);
                                     MessageBox.Show("Database backup taken successfully.", "Information", MessageBoxButtons.OK, MessageBoxIcon.Information);
@@ -500,15 +484,13 @@ namespace InterestSubvention
                 MessageBox.Show("Password is required.", "Warning", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 tbxPassword.Focus();
             }
-            else if (tbxPassword.Text.ToLower() == "543210")
+            else if (tbxPassword.Text.ToLower() == System.Configuration.ConfigurationManager.AppSettings["DataPassword"])
             {
                 if (MessageBox.Show("Are you want upload database online now?", "Warning", MessageBoxButtons.YesNo, MessageBoxIcon.Warning) == DialogResult.Yes)
                 {
-                    UploadTwoPercentOnline();
-                    UploadThreePercentOnline();
-                    IncentiveDirectUpload();
-                    EkjaiDirectUpload();
-                    SummaryReportUpload();
+                    // Each upload shows its own error; the next runs only when the one before went through.
+                    if (UploadTwoPercentOnline() && UploadThreePercentOnline() && IncentiveDirectUpload() && EkjaiDirectUpload())
+                        SummaryReportUpload();
                 }
             }
             else
@@ -530,7 +512,7 @@ namespace InterestSubvention
                 MessageBox.Show("Password is required.", "Warning", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 tbxPassword.Focus();
             }
-            else if (tbxPassword.Text.ToLower() == "543210")
+            else if (tbxPassword.Text.ToLower() == System.Configuration.ConfigurationManager.AppSettings["DataPassword"])
             {
                 if (MessageBox.Show("Are you want take database Full backup?", "Warning", MessageBoxButtons.YesNo, MessageBoxIcon.Warning) == DialogResult.Yes)
                 {

@@ -116,6 +116,7 @@ namespace InterestSubvention
                 // be shown with ShowDialog. The main window takes no input until this dialog
                 // closes.
                 frm.ShowDialog();
+                frm.Dispose();
                 this.Text = Common.strSocietyName;
             }
             
@@ -234,6 +235,7 @@ namespace InterestSubvention
                 // Modal and without an MDI parent. While it is open the menu cannot be clicked, so
                 // this item never stacks a second copy.
                 frmDataExport.ShowDialog();
+                frmDataExport.Dispose();
             }
         }
 
@@ -245,6 +247,7 @@ namespace InterestSubvention
                 // toolStripMenuItem3 is created with Visible = false in the designer, so this runs
                 // only once that item is made visible.
                 frmNewCalculation.ShowDialog();
+                frmNewCalculation.Dispose();
             }
         }
 
@@ -266,6 +269,7 @@ namespace InterestSubvention
                 // export and upload dialogs are tracked separately despite the variable name.
                 frmDataExport2 frmDataExport = new frmDataExport2();
                 frmDataExport.ShowDialog();
+                frmDataExport.Dispose();
             }
         }
 

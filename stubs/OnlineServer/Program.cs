@@ -1,9 +1,11 @@
 // Stand-in for the society's online SQL Server (database SubventionOnlineDB), which receives the
 // five uploads of frmDataExport2 and cannot be had here. It listens on 127.0.0.1 and speaks the
 // part of TDS (MS-TDS) that System.Data.SqlClient uses for the upload: PRELOGIN (answered without
-// encryption), LOGIN7 (acknowledged), SQL batches (answered with DONE, or ERROR and DONE) and
-// ATTENTION. Each batch runs, with N'...' literals read as plain '...', against its own SQLite
-// file holding the five tables the upload writes; what SQLite refuses goes back as an error.
+// encryption), LOGIN7 (acknowledged), SQL batches (answered with DONE, or ERROR and DONE),
+// ATTENTION, and the transaction manager's begin, commit and rollback. Each batch runs, with N'...'
+// literals read as plain '...', against its own SQLite file holding the five tables the upload
+// writes; what SQLite refuses goes back as an error. A transaction left open when its client
+// resets or drops the connection is rolled back.
 //
 // Start: mono OnlineServer.exe [port] [database file]   (defaults: 1232, OnlineServerDB.db)
 using System;
@@ -30,7 +32,7 @@ namespace OnlineServer
         };
 
         // Packet types (MS-TDS 2.2.3.1.1) and tokens (2.2.7).
-        const byte PktSqlBatch = 0x01, PktReply = 0x04, PktAttention = 0x06, PktLogin7 = 0x10, PktPrelogin = 0x12;
+        const byte PktSqlBatch = 0x01, PktReply = 0x04, PktAttention = 0x06, PktTransaction = 0x0E, PktLogin7 = 0x10, PktPrelogin = 0x12;
         const byte TokError = 0xAA, TokLoginAck = 0xAD, TokEnvChange = 0xE3, TokDone = 0xFD;
         const ushort DoneMore = 0x01, DoneError = 0x02, DoneCount = 0x10, DoneAttn = 0x20;
 
@@ -96,6 +98,7 @@ namespace OnlineServer
         void Serve(TcpClient client)
         {
             int packetSize = 4096;
+            bool inTransaction = false;
             try
             {
                 using (client)
@@ -111,7 +114,10 @@ namespace OnlineServer
                         {
                             case PktPrelogin: reply = Prelogin(); break;
                             case PktLogin7: reply = Login(message, ref packetSize); break;
-                            case PktSqlBatch: reply = Batch(message, (status & 0x18) != 0); break;
+                            case PktSqlBatch:
+                                if ((status & 0x18) != 0) EndTransaction(ref inTransaction);
+                                reply = Batch(message, (status & 0x18) != 0); break;
+                            case PktTransaction: reply = Transaction(message, ref inTransaction); break;
                             case PktAttention: reply = Done(DoneAttn, 0); break;
                             default: return;             // anything else is not part of the upload
                         }
@@ -121,6 +127,37 @@ namespace OnlineServer
             }
             catch (IOException) { }
             catch (SocketException) { }
+            finally { EndTransaction(ref inTransaction); }
+        }
+
+        void EndTransaction(ref bool inTransaction)
+        {
+            if (inTransaction) Execute("ROLLBACK");
+            inTransaction = false;
+        }
+
+        // Transaction manager request (MS-TDS 2.2.6.9): after ALL_HEADERS, the request type: 5 begin,
+        // 7 commit, 8 rollback. The answer is the ENVCHANGE of that change (descriptor 1) and DONE.
+        byte[] Transaction(byte[] message, ref bool inTransaction)
+        {
+            int type = BitConverter.ToUInt16(message, BitConverter.ToInt32(message, 0));
+            byte[] descriptor = { 8, 1, 0, 0, 0, 0, 0, 0, 0 };
+            MemoryStream m = new MemoryStream();
+            try
+            {
+                if (type == 5) { Execute("BEGIN"); inTransaction = true; EnvChange(m, 8, descriptor, new byte[] { 0 }); }
+                else if (type == 7 || type == 8) { Execute(type == 7 ? "COMMIT" : "ROLLBACK"); inTransaction = false; EnvChange(m, (byte)(type + 2), new byte[] { 0 }, descriptor); }
+                else throw new SqliteException("transaction request " + type + " is not part of the upload");
+                byte[] done = Done(0, 0);
+                m.Write(done, 0, done.Length);
+            }
+            catch (SqliteException ex)
+            {
+                Error(m, 50000, ex.Message);
+                byte[] done = Done(DoneError, 0);
+                m.Write(done, 0, done.Length);
+            }
+            return m.ToArray();
         }
 
         static byte[] ReadMessage(Stream s, out byte type, out byte status)

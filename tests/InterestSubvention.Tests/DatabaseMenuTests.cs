@@ -4,6 +4,7 @@ using System.Data;
 using System.Globalization;
 using System.IO;
 using System.Reflection;
+using System.Windows.Forms;
 using InterestSubvention;
 using Mono.Data.Sqlite;
 using OnlineServer;
@@ -120,6 +121,36 @@ public class DatabaseMenuTests
                             AssertSameValue(expected.Rows[r][c], (string)actual.Rows[r][c]);
                 Assert.Equal(1, ServerRows(serverFile, table, "SocId<>" + socId).Rows.Count);
             }
+        }
+    }
+
+    [Fact]
+    public void UploadButtonTakesTheSetPasswordAndStopsAtAFailedUploadWithTheServerRowsAsTheyWere()
+    {
+        int socId = NewSocietyWithAccounts();
+        string serverFile = Path.Combine((string)AppDomain.CurrentDomain.GetData("DataDirectory"), "online.db");
+        using (TdsServer server = new TdsServer(0, serverFile))
+        using (frmDataExport2 form = new frmDataExport2())
+        {
+            PointUploadAt(server.Port);
+            // The server's 2 % table holds the society's earlier upload but lacks the columns the upload writes now.
+            using (SqliteConnection conn = new SqliteConnection("Data Source=" + serverFile))
+            using (SqliteCommand old = new SqliteCommand("DROP TABLE SocSocietyTwoPercentInfo; CREATE TABLE SocSocietyTwoPercentInfo (SocId INTEGER, SeasonId NUMERIC, GENTotalAc NUMERIC); INSERT INTO SocSocietyTwoPercentInfo VALUES (" + socId + ", 1, 99)", conn))
+            {
+                conn.Open();
+                old.ExecuteNonQuery();
+            }
+            TextBox password = (TextBox)form.Controls.Find("tbxPassword", true)[0];
+            MethodInfo upload = typeof(frmDataExport2).GetMethod("btnBackup_Click", BindingFlags.NonPublic | BindingFlags.Instance);
+
+            password.Text = "543210";   // the program's setting; the tests' App.config sets 7311
+            Assert.Equal(new[] { "" }, Dialogs.Answering(() => upload.Invoke(form, new object[] { null, EventArgs.Empty }), DialogResult.Yes));
+            Assert.Equal("", password.Text);
+
+            password.Text = "7311";
+            Assert.Equal(new[] { "Warning", "Error" }, Dialogs.Answering(() => upload.Invoke(form, new object[] { null, EventArgs.Empty }), DialogResult.Yes));
+            Assert.Equal("99", ServerRows(serverFile, "SocSocietyTwoPercentInfo", "SocId=" + socId).Rows[0][2]);
+            Assert.Equal(0, ServerRows(serverFile, "SocAccountInfoNew", "SocId=" + socId).Rows.Count);
         }
     }
 
