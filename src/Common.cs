@@ -125,6 +125,7 @@ namespace InterestSubvention
             obConn = new OleDbConnection(strConn);
             OleDbCommand command =
           new OleDbCommand(strSql, obConn);
+            OleDbDataReader reader = null;
             try
             {
                 if (obConn.State == System.Data.ConnectionState.Closed)
@@ -132,7 +133,8 @@ namespace InterestSubvention
                     obConn.Open();
                 }
 
-                OleDbDataReader reader = command.ExecuteReader();
+                // The connection stays open for the caller's reads; closing the reader closes it.
+                reader = command.ExecuteReader(CommandBehavior.CloseConnection);
                 return reader;
             }
             catch (Exception ex)
@@ -142,8 +144,11 @@ namespace InterestSubvention
             }
             finally
             {
-                if (obConn.State == System.Data.ConnectionState.Open) obConn.Close();
-                obConn.Dispose();
+                if (reader == null)
+                {
+                    if (obConn.State == System.Data.ConnectionState.Open) obConn.Close();
+                    obConn.Dispose();
+                }
             }
         }
         public bool fnExecuteNonQueryByQuery(String strSql)

@@ -118,6 +118,14 @@ namespace System.Data.OleDb
                 return new OleDbDataReader(Connection, r);
         }
 
+        /// <summary>CommandBehavior.CloseConnection: closing the reader closes its connection.</summary>
+        public OleDbDataReader ExecuteReader(CommandBehavior behavior)
+        {
+            OleDbDataReader reader = ExecuteReader();
+            reader.CloseConnection = behavior == CommandBehavior.CloseConnection;
+            return reader;
+        }
+
         public void Dispose() { }
 
         /// <summary>The SQLite command of the rewritten SQL, the OleDb values bound by position.</summary>
@@ -146,6 +154,7 @@ namespace System.Data.OleDb
         internal readonly List<object[]> Rows = new List<object[]>();
         private int current = -1;
         private bool closed;
+        internal bool CloseConnection;
 
         internal OleDbDataReader(OleDbConnection connection, SqliteDataReader r)
         {
@@ -192,7 +201,7 @@ namespace System.Data.OleDb
             }
         }
 
-        public void Close() { closed = true; }
+        public void Close() { closed = true; if (CloseConnection) connection.Close(); }
         public void Dispose() { Close(); }
     }
 

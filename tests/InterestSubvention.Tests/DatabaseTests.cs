@@ -95,4 +95,16 @@ public class DatabaseTests
         Assert.Equal(3000m, (decimal)totals.Rows[0]["KCCLoan"]);
         Assert.Equal(0m, (decimal)totals.Rows[0]["RabiBalance"]);
     }
+
+    [Fact]
+    public void ReaderFromCommonReadsTheRowsOfItsQuery()
+    {
+        TestDatabase.Fresh();
+        NewSociety("lfefr");
+        var reader = new Common().fnDataRetriveByDataReader("SELECT NameOfSocietyHnd FROM DccbSocietyInfo");
+        Assert.True(reader.Read());
+        Assert.Equal("lfefr", reader["NameOfSocietyHnd"]);
+        Assert.False(reader.Read());
+        reader.Close();
+    }
 }
