@@ -25,7 +25,7 @@ namespace InterestSubvention
             if (_conn.State == ConnectionState.Closed)
                 _conn.Open();
             OleDbDataAdapter sda = new OleDbDataAdapter(sqlcmd);
-            sda.Fill(ds);
+            try { sda.Fill(ds); } finally { _conn.Close(); }
             if (ds.Tables.Count > 0)
             {
                 if (ds.Tables[0].Rows.Count>0)
