@@ -238,8 +238,10 @@ namespace InterestSubvention
                 emprpt[1] = new ReportParameter("prmCategory", catname);
                 emprpt[2] = new ReportParameter("prmSeason", seasonId == 1 ? Common.KharifSeason : Common.RabiSeason);
                 emprpt[3] = new ReportParameter("prmDemandNo", demand);
-                // ProductAmount and TotalFarmer are not refreshed here; they hold whatever
-                // fnGetTotal and fnGetTotalFarmer last set, or "0".
+                // ProductAmount and TotalFarmer are read for the chosen season and category, as
+                // fnZeroPercent reads them.
+                fnGetTotalFarmer(seasonId.ToString(), fcid.ToString(), LoanType);
+                fnGetTotal(seasonId.ToString(), fcid.ToString(), LoanType);
                 emprpt[4] = new ReportParameter("prmProductAmount", ProductAmount);
                 emprpt[5] = new ReportParameter("prmTotalFarmer", TotalFarmer);
                 emprpt[6] = new ReportParameter("prmSeasonDate", seasonId == 1 ? Common.KharifSeasonDate : Common.RabiSeasonDate);

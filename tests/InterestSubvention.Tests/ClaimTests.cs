@@ -236,4 +236,23 @@ public class ClaimTests
             Assert.Equal(0, Excise(loanType).Rows.Count);
         }
     }
+
+    [Fact]
+    public void Format1ShowsTheCategorysOverdueAmountAndFarmers()
+    {
+        KccKharifCase();
+        // Farmer 2 (SC) repays 5,000 before the due date and stays overdue on the rest.
+        Entry(2, new DateTime(2022, 9, 1), 0, 5000, "5", "KCCRecovery", 1);
+        Recalculate();
+        using (frmClaimReport form = new frmClaimReport { LoanType = 1, schemeId = 1 })
+        {
+            form.Show();
+            ((ComboBox)form.Controls.Find("cmbCategory", true)[0]).SelectedValue = (byte)3;
+            form.fnprint();
+            string shown = form.Controls.Find("reportViewer1", true)[0].Controls.OfType<TextBox>().Single().Text;
+            Assert.Contains("prmProductAmount: 5000 ", shown);
+            Assert.Contains("prmTotalFarmer: 1 ", shown);
+        }
+    }
+
 }
