@@ -71,7 +71,7 @@ namespace InterestSubvention
         private double SFAmount = 0;
         private double FAmount = 0;
 
-        DataSet obDsM;
+        DataSet obDsM = new DataSet();
         #endregion
 
         #region [fnZeroPercentCentral]
@@ -415,6 +415,8 @@ namespace InterestSubvention
             // Any exception thrown by FormatExise propagates from here. The data source and
             // parameters below are then never replaced.
             DataTable obdtMainForm1 = FormatExise(seasonId.ToString ());
+            // Kept for the export.
+            this.obDsM.Tables.Add(obdtMainForm1);
 
             // The data sources are cleared first so a previous run's table is not left bound next
             // to the new one.

@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using InterestSubvention;
 using Microsoft.Reporting.WinForms;
@@ -255,4 +256,20 @@ public class ClaimTests
         }
     }
 
+    [Fact]
+    public void ExciseKeepsTheTableItShowsForTheExport()
+    {
+        KccKharifCase();
+        using (frmEkjaiReport form = new frmEkjaiReport { LoanType = 1 })
+        {
+            form.Show();
+            BindingFlags hidden = BindingFlags.NonPublic | BindingFlags.Instance;
+            // Before a search there is nothing to export, which the screen says.
+            Dialogs.Answering(() => form.GetType().GetMethod("btnExportData_Click", hidden).Invoke(form, new object[] { null, EventArgs.Empty }));
+
+            form.fnPrint();
+            DataSet kept = (DataSet)form.GetType().GetField("obDsM", hidden).GetValue(form);
+            Assert.Same(Shown(form), kept.Tables[0]);
+        }
+    }
 }
