@@ -148,7 +148,7 @@ namespace InterestSubvention
                                                                                                                     new Microsoft.Reporting.WinForms.ReportParameter("prmSeason", seasonId==1 ? ("[kjhQ 2021") : ("jch 2021&22")),
                                                                                                                     new Microsoft.Reporting.WinForms.ReportParameter("prmSeasonDate",seasonId==1 ? ("¼01-04-2021 ls 30-09-2021½") : ("¼01-10-2021 ls 31-03-2022½")),
                                                                                                                     new Microsoft.Reporting.WinForms.ReportParameter("prmDueDate", seasonId==1?("15-अप्रैल-2022"):("15-जून-2022")),
-                                                                                                                    new Microsoft.Reporting.WinForms.ReportParameter("prmLoanType", LoanType == 1 ? ("Qlyh") : ("i'kqikyu"))
+                                                                                                                    new Microsoft.Reporting.WinForms.ReportParameter("prmLoanType", LoanType == 1 ? ("Qlyh") : LoanType == 2 ? ("i'kqikyu") : ("eRL;ikyu"))
             });
                 this.reportViewer1.RefreshReport();
             }

@@ -218,7 +218,7 @@ namespace InterestSubvention
                 prms[2] = new ReportParameter("prmSeason", (rdbKharif.Checked ? "[kjhQ 2021" : "jch 2021&22"));
                 prms[3] = new ReportParameter("prmHederName", strHederName);
                 prms[4] = new ReportParameter("prmDueDate", (rdbKharif.Checked ? "15-अप्रैल-2022" : "15-जून-2022"));
-                prms[5] = new ReportParameter("prmLoanType", (LoanType == 1 ? "Qlyh" : "i'kqikyu dslhlh"));
+                prms[5] = new ReportParameter("prmLoanType", (LoanType == 1 ? "Qlyh" : LoanType == 2 ? "i'kqikyu dslhlh" : "eRL;ikyu ds-lh-lh-"));
                 reportViewer1.LocalReport.SetParameters(prms);
 
                 reportViewer1.RefreshReport();
