@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using InterestSubvention;
 using Microsoft.Reporting.WinForms;
@@ -234,6 +235,41 @@ public class ClaimTests
             Assert.Equal(0d, Value(Format2(loanType, true).Rows[0], "OBCTotalAc"));
             Assert.Equal(0d, Value(Format3(loanType).Rows[1], "TotalAccount"));
             Assert.Equal(0, Excise(loanType).Rows.Count);
+        }
+    }
+
+    [Fact]
+    public void Format1ShowsTheCategorysOverdueAmountAndFarmers()
+    {
+        KccKharifCase();
+        // Farmer 2 (SC) repays 5,000 before the due date and stays overdue on the rest.
+        Entry(2, new DateTime(2022, 9, 1), 0, 5000, "5", "KCCRecovery", 1);
+        Recalculate();
+        using (frmClaimReport form = new frmClaimReport { LoanType = 1, schemeId = 1 })
+        {
+            form.Show();
+            ((ComboBox)form.Controls.Find("cmbCategory", true)[0]).SelectedValue = (byte)3;
+            form.fnprint();
+            string shown = form.Controls.Find("reportViewer1", true)[0].Controls.OfType<TextBox>().Single().Text;
+            Assert.Contains("prmProductAmount: 5000 ", shown);
+            Assert.Contains("prmTotalFarmer: 1 ", shown);
+        }
+    }
+
+    [Fact]
+    public void ExciseKeepsTheTableItShowsForTheExport()
+    {
+        KccKharifCase();
+        using (frmEkjaiReport form = new frmEkjaiReport { LoanType = 1 })
+        {
+            form.Show();
+            BindingFlags hidden = BindingFlags.NonPublic | BindingFlags.Instance;
+            // Before a search there is nothing to export, which the screen says.
+            Dialogs.Answering(() => form.GetType().GetMethod("btnExportData_Click", hidden).Invoke(form, new object[] { null, EventArgs.Empty }));
+
+            form.fnPrint();
+            DataSet kept = (DataSet)form.GetType().GetField("obDsM", hidden).GetValue(form);
+            Assert.Same(Shown(form), kept.Tables[0]);
         }
     }
 }
