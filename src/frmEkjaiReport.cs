@@ -665,7 +665,7 @@ namespace InterestSubvention
                 sfd.FileName = (seasonId == 1 ? "Kharif_" : "Rabi_") + Common.strSocietyCode.Replace('/', '-') + "_" + DateTime.Now.ToString("yyyy-MM-dd HH-mm") + ".xml";
                 if (sfd.ShowDialog() == DialogResult.OK)
                 {
-                    if (sfd.CheckFileExists == false)
+                    if (File.Exists(sfd.FileName) == false)
                     {
                         // The schema is written with the data, so the file can be read back into a
                         // DataSet with the same column types.
