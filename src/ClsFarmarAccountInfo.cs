@@ -197,17 +197,16 @@ namespace InterestSubvention
                 }
                 else
                 {
-                    LastDate = Convert.ToDateTime("01/04/2022");
+                    LastDate = Convert.ToDateTime("2022-04-01");
                 }
-                // Entries dated before the latest existing TransDate for this farmer are refused.
-                // An entry on the same date is allowed. With no rows yet, the floor is a fixed
-                // date parsed with the current culture's date format.
-                if (Convert.ToDateTime(TransDate) < LastDate)
+                // New entries dated before the latest existing TransDate for this farmer are
+                // refused. An entry on the same date is allowed. With no rows yet, the floor is
+                // 1 April 2022. An edit of an existing row (positive FarTransId) keeps its place.
+                if (FarTransId <= 0 && Convert.ToDateTime(TransDate) < LastDate)
                 {
                     System.Windows.Forms.MessageBox.Show("वितरण/वसूली राशी की प्रविष्टि लेनदेन की अंतिम दिनांक के बाद ही की जा सकेगी!कृपया प्रविष्टि की जाने वाली दिनांक जांचे", "Warning", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Warning);
-                    // Returns true even though nothing was written. Callers cannot tell a refused
-                    // entry from a saved one by the return value.
-                    return true;
+                    // Nothing was written, so the callers keep the entry on screen.
+                    return false;
                 }
                 // A positive FarTransId updates that row in place. FarmId, SocId, loan type, loan
                 // name, voucher and SamarthanMulyMark keep their stored values. Only an id of zero

@@ -438,4 +438,30 @@ public class LedgerTests
         for (int i = 1; i < lines.Length; i++)
             Assert.StartsWith(Common.intSocId + "\t", lines[i]);
     }
+
+    // ---- editing, deleting and the figures (issue 21) ----
+
+    static void GridClick(frmFarmarAccount form, int column, int row)
+    {
+        form.GetType().GetMethod("dgridTransInfo_CellContentClick", BindingFlags.NonPublic | BindingFlags.Instance)
+            .Invoke(form, new object[] { Get<DataGridView>(form, "dgridTransInfo"), new DataGridViewCellEventArgs(column, row) });
+    }
+
+    [Fact]
+    public void AnEntryBeforeTheLastOneCanBeEdited()
+    {
+        int farmId = FreshFarmer();
+        using (frmFarmarAccount form = Open(farmId))
+        {
+            Disburse(form, "radiokcctype", 10000, "2022-05-10");
+            Disburse(form, "radiokcctype", 20000, "2022-06-10");
+            GridClick(form, 18, 0);
+            Get<TextBox>(form, "tbxLoanAmount").Text = "15000";
+            Dialogs.Answering(() => Click(form, "btnSave_Click"));
+
+            DataGridView grid = Get<DataGridView>(form, "dgridTransInfo");
+            Assert.Equal(new[] { 15000.0, 20000.0 }, new[] { Convert.ToDouble(grid.Rows[0].Cells["Debit"].Value), Convert.ToDouble(grid.Rows[1].Cells["Debit"].Value) });
+            Assert.Equal("35000", Text(form, "lblBalanceAmount"));
+        }
+    }
 }
