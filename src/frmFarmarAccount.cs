@@ -364,7 +364,9 @@ namespace InterestSubvention
             int AccessLoan = 0;
             int FarTransId = 0;
             string AccessLoanUpdateType = null;
-            DateTime dt = Convert.ToDateTime(dtpLoanRecovery.Value.ToString("yyyy-MM-dd"));
+            // The #date# literals below take the date as yyyy-MM-dd, which Access reads the same under
+            // any system locale.
+            string dt = dtpLoanRecovery.Value.ToString("yyyy-MM-dd");
             if (Balanceval > 0)
             {
                 OleDbCommand cmd111 = new OleDbCommand("Select * from FarmerTransactionInfo where LoanType=7 And FarmId=" + FarmIdLoc + "" + " ", conn);
@@ -482,9 +484,9 @@ namespace InterestSubvention
                 // saving anything.
                 if (SaveVaidateRabi() == 0)
                 {
-                    // This check fires only when all three balances are positive and no type is
-                    // chosen. With only one or two positive balances, it is skipped.
-                    if (Convert.ToInt32(lblkccloan.Text) > 0 && Convert.ToInt32(lbldairyloan.Text) > 0 && Convert.ToInt32(lblfishriesloan.Text) > 0 && !radiodairyrecovery.Checked && !radiokccrecovery.Checked && !radiofishriesrecovery.Checked)
+                    // This check fires when any of the three balances is positive and no type is
+                    // chosen.
+                    if ((Convert.ToInt32(lblkccloan.Text) > 0 || Convert.ToInt32(lbldairyloan.Text) > 0 || Convert.ToInt32(lblfishriesloan.Text) > 0) && !radiodairyrecovery.Checked && !radiokccrecovery.Checked && !radiofishriesrecovery.Checked)
                     {
                         MessageBox.Show("कृपया वसूली का प्रकार सेलेक्ट करे", "Warning", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                         return;
@@ -844,6 +846,9 @@ namespace InterestSubvention
                         dgridTransInfo.DataMember = null;
                         lblTotalRecord.Text = "Total : 0";
                         btnSaveRecovery.Enabled = false;
+                        // No rows left: the balance labels GettotalLoan fills go back to 0.
+                        lblkccloan.Text = lbldairyloan.Text = lblfishriesloan.Text = lblAccessloan.Text = lblkharifbalance.Text = lblrabibalance.Text = "0";
+                        lblkcckharifloan.Text = lblkccrabiloan.Text = lbldairykharifloan.Text = lbldairyrabiloan.Text = lblfishrieskharifloan.Text = lblfishriesrabiloan.Text = lblkarifaccessloan.Text = lblRabiaccessloan.Text = "0";
                     }
                 }
             }
@@ -958,7 +963,7 @@ namespace InterestSubvention
 
             if (tbxLoanAmount.Text == "" || tbxLoanAmount.Text == "0")
             {
-                tbxFarmerCode.BackColor = Color.LightYellow;
+                tbxLoanAmount.BackColor = Color.LightYellow;
                 errorProvider1.SetError(tbxLoanAmount, "कृपया जमा राशि प्रविष्ट करें");
                 Err = 1;
             }
@@ -981,7 +986,7 @@ namespace InterestSubvention
             }
             if (!radiokcctype.Checked && !radiodairy.Checked && !radiofishries.Checked)
             {
-                radiofishries.BackColor = Color.LightYellow;
+                radiokcctype.BackColor = Color.LightYellow;
                 radiodairy.BackColor = Color.LightYellow;
                 radiofishries.BackColor = Color.LightYellow;
                 errorProvider1.SetError(radiokcctype, "कृपया ऋण  प्रकार सेलेक्ट करें");
@@ -989,7 +994,7 @@ namespace InterestSubvention
             }
             else
             {
-                radiofishries.BackColor = Color.White;
+                radiokcctype.BackColor = Color.White;
                 radiodairy.BackColor = Color.White; 
                 radiofishries.BackColor = Color.White;
             }
@@ -1537,6 +1542,7 @@ namespace InterestSubvention
                             radiofishriesrecovery.Checked = false;
                             radiokccrecovery.Enabled = false;
                             radiodairyrecovery.Enabled = false;
+                            radiofishriesrecovery.Enabled = false;
                             radiononrecovery.Visible = true;
                             radiononrecovery.Checked = true;
                         }

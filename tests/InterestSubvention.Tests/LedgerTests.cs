@@ -464,4 +464,41 @@ public class LedgerTests
             Assert.Equal("35000", Text(form, "lblBalanceAmount"));
         }
     }
+
+    [Fact]
+    public void RecoveryWithItsTypeClearedIsNotSaved()
+    {
+        int farmId = FreshFarmer();
+        using (frmFarmarAccount form = Open(farmId))
+        {
+            Disburse(form, "radiokcctype", 10000, "2022-05-10");
+            Click(form, "btnResetRecovery_Click");
+            Get<DateTimePicker>(form, "dtpLoanRecovery").Value = DateTime.Parse("2023-01-15");
+            Get<RadioButton>(form, "rdbKharifwasuli").Checked = true;
+            Get<TextBox>(form, "tbxRecoveryAmount").Text = "5000";
+            // Asked for the recovery's type, not booked under none.
+            Dialogs.Answering(() => Click(form, "btnSaveRecovery_Click"));
+
+            Assert.Equal(0, new Common().fnDataRetriveByQuery("SELECT * FROM FarmerTransactionInfo WHERE Credit > 0").Tables[0].Rows.Count);
+            Assert.Equal("10000", Text(form, "lblBalanceAmount"));
+        }
+    }
+
+    [Fact]
+    public void LoanAfterTheLastEntryIsDeletedMeetsNoOldBalance()
+    {
+        int farmId = FreshFarmer();
+        using (frmFarmarAccount form = Open(farmId))
+        {
+            Disburse(form, "radiodairy", 150000, "2022-05-10");
+            Dialogs.Answering(() => GridClick(form, 19, 0), DialogResult.Yes);
+            Assert.Equal("0", Text(form, "lbldairyloan"));
+            // 100000 is within the 2 lakh Dairy cap once the 150000 is gone.
+            Disburse(form, "radiodairy", 100000, "2022-05-10");
+
+            Assert.Equal("100000", Text(form, "lbldairyloan"));
+            Assert.Equal("0", Text(form, "lblAccessloan"));
+            Assert.Equal(1, Get<DataGridView>(form, "dgridTransInfo").Rows.Count);
+        }
+    }
 }
