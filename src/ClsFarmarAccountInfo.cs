@@ -473,9 +473,9 @@ namespace InterestSubvention
                     // start of 1st and a due date of 3rd give 2 + 1 = 3 days.
                     Total = Convert.ToInt32(ts.TotalDays) + 1;
                     // Convert.ToInt32 rounds the balance to a whole number, half to even, before
-                    // multiplying. Int32 multiplication wraps silently when no checked context is
-                    // set, so a balance of 6,000,000 over 366 days does not fit.
-                    Count1 = Convert.ToInt32(TotalBalanceAmt) * Total;
+                    // multiplying. A product past Int32, such as a balance of 6,000,000 over 366
+                    // days, does not fit the column and throws rather than wrap.
+                    Count1 = checked(Convert.ToInt32(TotalBalanceAmt) * Total);
                     if (FarTransId > 0)
                     {
                         strUpd = "UPDATE [FarmerTransactionInfo] SET [TotalDays]=@TotalDays,[TotalProduct]=@TotalProduct WHERE [FarTransId]=@FarTransId";
@@ -506,7 +506,7 @@ namespace InterestSubvention
                         // falls in the later row's span. The same-day entries give 0 days and a 0
                         // product.
                         Total = Convert.ToInt32(ts.TotalDays);
-                        Count1 = Convert.ToInt32(TotalBalanceAmt) * Total;
+                        Count1 = checked(Convert.ToInt32(TotalBalanceAmt) * Total);
                         if (FarTransId > 0)
                         {
                             strUpd = "UPDATE [FarmerTransactionInfo] SET [TotalDays]=@TotalDays,[TotalProduct]=@TotalProduct WHERE [FarTransId]=@FarTransId";
@@ -544,7 +544,7 @@ namespace InterestSubvention
                         EndDate = DueDate;
                         ts = EndDate.Subtract(StartDate);
                         Total = Convert.ToInt32(ts.TotalDays) +1;
-                        Count1 = Convert.ToInt32(TotalBalanceAmt) * Total;
+                        Count1 = checked(Convert.ToInt32(TotalBalanceAmt) * Total);
                         strUpd = "UPDATE [FarmerTransactionInfo] SET [TotalDays]=@TotalDays,[TotalProduct]=@TotalProduct WHERE [FarTransId]=@FarTransId";
                         comm.CommandText = strUpd;
                         comm.Parameters.AddWithValue("@TotalDays", Total);
@@ -667,9 +667,9 @@ namespace InterestSubvention
                 }
                 // The balance is rounded to Int32 before multiplying, so the three products use
                 // the whole-number balance. The raw balance is stored as ProductAmount.
-                Product = Convert.ToInt32(balanceAmt) * Days;
-                ProductGOI = Convert.ToInt32(balanceAmt) * DaysGOI;
-                ProductAdditional = Convert.ToInt32(balanceAmt) * DaysAdditional;
+                Product = checked(Convert.ToInt32(balanceAmt) * Days);
+                ProductGOI = checked(Convert.ToInt32(balanceAmt) * DaysGOI);
+                ProductAdditional = checked(Convert.ToInt32(balanceAmt) * DaysAdditional);
 
                 strRec = "INSERT INTO [CalculationInfo] ([FarTransId],[ProdDate],[ProductAmount],[TotalDays],[TotalProduct],[DaysGOI],[ProductGOI],[AdditionalDays],[AdditionalDaysProduct],[SeasonId])";
                 strRec += " VALUES (@FarTransId,@ProdDate,@ProductAmount, @TotalDays,@TotalProduct,@DaysGOI,@ProductGOI,@AdditionalDays,@AdditionalDaysProduct,@SeasonId)";

@@ -72,31 +72,31 @@ namespace InterestSubvention
                     // not the product amount, drives the calculation.
                     ProductAmount = 0;
                     // Rounds balanceAmt to the nearest whole number before multiplying, so
-                    // fractional amounts are lost; the int product overflows once amount times
-                    // days passes Int32.MaxValue, e.g. 6,000,000 over 366 days.
-                    TotalProduct = Convert.ToInt32(balanceAmt) * Total_Days;
-                    GOIProduct = Convert.ToInt32(balanceAmt) * GOI_Days;
-                    AddtProduct = Convert.ToInt32(balanceAmt) * Addt_Days;
+                    // fractional amounts are lost; a product past Int32.MaxValue, e.g. 6,000,000
+                    // over 366 days, does not fit its column and throws rather than wrap.
+                    TotalProduct = checked(Convert.ToInt32(balanceAmt) * Total_Days);
+                    GOIProduct = checked(Convert.ToInt32(balanceAmt) * GOI_Days);
+                    AddtProduct = checked(Convert.ToInt32(balanceAmt) * Addt_Days);
                 }
                 else
                 {
-                    TotalProduct = Convert.ToInt32(ProductAmount) * Total_Days;
-                    GOIProduct = Convert.ToInt32(ProductAmount) * GOI_Days;
-                    AddtProduct = Convert.ToInt32(ProductAmount) * Addt_Days;
+                    TotalProduct = checked(Convert.ToInt32(ProductAmount) * Total_Days);
+                    GOIProduct = checked(Convert.ToInt32(ProductAmount) * GOI_Days);
+                    AddtProduct = checked(Convert.ToInt32(ProductAmount) * Addt_Days);
                 }
                 // Products are amount-days, so dividing by 365 * 100 turns a yearly percentage
                 // into money, e.g. 100,000 over 365 days at 6 gives 6,000.
                 double divi = (double)365 * (double)100;
-                sixPer = (GOIProduct * 6) / divi;
-                twoPer = (GOIProduct * 2) / divi;
-                sixPer1 = (AddtProduct * 6) / divi;
-                twoPer1 = (AddtProduct * 2) / divi;
+                sixPer = (GOIProduct * 6.0) / divi;
+                twoPer = (GOIProduct * 2.0) / divi;
+                sixPer1 = (AddtProduct * 6.0) / divi;
+                twoPer1 = (AddtProduct * 2.0) / divi;
                 // The three-percent parts stay zero unless the farmer has no dues, either from the
                 // DueStatus argument or from the status lookup setting it to 1.
                 if (DueStatus > 0)
                 {
-                    threePer = (GOIProduct * 3) / divi;
-                    threePer1 = (AddtProduct * 3) / divi;
+                    threePer = (GOIProduct * 3.0) / divi;
+                    threePer1 = (AddtProduct * 3.0) / divi;
                 }
                 else
                     rm = "OverDues";
@@ -212,21 +212,21 @@ namespace InterestSubvention
                 myCommand.CommandType = CommandType.Text;
                 myCommand.Connection = conn;
 
-                int GOIProduct = amount * GOI_Days;
-                int AddtProduct = amount * Addt_Days;
+                int GOIProduct = checked(amount * GOI_Days);
+                int AddtProduct = checked(amount * Addt_Days);
                 // The 2022-23 rates the later steps and reports use: 1.5 % (TwoPer), 4 % (SixPer,
                 // the state's part) and 3 % (ThreePer, only without dues), on products of
                 // amount-days, so 100,000 over 365 days at 1.5 gives 1,500.
                 double divi = (double)365 * (double)100;
-                double sixPer = (GOIProduct * 4) / divi;
+                double sixPer = (GOIProduct * 4.0) / divi;
                 double twoPer = (GOIProduct * 1.5) / divi;
-                double sixPer1 = (AddtProduct * 4) / divi;
+                double sixPer1 = (AddtProduct * 4.0) / divi;
                 double twoPer1 = (AddtProduct * 1.5) / divi;
                 double threePer = 0.0, threePer1 = 0.0;
                 if (DueStatus > 0)
                 {
-                    threePer = (GOIProduct * 3) / divi;
-                    threePer1 = (AddtProduct * 3) / divi;
+                    threePer = (GOIProduct * 3.0) / divi;
+                    threePer1 = (AddtProduct * 3.0) / divi;
                 }
                 else
                     rm = "OverDues";
@@ -249,7 +249,7 @@ namespace InterestSubvention
                 myCommand.Parameters.AddWithValue("@ProductAmount", ProductAmount);
                 myCommand.Parameters.AddWithValue("@BalaceAmount", balanceAmt);
                 myCommand.Parameters.AddWithValue("@TotalDays", GOI_Days + Addt_Days);
-                myCommand.Parameters.AddWithValue("@TotalProduct", GOIProduct + AddtProduct);
+                myCommand.Parameters.AddWithValue("@TotalProduct", checked(GOIProduct + AddtProduct));
                 myCommand.Parameters.AddWithValue("@DaysGOI", GOI_Days);
                 myCommand.Parameters.AddWithValue("@ProductGOI", GOIProduct);
                 myCommand.Parameters.AddWithValue("@AdditionalDays", Addt_Days > 0 ? (object)Addt_Days : DBNull.Value);

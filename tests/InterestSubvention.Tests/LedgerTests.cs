@@ -501,4 +501,16 @@ public class LedgerTests
             Assert.Equal(1, Get<DataGridView>(form, "dgridTransInfo").Rows.Count);
         }
     }
+
+    [Fact]
+    public void ProductPastInt32IsRefusedNotWrapped()
+    {
+        int farmId = FreshFarmer();
+        // 6,000,000 from 1 May 2022 through 30 Apr 2023, 365 days: 2,190,000,000, past Int32.
+        Entry(farmId, "2022-05-01", 6000000, 0, 1, "1", "KCC");
+        ClsFarmarAccountInfo account = new ClsFarmarAccountInfo();
+        account.FarmId = farmId;
+        Assert.ThrowsAny<Exception>(() => account.fnCalculateProduct());
+        Assert.Equal(DBNull.Value, account.fnFarmerAccountAll().Tables[0].Rows[0]["TotalProduct"]);
+    }
 }
