@@ -450,7 +450,7 @@ namespace InterestSubvention
                 Int32 SeasId = 0;
                 DateTime DueDate = Common.KCCKharifDueDate;
                 // A single row spans straight from its TransDate to the due date. With no rows at
-                // all, the else branch skips its loop and reads Rows[-1], which throws.
+                // all, nothing is updated.
                 if (dsAccountInfo.Tables[0].Rows.Count == 1)
                 {
                     comm = new OleDbCommand();
@@ -462,12 +462,11 @@ namespace InterestSubvention
                     SeasId = Convert.ToInt32(dsAccountInfo.Tables[0].Rows[0]["SeasonId"].ToString());
                     LoanType = dsAccountInfo.Tables[0].Rows[0]["LoanType1"].ToString();
                     // The default stays KCCKharifDueDate when no branch matches. "Non Eligible"
-                    // always takes the third branch whatever the season, so the fourth branch is
-                    // reached only for Dairy in season 2.
+                    // takes the Dairy due date of its season.
                     if (SeasId.ToString() == "1" && LoanType == "KCC") { DueDate = Common.KCCKharifDueDate; }
                     else if (SeasId.ToString() == "2" && LoanType == "KCC") { DueDate = Common.KCCRabiDueDate; }
-                    else if ((SeasId.ToString() == "1" && LoanType == "Dairy") || LoanType == "Non Eligible") { DueDate = Common.DairyKharifDueDate; }
-                    else if ((SeasId.ToString() == "2" && LoanType == "Dairy") || LoanType == "Non Eligible") { DueDate = Common.DairyRabiDueDate; }
+                    else if (SeasId.ToString() == "1" && (LoanType == "Dairy" || LoanType == "Non Eligible")) { DueDate = Common.DairyKharifDueDate; }
+                    else if (SeasId.ToString() == "2" && (LoanType == "Dairy" || LoanType == "Non Eligible")) { DueDate = Common.DairyRabiDueDate; }
                     ts = DueDate.Subtract(StartDate);
                     // The +1 counts both the transaction day and the due date. For example, a
                     // start of 1st and a due date of 3rd give 2 + 1 = 3 days.
@@ -488,7 +487,7 @@ namespace InterestSubvention
                     comm.ExecuteNonQuery();
                     comm.Parameters.Clear();
                 }
-                else
+                else if (dsAccountInfo.Tables[0].Rows.Count > 1)
                 {
                     // Stops one row short because each row's span ends at the next row's
                     // TransDate. The last row is handled after the loop against the due date.
@@ -535,8 +534,8 @@ namespace InterestSubvention
                         comm.Connection = conn;
                         if (SeasId.ToString() == "1" && LoanType == "KCC") { DueDate = Common.KCCKharifDueDate; }
                         else if (SeasId.ToString() == "2" && LoanType == "KCC") { DueDate = Common.KCCRabiDueDate; }
-                        else if ((SeasId.ToString() == "1" && LoanType == "Dairy") || LoanType == "Non Eligible") { DueDate = Common.DairyKharifDueDate; }
-                        else if ((SeasId.ToString() == "2" && LoanType == "Dairy") || LoanType == "Non Eligible") { DueDate = Common.DairyRabiDueDate; }
+                        else if (SeasId.ToString() == "1" && (LoanType == "Dairy" || LoanType == "Non Eligible")) { DueDate = Common.DairyKharifDueDate; }
+                        else if (SeasId.ToString() == "2" && (LoanType == "Dairy" || LoanType == "Non Eligible")) { DueDate = Common.DairyRabiDueDate; }
                         // The final span runs from the last transaction through the due date
                         // inclusive. A due date earlier than that transaction gives a negative day
                         // count and product.
