@@ -1056,8 +1056,9 @@ namespace InterestSubvention
                 Int32 Prod4GOI = 0;
                 String strQry = "SELECT [FarmId],[Remark], [SeasonId], SUM(TwoPer) AS TwoPer2, SUM(ThreePer) AS ThreePer3,SUM(ProductGOI) AS ProductGOI1,";
                 strQry += " SUM(SixPer) AS SixPer2, SUM(SixPerAdd) AS SixPerAdd1, SUM(TwoPerAdd) AS TwoPerAdd1, SUM(ThreePerAdd) AS ThreePerAdd1";
-                // Grouping includes Remark, so a season can yield several groups. Each one
-                // rewrites the same FarmerAccountInfo row, and the last group read wins.
+                // Grouping includes Remark, so a season can yield several groups. Each one adds to
+                // the season's totals and rewrites the same FarmerAccountInfo row, so the last
+                // write holds the sums of all groups.
                 strQry += " FROM [MainCalculatinInfo] WHERE [SeasonId]=" + SeasonId + " AND FarmId=" + FarmId + " GROUP BY [FarmId],[SeasonId],[Remark]";
                 comm.CommandType = CommandType.Text;
                 comm.CommandText = strQry;
@@ -1068,15 +1069,13 @@ namespace InterestSubvention
                 OleDbDataReader odr = comm.ExecuteReader();
                 while (odr.Read())
                 {
-                    dThreePerAmt = 0;
-                    dThreePerStateAmt = 0;
-                    Prod4GOI = Convert.ToInt32(odr["ProductGOI1"]);
-                    dTwoPerAmt = Convert.ToDouble(odr["TwoPer2"]);
-                    dSixPer = Convert.ToDouble(odr["SixPer2"]);
-                    dTwoPerStateAmt = Convert.ToDouble(odr["TwoPerAdd1"]);
-                    dSixPerStateAmt = Convert.ToDouble(odr["SixPerAdd1"]);
-                    // The three-percent amounts are kept only for groups marked "NoDues". Any
-                    // other group writes zero for them.
+                    Prod4GOI += Convert.ToInt32(odr["ProductGOI1"]);
+                    dTwoPerAmt += Convert.ToDouble(odr["TwoPer2"]);
+                    dSixPer += Convert.ToDouble(odr["SixPer2"]);
+                    dTwoPerStateAmt += Convert.ToDouble(odr["TwoPerAdd1"]);
+                    dSixPerStateAmt += Convert.ToDouble(odr["SixPerAdd1"]);
+                    // The three-percent amounts come only from the group marked "NoDues". Without
+                    // one they stay zero.
                     if (odr["Remark"].ToString() == "NoDues")
                     {
                         dThreePerAmt = Convert.ToDouble(odr["ThreePer3"]);
@@ -1137,10 +1136,10 @@ namespace InterestSubvention
                 OleDbDataReader odr = comm.ExecuteReader();
                 while (odr.Read())
                 {
-                    // Only the two additional shares are rewritten. Other columns in
-                    // FarmerAccountInfo keep their values.
-                    dTwoPerStateAmt = Convert.ToDouble(odr["TwoPerAdd1"]);
-                    dSixPerStateAmt = Convert.ToDouble(odr["SixPerAdd1"]);
+                    // Only the two additional shares are rewritten, summed over the season's groups.
+                    // Other columns in FarmerAccountInfo keep their values.
+                    dTwoPerStateAmt += Convert.ToDouble(odr["TwoPerAdd1"]);
+                    dSixPerStateAmt += Convert.ToDouble(odr["SixPerAdd1"]);
                     strQry = "UPDATE [FarmerAccountInfo] SET [TwoPerAdd]=@TwoPerAdd,[SixPerAdd]=@SixPerAdd";
                     strQry += " WHERE [FarmId]=@FarmId AND [SeasonId]=@SeasonId";
                     comm = new OleDbCommand();

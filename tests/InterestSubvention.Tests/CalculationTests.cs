@@ -182,4 +182,30 @@ public class CalculationTests
         Assert.Equal(2730m, Convert.ToDecimal(r["Interest"]));
         Assert.Equal(0, Rows("SELECT * FROM MainCalculatinInfo").Count);
     }
+
+    [Fact]
+    public void SeasonSummaryHoldsTheSharesOfEveryRemark()
+    {
+        NewSociety();
+        int farmId = NewFarmer("1");
+        Entry(farmId, new DateTime(2022, 4, 5), 36500, 1, "1", "KCC");
+        Entry(farmId, new DateTime(2022, 7, 1), 36500, 1, "2", "Dairy");
+        Entry(farmId, new DateTime(2023, 4, 10), -36500, 1, "6", "DairyRecovery");
+        Entry(farmId, new DateTime(2023, 4, 25), -36500, 1, "5", "KCCRecovery");
+
+        Recalculate();
+
+        // KCC repaid in time, NoDues: 365 days (547.5, 3 % 1095, 4 % 1460) and 20 additional days
+        // (TwoPerAdd 30, SixPerAdd 80, ThreePerAdd 60). Dairy repaid after its due date, OverDues:
+        // 283 days, 1.5 % 424.5, which the later steps also put in TwoPerAdd.
+        Assert.Equal(2, Rows("SELECT DISTINCT Remark FROM MainCalculatinInfo").Count);
+        ClsFarmarAccountInfo account = new ClsFarmarAccountInfo { FarmId = farmId, SeasonId = 1 };
+        account.fnUpdateAccountAmount2ANd3PerState();
+        foreach (DataRow r in Rows("SELECT * FROM FarmerAccountInfo WHERE SeasonId=1"))
+            Assert.Equal(new object[] { 454.5m, 80m }, new[] { r["TwoPerAdd"], r["SixPerAdd"] });
+        account.fnUpdateAccountAmount2ANd3Per();
+        foreach (DataRow r in Rows("SELECT * FROM FarmerAccountInfo WHERE SeasonId=1"))
+            Assert.Equal(new object[] { 36500.0 * (365 + 283), 972m, 1095m, 1460m, 454.5m, 60m, 80m },
+                new[] { r["Product"], r["TwoPerGOI"], r["ThreePerGOI"], r["SixPerStateGovt"], r["TwoPerAdd"], r["ThreePerAdd"], r["SixPerAdd"] });
+    }
 }
