@@ -344,6 +344,8 @@ namespace InterestSubvention
         {
             lblTransId.Text = "0";
             fnReset();
+            // An edit left off here gets its balance labels back from the rows.
+            fnGetFarmerTransactionInfo();
         }
         /// <summary>
         /// Applies a recovery to the non-eligible debits, type 7, turning them back into their
@@ -1117,6 +1119,11 @@ namespace InterestSubvention
                                         tbxLoanAmount.Text = Convert.ToDouble(ds.Tables[0].Rows[0]["Debit"].ToString()).ToString("0");
                                         double aa = Convert.ToDouble(ds.Tables[0].Rows[0]["Balance"].ToString()) - Convert.ToDouble(ds.Tables[0].Rows[0]["Debit"].ToString());
                                         lblBalanceAmount.Text = aa.ToString("0");
+                                        // The row's amount leaves its loan type's balance too, so that the caps in
+                                        // btnSave_Click do not count it twice.
+                                        if (ds.Tables[0].Rows[0]["LoanType"].ToString() == "1") lblkccloan.Text = (Convert.ToInt32(lblkccloan.Text) - Convert.ToInt32(tbxLoanAmount.Text)).ToString();
+                                        else if (ds.Tables[0].Rows[0]["LoanType"].ToString() == "2") lbldairyloan.Text = (Convert.ToInt32(lbldairyloan.Text) - Convert.ToInt32(tbxLoanAmount.Text)).ToString();
+                                        else if (ds.Tables[0].Rows[0]["LoanType"].ToString() == "3") lblfishriesloan.Text = (Convert.ToInt32(lblfishriesloan.Text) - Convert.ToInt32(tbxLoanAmount.Text)).ToString();
                                         if (ds.Tables[0].Rows[0]["SeasonId"].ToString() == "1") rdbKharif.Checked = true; else rdbRabi.Checked = true;
                                         if (ds.Tables[0].Rows[0]["CashKindType"].ToString() == "1") rdbCash.Checked = true; else rdbKind.Checked = true;
                                       
@@ -1438,6 +1445,8 @@ namespace InterestSubvention
                                 {
                                     ClsFarmarAccountInfo.fnUpdateBalanceAmount();
                                     lblTransId.Text = "0";
+                                    // The non-eligible part below is a row of its own, not this edit again.
+                                    ClsFarmarAccountInfo.FarTransId = 0;
                                     fnGetFarmerTransactionInfo();
                                 }
                             }

@@ -513,4 +513,31 @@ public class LedgerTests
         Assert.ThrowsAny<Exception>(() => account.fnCalculateProduct());
         Assert.Equal(DBNull.Value, account.fnFarmerAccountAll().Tables[0].Rows[0]["TotalProduct"]);
     }
+
+    [Fact]
+    public void EditedDairyLoanKeepsItsAmountAndSplitsOnlyItsExcess()
+    {
+        int farmId = FreshFarmer();
+        using (frmFarmarAccount form = Open(farmId))
+        {
+            Disburse(form, "radiodairy", 150000, "2022-05-10");
+            // Saved unchanged: its own 150000 is not counted twice against the 2 lakh cap.
+            GridClick(form, 18, 0);
+            Dialogs.Answering(() => Click(form, "btnSave_Click"));
+            Assert.Equal("150000", Text(form, "lbldairyloan"));
+            Assert.Equal("0", Text(form, "lblAccessloan"));
+            // Raised to 250000: 200000 stays Dairy and the 50000 past the cap is a non-eligible row.
+            GridClick(form, 18, 0);
+            Get<TextBox>(form, "tbxLoanAmount").Text = "250000";
+            Dialogs.Answering(() => Click(form, "btnSave_Click"));
+            Assert.Equal("200000", Text(form, "lbldairyloan"));
+            Assert.Equal("50000", Text(form, "lblAccessloan"));
+            Assert.Equal("250000", Text(form, "lblBalanceAmount"));
+            // An edit left off by Reset leaves the labels as the rows have them.
+            GridClick(form, 18, 0);
+            Click(form, "btnReset_Click");
+            Assert.Equal("200000", Text(form, "lbldairyloan"));
+            Assert.Equal("250000", Text(form, "lblBalanceAmount"));
+        }
+    }
 }
