@@ -197,17 +197,16 @@ namespace InterestSubvention
                 }
                 else
                 {
-                    LastDate = Convert.ToDateTime("01/04/2022");
+                    LastDate = Convert.ToDateTime("2022-04-01");
                 }
-                // Entries dated before the latest existing TransDate for this farmer are refused.
-                // An entry on the same date is allowed. With no rows yet, the floor is a fixed
-                // date parsed with the current culture's date format.
-                if (Convert.ToDateTime(TransDate) < LastDate)
+                // New entries dated before the latest existing TransDate for this farmer are
+                // refused. An entry on the same date is allowed. With no rows yet, the floor is
+                // 1 April 2022. An edit of an existing row (positive FarTransId) keeps its place.
+                if (FarTransId <= 0 && Convert.ToDateTime(TransDate) < LastDate)
                 {
                     System.Windows.Forms.MessageBox.Show("वितरण/वसूली राशी की प्रविष्टि लेनदेन की अंतिम दिनांक के बाद ही की जा सकेगी!कृपया प्रविष्टि की जाने वाली दिनांक जांचे", "Warning", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Warning);
-                    // Returns true even though nothing was written. Callers cannot tell a refused
-                    // entry from a saved one by the return value.
-                    return true;
+                    // Nothing was written, so the callers keep the entry on screen.
+                    return false;
                 }
                 // A positive FarTransId updates that row in place. FarmId, SocId, loan type, loan
                 // name, voucher and SamarthanMulyMark keep their stored values. Only an id of zero
@@ -451,7 +450,7 @@ namespace InterestSubvention
                 Int32 SeasId = 0;
                 DateTime DueDate = Common.KCCKharifDueDate;
                 // A single row spans straight from its TransDate to the due date. With no rows at
-                // all, the else branch skips its loop and reads Rows[-1], which throws.
+                // all, nothing is updated.
                 if (dsAccountInfo.Tables[0].Rows.Count == 1)
                 {
                     comm = new OleDbCommand();
@@ -463,20 +462,19 @@ namespace InterestSubvention
                     SeasId = Convert.ToInt32(dsAccountInfo.Tables[0].Rows[0]["SeasonId"].ToString());
                     LoanType = dsAccountInfo.Tables[0].Rows[0]["LoanType1"].ToString();
                     // The default stays KCCKharifDueDate when no branch matches. "Non Eligible"
-                    // always takes the third branch whatever the season, so the fourth branch is
-                    // reached only for Dairy in season 2.
+                    // takes the Dairy due date of its season.
                     if (SeasId.ToString() == "1" && LoanType == "KCC") { DueDate = Common.KCCKharifDueDate; }
                     else if (SeasId.ToString() == "2" && LoanType == "KCC") { DueDate = Common.KCCRabiDueDate; }
-                    else if ((SeasId.ToString() == "1" && LoanType == "Dairy") || LoanType == "Non Eligible") { DueDate = Common.DairyKharifDueDate; }
-                    else if ((SeasId.ToString() == "2" && LoanType == "Dairy") || LoanType == "Non Eligible") { DueDate = Common.DairyRabiDueDate; }
+                    else if (SeasId.ToString() == "1" && (LoanType == "Dairy" || LoanType == "Non Eligible")) { DueDate = Common.DairyKharifDueDate; }
+                    else if (SeasId.ToString() == "2" && (LoanType == "Dairy" || LoanType == "Non Eligible")) { DueDate = Common.DairyRabiDueDate; }
                     ts = DueDate.Subtract(StartDate);
                     // The +1 counts both the transaction day and the due date. For example, a
                     // start of 1st and a due date of 3rd give 2 + 1 = 3 days.
                     Total = Convert.ToInt32(ts.TotalDays) + 1;
                     // Convert.ToInt32 rounds the balance to a whole number, half to even, before
-                    // multiplying. Int32 multiplication wraps silently when no checked context is
-                    // set, so a balance of 6,000,000 over 366 days does not fit.
-                    Count1 = Convert.ToInt32(TotalBalanceAmt) * Total;
+                    // multiplying. A product past Int32, such as a balance of 6,000,000 over 366
+                    // days, does not fit the column and throws rather than wrap.
+                    Count1 = checked(Convert.ToInt32(TotalBalanceAmt) * Total);
                     if (FarTransId > 0)
                     {
                         strUpd = "UPDATE [FarmerTransactionInfo] SET [TotalDays]=@TotalDays,[TotalProduct]=@TotalProduct WHERE [FarTransId]=@FarTransId";
@@ -489,7 +487,7 @@ namespace InterestSubvention
                     comm.ExecuteNonQuery();
                     comm.Parameters.Clear();
                 }
-                else
+                else if (dsAccountInfo.Tables[0].Rows.Count > 1)
                 {
                     // Stops one row short because each row's span ends at the next row's
                     // TransDate. The last row is handled after the loop against the due date.
@@ -507,7 +505,7 @@ namespace InterestSubvention
                         // falls in the later row's span. The same-day entries give 0 days and a 0
                         // product.
                         Total = Convert.ToInt32(ts.TotalDays);
-                        Count1 = Convert.ToInt32(TotalBalanceAmt) * Total;
+                        Count1 = checked(Convert.ToInt32(TotalBalanceAmt) * Total);
                         if (FarTransId > 0)
                         {
                             strUpd = "UPDATE [FarmerTransactionInfo] SET [TotalDays]=@TotalDays,[TotalProduct]=@TotalProduct WHERE [FarTransId]=@FarTransId";
@@ -536,8 +534,8 @@ namespace InterestSubvention
                         comm.Connection = conn;
                         if (SeasId.ToString() == "1" && LoanType == "KCC") { DueDate = Common.KCCKharifDueDate; }
                         else if (SeasId.ToString() == "2" && LoanType == "KCC") { DueDate = Common.KCCRabiDueDate; }
-                        else if ((SeasId.ToString() == "1" && LoanType == "Dairy") || LoanType == "Non Eligible") { DueDate = Common.DairyKharifDueDate; }
-                        else if ((SeasId.ToString() == "2" && LoanType == "Dairy") || LoanType == "Non Eligible") { DueDate = Common.DairyRabiDueDate; }
+                        else if (SeasId.ToString() == "1" && (LoanType == "Dairy" || LoanType == "Non Eligible")) { DueDate = Common.DairyKharifDueDate; }
+                        else if (SeasId.ToString() == "2" && (LoanType == "Dairy" || LoanType == "Non Eligible")) { DueDate = Common.DairyRabiDueDate; }
                         // The final span runs from the last transaction through the due date
                         // inclusive. A due date earlier than that transaction gives a negative day
                         // count and product.
@@ -545,7 +543,7 @@ namespace InterestSubvention
                         EndDate = DueDate;
                         ts = EndDate.Subtract(StartDate);
                         Total = Convert.ToInt32(ts.TotalDays) +1;
-                        Count1 = Convert.ToInt32(TotalBalanceAmt) * Total;
+                        Count1 = checked(Convert.ToInt32(TotalBalanceAmt) * Total);
                         strUpd = "UPDATE [FarmerTransactionInfo] SET [TotalDays]=@TotalDays,[TotalProduct]=@TotalProduct WHERE [FarTransId]=@FarTransId";
                         comm.CommandText = strUpd;
                         comm.Parameters.AddWithValue("@TotalDays", Total);
@@ -668,9 +666,9 @@ namespace InterestSubvention
                 }
                 // The balance is rounded to Int32 before multiplying, so the three products use
                 // the whole-number balance. The raw balance is stored as ProductAmount.
-                Product = Convert.ToInt32(balanceAmt) * Days;
-                ProductGOI = Convert.ToInt32(balanceAmt) * DaysGOI;
-                ProductAdditional = Convert.ToInt32(balanceAmt) * DaysAdditional;
+                Product = checked(Convert.ToInt32(balanceAmt) * Days);
+                ProductGOI = checked(Convert.ToInt32(balanceAmt) * DaysGOI);
+                ProductAdditional = checked(Convert.ToInt32(balanceAmt) * DaysAdditional);
 
                 strRec = "INSERT INTO [CalculationInfo] ([FarTransId],[ProdDate],[ProductAmount],[TotalDays],[TotalProduct],[DaysGOI],[ProductGOI],[AdditionalDays],[AdditionalDaysProduct],[SeasonId])";
                 strRec += " VALUES (@FarTransId,@ProdDate,@ProductAmount, @TotalDays,@TotalProduct,@DaysGOI,@ProductGOI,@AdditionalDays,@AdditionalDaysProduct,@SeasonId)";
@@ -1058,8 +1056,9 @@ namespace InterestSubvention
                 Int32 Prod4GOI = 0;
                 String strQry = "SELECT [FarmId],[Remark], [SeasonId], SUM(TwoPer) AS TwoPer2, SUM(ThreePer) AS ThreePer3,SUM(ProductGOI) AS ProductGOI1,";
                 strQry += " SUM(SixPer) AS SixPer2, SUM(SixPerAdd) AS SixPerAdd1, SUM(TwoPerAdd) AS TwoPerAdd1, SUM(ThreePerAdd) AS ThreePerAdd1";
-                // Grouping includes Remark, so a season can yield several groups. Each one
-                // rewrites the same FarmerAccountInfo row, and the last group read wins.
+                // Grouping includes Remark, so a season can yield several groups. Each one adds to
+                // the season's totals and rewrites the same FarmerAccountInfo row, so the last
+                // write holds the sums of all groups.
                 strQry += " FROM [MainCalculatinInfo] WHERE [SeasonId]=" + SeasonId + " AND FarmId=" + FarmId + " GROUP BY [FarmId],[SeasonId],[Remark]";
                 comm.CommandType = CommandType.Text;
                 comm.CommandText = strQry;
@@ -1070,15 +1069,13 @@ namespace InterestSubvention
                 OleDbDataReader odr = comm.ExecuteReader();
                 while (odr.Read())
                 {
-                    dThreePerAmt = 0;
-                    dThreePerStateAmt = 0;
-                    Prod4GOI = Convert.ToInt32(odr["ProductGOI1"]);
-                    dTwoPerAmt = Convert.ToDouble(odr["TwoPer2"]);
-                    dSixPer = Convert.ToDouble(odr["SixPer2"]);
-                    dTwoPerStateAmt = Convert.ToDouble(odr["TwoPerAdd1"]);
-                    dSixPerStateAmt = Convert.ToDouble(odr["SixPerAdd1"]);
-                    // The three-percent amounts are kept only for groups marked "NoDues". Any
-                    // other group writes zero for them.
+                    Prod4GOI += Convert.ToInt32(odr["ProductGOI1"]);
+                    dTwoPerAmt += Convert.ToDouble(odr["TwoPer2"]);
+                    dSixPer += Convert.ToDouble(odr["SixPer2"]);
+                    dTwoPerStateAmt += Convert.ToDouble(odr["TwoPerAdd1"]);
+                    dSixPerStateAmt += Convert.ToDouble(odr["SixPerAdd1"]);
+                    // The three-percent amounts come only from the group marked "NoDues". Without
+                    // one they stay zero.
                     if (odr["Remark"].ToString() == "NoDues")
                     {
                         dThreePerAmt = Convert.ToDouble(odr["ThreePer3"]);
@@ -1139,10 +1136,10 @@ namespace InterestSubvention
                 OleDbDataReader odr = comm.ExecuteReader();
                 while (odr.Read())
                 {
-                    // Only the two additional shares are rewritten. Other columns in
-                    // FarmerAccountInfo keep their values.
-                    dTwoPerStateAmt = Convert.ToDouble(odr["TwoPerAdd1"]);
-                    dSixPerStateAmt = Convert.ToDouble(odr["SixPerAdd1"]);
+                    // Only the two additional shares are rewritten, summed over the season's groups.
+                    // Other columns in FarmerAccountInfo keep their values.
+                    dTwoPerStateAmt += Convert.ToDouble(odr["TwoPerAdd1"]);
+                    dSixPerStateAmt += Convert.ToDouble(odr["SixPerAdd1"]);
                     strQry = "UPDATE [FarmerAccountInfo] SET [TwoPerAdd]=@TwoPerAdd,[SixPerAdd]=@SixPerAdd";
                     strQry += " WHERE [FarmId]=@FarmId AND [SeasonId]=@SeasonId";
                     comm = new OleDbCommand();

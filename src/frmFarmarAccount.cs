@@ -344,6 +344,8 @@ namespace InterestSubvention
         {
             lblTransId.Text = "0";
             fnReset();
+            // An edit left off here gets its balance labels back from the rows.
+            fnGetFarmerTransactionInfo();
         }
         /// <summary>
         /// Applies a recovery to the non-eligible debits, type 7, turning them back into their
@@ -364,7 +366,9 @@ namespace InterestSubvention
             int AccessLoan = 0;
             int FarTransId = 0;
             string AccessLoanUpdateType = null;
-            DateTime dt = Convert.ToDateTime(dtpLoanRecovery.Value.ToString("yyyy-MM-dd"));
+            // The #date# literals below take the date as yyyy-MM-dd, which Access reads the same under
+            // any system locale.
+            string dt = dtpLoanRecovery.Value.ToString("yyyy-MM-dd");
             if (Balanceval > 0)
             {
                 OleDbCommand cmd111 = new OleDbCommand("Select * from FarmerTransactionInfo where LoanType=7 And FarmId=" + FarmIdLoc + "" + " ", conn);
@@ -482,9 +486,9 @@ namespace InterestSubvention
                 // saving anything.
                 if (SaveVaidateRabi() == 0)
                 {
-                    // This check fires only when all three balances are positive and no type is
-                    // chosen. With only one or two positive balances, it is skipped.
-                    if (Convert.ToInt32(lblkccloan.Text) > 0 && Convert.ToInt32(lbldairyloan.Text) > 0 && Convert.ToInt32(lblfishriesloan.Text) > 0 && !radiodairyrecovery.Checked && !radiokccrecovery.Checked && !radiofishriesrecovery.Checked)
+                    // This check fires when any of the three balances is positive and no type is
+                    // chosen.
+                    if ((Convert.ToInt32(lblkccloan.Text) > 0 || Convert.ToInt32(lbldairyloan.Text) > 0 || Convert.ToInt32(lblfishriesloan.Text) > 0) && !radiodairyrecovery.Checked && !radiokccrecovery.Checked && !radiofishriesrecovery.Checked)
                     {
                         MessageBox.Show("कृपया वसूली का प्रकार सेलेक्ट करे", "Warning", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                         return;
@@ -844,6 +848,9 @@ namespace InterestSubvention
                         dgridTransInfo.DataMember = null;
                         lblTotalRecord.Text = "Total : 0";
                         btnSaveRecovery.Enabled = false;
+                        // No rows left: the balance labels GettotalLoan fills go back to 0.
+                        lblkccloan.Text = lbldairyloan.Text = lblfishriesloan.Text = lblAccessloan.Text = lblkharifbalance.Text = lblrabibalance.Text = "0";
+                        lblkcckharifloan.Text = lblkccrabiloan.Text = lbldairykharifloan.Text = lbldairyrabiloan.Text = lblfishrieskharifloan.Text = lblfishriesrabiloan.Text = lblkarifaccessloan.Text = lblRabiaccessloan.Text = "0";
                     }
                 }
             }
@@ -958,7 +965,7 @@ namespace InterestSubvention
 
             if (tbxLoanAmount.Text == "" || tbxLoanAmount.Text == "0")
             {
-                tbxFarmerCode.BackColor = Color.LightYellow;
+                tbxLoanAmount.BackColor = Color.LightYellow;
                 errorProvider1.SetError(tbxLoanAmount, "कृपया जमा राशि प्रविष्ट करें");
                 Err = 1;
             }
@@ -981,7 +988,7 @@ namespace InterestSubvention
             }
             if (!radiokcctype.Checked && !radiodairy.Checked && !radiofishries.Checked)
             {
-                radiofishries.BackColor = Color.LightYellow;
+                radiokcctype.BackColor = Color.LightYellow;
                 radiodairy.BackColor = Color.LightYellow;
                 radiofishries.BackColor = Color.LightYellow;
                 errorProvider1.SetError(radiokcctype, "कृपया ऋण  प्रकार सेलेक्ट करें");
@@ -989,7 +996,7 @@ namespace InterestSubvention
             }
             else
             {
-                radiofishries.BackColor = Color.White;
+                radiokcctype.BackColor = Color.White;
                 radiodairy.BackColor = Color.White; 
                 radiofishries.BackColor = Color.White;
             }
@@ -1112,6 +1119,11 @@ namespace InterestSubvention
                                         tbxLoanAmount.Text = Convert.ToDouble(ds.Tables[0].Rows[0]["Debit"].ToString()).ToString("0");
                                         double aa = Convert.ToDouble(ds.Tables[0].Rows[0]["Balance"].ToString()) - Convert.ToDouble(ds.Tables[0].Rows[0]["Debit"].ToString());
                                         lblBalanceAmount.Text = aa.ToString("0");
+                                        // The row's amount leaves its loan type's balance too, so that the caps in
+                                        // btnSave_Click do not count it twice.
+                                        if (ds.Tables[0].Rows[0]["LoanType"].ToString() == "1") lblkccloan.Text = (Convert.ToInt32(lblkccloan.Text) - Convert.ToInt32(tbxLoanAmount.Text)).ToString();
+                                        else if (ds.Tables[0].Rows[0]["LoanType"].ToString() == "2") lbldairyloan.Text = (Convert.ToInt32(lbldairyloan.Text) - Convert.ToInt32(tbxLoanAmount.Text)).ToString();
+                                        else if (ds.Tables[0].Rows[0]["LoanType"].ToString() == "3") lblfishriesloan.Text = (Convert.ToInt32(lblfishriesloan.Text) - Convert.ToInt32(tbxLoanAmount.Text)).ToString();
                                         if (ds.Tables[0].Rows[0]["SeasonId"].ToString() == "1") rdbKharif.Checked = true; else rdbRabi.Checked = true;
                                         if (ds.Tables[0].Rows[0]["CashKindType"].ToString() == "1") rdbCash.Checked = true; else rdbKind.Checked = true;
                                       
@@ -1433,6 +1445,8 @@ namespace InterestSubvention
                                 {
                                     ClsFarmarAccountInfo.fnUpdateBalanceAmount();
                                     lblTransId.Text = "0";
+                                    // The non-eligible part below is a row of its own, not this edit again.
+                                    ClsFarmarAccountInfo.FarTransId = 0;
                                     fnGetFarmerTransactionInfo();
                                 }
                             }
@@ -1537,6 +1551,7 @@ namespace InterestSubvention
                             radiofishriesrecovery.Checked = false;
                             radiokccrecovery.Enabled = false;
                             radiodairyrecovery.Enabled = false;
+                            radiofishriesrecovery.Enabled = false;
                             radiononrecovery.Visible = true;
                             radiononrecovery.Checked = true;
                         }

@@ -438,4 +438,106 @@ public class LedgerTests
         for (int i = 1; i < lines.Length; i++)
             Assert.StartsWith(Common.intSocId + "\t", lines[i]);
     }
+
+    // ---- editing, deleting and the figures (issue 21) ----
+
+    static void GridClick(frmFarmarAccount form, int column, int row)
+    {
+        form.GetType().GetMethod("dgridTransInfo_CellContentClick", BindingFlags.NonPublic | BindingFlags.Instance)
+            .Invoke(form, new object[] { Get<DataGridView>(form, "dgridTransInfo"), new DataGridViewCellEventArgs(column, row) });
+    }
+
+    [Fact]
+    public void AnEntryBeforeTheLastOneCanBeEdited()
+    {
+        int farmId = FreshFarmer();
+        using (frmFarmarAccount form = Open(farmId))
+        {
+            Disburse(form, "radiokcctype", 10000, "2022-05-10");
+            Disburse(form, "radiokcctype", 20000, "2022-06-10");
+            GridClick(form, 18, 0);
+            Get<TextBox>(form, "tbxLoanAmount").Text = "15000";
+            Dialogs.Answering(() => Click(form, "btnSave_Click"));
+
+            DataGridView grid = Get<DataGridView>(form, "dgridTransInfo");
+            Assert.Equal(new[] { 15000.0, 20000.0 }, new[] { Convert.ToDouble(grid.Rows[0].Cells["Debit"].Value), Convert.ToDouble(grid.Rows[1].Cells["Debit"].Value) });
+            Assert.Equal("35000", Text(form, "lblBalanceAmount"));
+        }
+    }
+
+    [Fact]
+    public void RecoveryWithItsTypeClearedIsNotSaved()
+    {
+        int farmId = FreshFarmer();
+        using (frmFarmarAccount form = Open(farmId))
+        {
+            Disburse(form, "radiokcctype", 10000, "2022-05-10");
+            Click(form, "btnResetRecovery_Click");
+            Get<DateTimePicker>(form, "dtpLoanRecovery").Value = DateTime.Parse("2023-01-15");
+            Get<RadioButton>(form, "rdbKharifwasuli").Checked = true;
+            Get<TextBox>(form, "tbxRecoveryAmount").Text = "5000";
+            // Asked for the recovery's type, not booked under none.
+            Dialogs.Answering(() => Click(form, "btnSaveRecovery_Click"));
+
+            Assert.Equal(0, new Common().fnDataRetriveByQuery("SELECT * FROM FarmerTransactionInfo WHERE Credit > 0").Tables[0].Rows.Count);
+            Assert.Equal("10000", Text(form, "lblBalanceAmount"));
+        }
+    }
+
+    [Fact]
+    public void LoanAfterTheLastEntryIsDeletedMeetsNoOldBalance()
+    {
+        int farmId = FreshFarmer();
+        using (frmFarmarAccount form = Open(farmId))
+        {
+            Disburse(form, "radiodairy", 150000, "2022-05-10");
+            Dialogs.Answering(() => GridClick(form, 19, 0), DialogResult.Yes);
+            Assert.Equal("0", Text(form, "lbldairyloan"));
+            // 100000 is within the 2 lakh Dairy cap once the 150000 is gone.
+            Disburse(form, "radiodairy", 100000, "2022-05-10");
+
+            Assert.Equal("100000", Text(form, "lbldairyloan"));
+            Assert.Equal("0", Text(form, "lblAccessloan"));
+            Assert.Equal(1, Get<DataGridView>(form, "dgridTransInfo").Rows.Count);
+        }
+    }
+
+    [Fact]
+    public void ProductPastInt32IsRefusedNotWrapped()
+    {
+        int farmId = FreshFarmer();
+        // 6,000,000 from 1 May 2022 through 30 Apr 2023, 365 days: 2,190,000,000, past Int32.
+        Entry(farmId, "2022-05-01", 6000000, 0, 1, "1", "KCC");
+        ClsFarmarAccountInfo account = new ClsFarmarAccountInfo();
+        account.FarmId = farmId;
+        Assert.ThrowsAny<Exception>(() => account.fnCalculateProduct());
+        Assert.Equal(DBNull.Value, account.fnFarmerAccountAll().Tables[0].Rows[0]["TotalProduct"]);
+    }
+
+    [Fact]
+    public void EditedDairyLoanKeepsItsAmountAndSplitsOnlyItsExcess()
+    {
+        int farmId = FreshFarmer();
+        using (frmFarmarAccount form = Open(farmId))
+        {
+            Disburse(form, "radiodairy", 150000, "2022-05-10");
+            // Saved unchanged: its own 150000 is not counted twice against the 2 lakh cap.
+            GridClick(form, 18, 0);
+            Dialogs.Answering(() => Click(form, "btnSave_Click"));
+            Assert.Equal("150000", Text(form, "lbldairyloan"));
+            Assert.Equal("0", Text(form, "lblAccessloan"));
+            // Raised to 250000: 200000 stays Dairy and the 50000 past the cap is a non-eligible row.
+            GridClick(form, 18, 0);
+            Get<TextBox>(form, "tbxLoanAmount").Text = "250000";
+            Dialogs.Answering(() => Click(form, "btnSave_Click"));
+            Assert.Equal("200000", Text(form, "lbldairyloan"));
+            Assert.Equal("50000", Text(form, "lblAccessloan"));
+            Assert.Equal("250000", Text(form, "lblBalanceAmount"));
+            // An edit left off by Reset leaves the labels as the rows have them.
+            GridClick(form, 18, 0);
+            Click(form, "btnReset_Click");
+            Assert.Equal("200000", Text(form, "lbldairyloan"));
+            Assert.Equal("250000", Text(form, "lblBalanceAmount"));
+        }
+    }
 }
