@@ -1120,7 +1120,9 @@ namespace InterestSubvention
                                         double aa = Convert.ToDouble(ds.Tables[0].Rows[0]["Balance"].ToString()) - Convert.ToDouble(ds.Tables[0].Rows[0]["Debit"].ToString());
                                         lblBalanceAmount.Text = aa.ToString("0");
                                         // The row's amount leaves its loan type's balance too, so that the caps in
-                                        // btnSave_Click do not count it twice.
+                                        // btnSave_Click do not count it twice; the labels are read afresh first, so
+                                        // a second click on edit does not take it off again.
+                                        GettotalLoan();
                                         if (ds.Tables[0].Rows[0]["LoanType"].ToString() == "1") lblkccloan.Text = (Convert.ToInt32(lblkccloan.Text) - Convert.ToInt32(tbxLoanAmount.Text)).ToString();
                                         else if (ds.Tables[0].Rows[0]["LoanType"].ToString() == "2") lbldairyloan.Text = (Convert.ToInt32(lbldairyloan.Text) - Convert.ToInt32(tbxLoanAmount.Text)).ToString();
                                         else if (ds.Tables[0].Rows[0]["LoanType"].ToString() == "3") lblfishriesloan.Text = (Convert.ToInt32(lblfishriesloan.Text) - Convert.ToInt32(tbxLoanAmount.Text)).ToString();

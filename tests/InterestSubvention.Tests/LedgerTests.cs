@@ -439,7 +439,7 @@ public class LedgerTests
             Assert.StartsWith(Common.intSocId + "\t", lines[i]);
     }
 
-    // ---- editing, deleting and the figures (issue 21) ----
+    // ---- editing, deleting and the figures ----
 
     static void GridClick(frmFarmarAccount form, int column, int row)
     {
@@ -526,7 +526,8 @@ public class LedgerTests
             Dialogs.Answering(() => Click(form, "btnSave_Click"));
             Assert.Equal("150000", Text(form, "lbldairyloan"));
             Assert.Equal("0", Text(form, "lblAccessloan"));
-            // Raised to 250000: 200000 stays Dairy and the 50000 past the cap is a non-eligible row.
+            // Raised to 250000 (edit clicked twice): 200000 stays Dairy and the 50000 past the cap is a non-eligible row.
+            GridClick(form, 18, 0);
             GridClick(form, 18, 0);
             Get<TextBox>(form, "tbxLoanAmount").Text = "250000";
             Dialogs.Answering(() => Click(form, "btnSave_Click"));
