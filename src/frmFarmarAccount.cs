@@ -1038,7 +1038,7 @@ namespace InterestSubvention
 
             if (tbxRecoveryAmount.Text == "" || tbxRecoveryAmount.Text == "0")
             {
-                tbxFarmerCode.BackColor = Color.LightYellow;
+                tbxRecoveryAmount.BackColor = Color.LightYellow;
                 errorProvider1.SetError(tbxRecoveryAmount, "कृपया जमा राशि प्रविष्ट करें");
                 Err = 1;
             }
