@@ -266,10 +266,10 @@ namespace InterestSubvention
             if (!CheckOpened("frmDataExport2"))
             {
                 // The name checked is "frmDataExport2", distinct from "frmDataExport", so the
-                // export and upload dialogs are tracked separately despite the variable name.
-                frmDataExport2 frmDataExport = new frmDataExport2();
-                frmDataExport.ShowDialog();
-                frmDataExport.Dispose();
+                // export and upload dialogs are tracked separately.
+                frmDataExport2 frmDataExport2 = new frmDataExport2();
+                frmDataExport2.ShowDialog();
+                frmDataExport2.Dispose();
             }
         }
 
@@ -386,13 +386,13 @@ namespace InterestSubvention
         private void ApatrfarmerToolStripMenuItem_Click(object sender, EventArgs e)
         {
 
-            // CheckOpened keys on "frmFarmerWiseAccessInt", not on the variable name, so this
-            // screen does not collide with the farmerwise distribution screen.
+            // CheckOpened keys on "frmFarmerWiseAccessInt", so this screen does not collide
+            // with the farmerwise distribution screen.
             if (!CheckOpened("frmFarmerWiseAccessInt"))
             {
-                frmFarmerWiseAccessInt frmFarmerwiseDistribution = new frmFarmerWiseAccessInt();
-                frmFarmerwiseDistribution.MdiParent = this;
-                frmFarmerwiseDistribution.Show();
+                frmFarmerWiseAccessInt frmFarmerWiseAccessInt = new frmFarmerWiseAccessInt();
+                frmFarmerWiseAccessInt.MdiParent = this;
+                frmFarmerWiseAccessInt.Show();
             }
         }
 
