@@ -289,7 +289,7 @@ namespace InterestSubvention
             {
                 frmFarmat2 frmFarmat2 = new frmFarmat2();
                 frmFarmat2.MdiParent = this;
-                frmFarmat2.LoanType = 1;
+                frmFarmat2.LoanType = (short)Common.LoanType.KCC;
                 frmFarmat2.Show();
             }
         }
@@ -300,7 +300,7 @@ namespace InterestSubvention
             {
                 frmFarmat3 frmFarmat3 = new frmFarmat3();
                 frmFarmat3.MdiParent = this;
-                frmFarmat3.LoanType = 1;
+                frmFarmat3.LoanType = (short)Common.LoanType.KCC;
                 frmFarmat3.Show();
             }
         }
@@ -316,7 +316,7 @@ namespace InterestSubvention
                 frmClaimReport.schemeId = 1;
                 // LoanType follows the claim submenu: 1 under KCC, 2 under dairy, 3 under fishery.
                 // The Format 2, Format 3 and excise items of each submenu pass the same number.
-                frmClaimReport.LoanType = 1;
+                frmClaimReport.LoanType = (int)Common.LoanType.KCC;
                 frmClaimReport.Show();
             }
         }
@@ -332,7 +332,7 @@ namespace InterestSubvention
                 frmClaimReport frmClaimReport = new frmClaimReport();
                 frmClaimReport.MdiParent = this;
                 frmClaimReport.schemeId = 1;
-                frmClaimReport.LoanType = 2;
+                frmClaimReport.LoanType = (int)Common.LoanType.Dairy;
                 frmClaimReport.Show();
             }
         }
@@ -343,7 +343,7 @@ namespace InterestSubvention
             {
                 frmFarmat2 frmFarmat2 = new frmFarmat2();
                 frmFarmat2.MdiParent = this;
-                frmFarmat2.LoanType = 2;
+                frmFarmat2.LoanType = (short)Common.LoanType.Dairy;
                 frmFarmat2.Show();
             }
         }
@@ -354,7 +354,7 @@ namespace InterestSubvention
             {
                 frmFarmat3 frmFarmat3 = new frmFarmat3();
                 frmFarmat3.MdiParent = this;
-                frmFarmat3.LoanType = 2;
+                frmFarmat3.LoanType = (short)Common.LoanType.Dairy;
                 frmFarmat3.Show();
             }
         }
@@ -366,7 +366,7 @@ namespace InterestSubvention
                 frmEkjaiReport frmEkjaiReport = new frmEkjaiReport();
                 frmEkjaiReport.MdiParent = this;
                 frmEkjaiReport.schemeId = 1;
-                frmEkjaiReport.LoanType = 1;
+                frmEkjaiReport.LoanType = (short)Common.LoanType.KCC;
                 frmEkjaiReport.Show();
             }
         }
@@ -378,7 +378,7 @@ namespace InterestSubvention
                 frmEkjaiReport frmEkjaiReport = new frmEkjaiReport();
                 frmEkjaiReport.MdiParent = this;
                 frmEkjaiReport.schemeId = 1;
-                frmEkjaiReport.LoanType = 2;
+                frmEkjaiReport.LoanType = (short)Common.LoanType.Dairy;
                 frmEkjaiReport.Show();
             }
         }
@@ -422,7 +422,7 @@ namespace InterestSubvention
                 frmClaimReport frmClaimReport = new frmClaimReport();
                 frmClaimReport.MdiParent = this;
                 frmClaimReport.schemeId = 1;
-                frmClaimReport.LoanType = 3;
+                frmClaimReport.LoanType = (int)Common.LoanType.Fishries;
                 frmClaimReport.Show();
             }
         }
@@ -433,7 +433,7 @@ namespace InterestSubvention
             {
                 frmFarmat2 frmFarmat2 = new frmFarmat2();
                 frmFarmat2.MdiParent = this;
-                frmFarmat2.LoanType = 3;
+                frmFarmat2.LoanType = (short)Common.LoanType.Fishries;
                 frmFarmat2.Show();
             }
         }
@@ -444,7 +444,7 @@ namespace InterestSubvention
             {
                 frmFarmat3 frmFarmat3 = new frmFarmat3();
                 frmFarmat3.MdiParent = this;
-                frmFarmat3.LoanType = 3;
+                frmFarmat3.LoanType = (short)Common.LoanType.Fishries;
                 frmFarmat3.Show();
             }
         }
@@ -456,7 +456,7 @@ namespace InterestSubvention
                 frmEkjaiReport frmEkjaiReport = new frmEkjaiReport();
                 frmEkjaiReport.MdiParent = this;
                 frmEkjaiReport.schemeId = 1;
-                frmEkjaiReport.LoanType = 3;
+                frmEkjaiReport.LoanType = (short)Common.LoanType.Fishries;
                 frmEkjaiReport.Show();
             }
         }
