@@ -22,7 +22,7 @@ namespace InterestSubvention
         private ToolStripSeparator toolStripSeparator4;
         private ToolStripMenuItem toolStripMenuItem2;
         private ToolStripMenuItem summaryReportToolStripMenuItem;
-        private ToolStripMenuItem onlineUploadToolStripMenuItem;
+        private ToolStripMenuItem farmerListExportToolStripMenuItem;
         private ToolStripMenuItem toolStripMenuItem3;
         private ToolStripMenuItem farmerwiseDistributionToolStripMenuItem;
         private ToolStripMenuItem vuykbuMsVkcslViyksMToolStripMenuItem;
@@ -140,7 +140,7 @@ namespace InterestSubvention
             this.databseBackupToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.backUpToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripSeparator13 = new System.Windows.Forms.ToolStripSeparator();
-            this.onlineUploadToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.farmerListExportToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripSeparator14 = new System.Windows.Forms.ToolStripSeparator();
             this.vuykbuMsVkcslViyksMToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripSeparator15 = new System.Windows.Forms.ToolStripSeparator();
@@ -550,7 +550,7 @@ namespace InterestSubvention
             this.databseBackupToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.backUpToolStripMenuItem,
             this.toolStripSeparator13,
-            this.onlineUploadToolStripMenuItem,
+            this.farmerListExportToolStripMenuItem,
             this.toolStripSeparator14,
             this.vuykbuMsVkcslViyksMToolStripMenuItem,
             this.toolStripSeparator15});
@@ -573,13 +573,13 @@ namespace InterestSubvention
             this.toolStripSeparator13.Name = "toolStripSeparator13";
             this.toolStripSeparator13.Size = new System.Drawing.Size(290, 6);
             // 
-            // onlineUploadToolStripMenuItem
+            // farmerListExportToolStripMenuItem
             // 
-            this.onlineUploadToolStripMenuItem.Image = global::InterestSubvention.Properties.Resources.note_24;
-            this.onlineUploadToolStripMenuItem.Name = "onlineUploadToolStripMenuItem";
-            this.onlineUploadToolStripMenuItem.Size = new System.Drawing.Size(293, 28);
-            this.onlineUploadToolStripMenuItem.Text = "ग्राम एवं कृषक की सूची एक्सपोर्ट ";
-            this.onlineUploadToolStripMenuItem.Click += new System.EventHandler(this.onlineUploadToolStripMenuItem_Click);
+            this.farmerListExportToolStripMenuItem.Image = global::InterestSubvention.Properties.Resources.note_24;
+            this.farmerListExportToolStripMenuItem.Name = "farmerListExportToolStripMenuItem";
+            this.farmerListExportToolStripMenuItem.Size = new System.Drawing.Size(293, 28);
+            this.farmerListExportToolStripMenuItem.Text = "ग्राम एवं कृषक की सूची एक्सपोर्ट ";
+            this.farmerListExportToolStripMenuItem.Click += new System.EventHandler(this.farmerListExportToolStripMenuItem_Click);
             // 
             // toolStripSeparator14
             // 

@@ -227,7 +227,7 @@ namespace InterestSubvention
             }
         }
 
-        private void onlineUploadToolStripMenuItem_Click(object sender, EventArgs e)
+        private void farmerListExportToolStripMenuItem_Click(object sender, EventArgs e)
         {
             if (!CheckOpened("frmDataExport"))
             {
