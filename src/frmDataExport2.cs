@@ -24,10 +24,10 @@ namespace InterestSubvention
             SqlCommand cmd = new SqlCommand();
             try
             {
-                clsReportSearch objFormat2Report = new clsReportSearch();
-                objFormat2Report.SocId = Common.intSocId;
+                clsReportSearch objReportSearch = new clsReportSearch();
+                objReportSearch.SocId = Common.intSocId;
                 DataSet ds = new DataSet();
-                ds = objFormat2Report.fnSummaryReportUpload();
+                ds = objReportSearch.fnSummaryReportUpload();
                 ds.Tables[0].TableName = "SocAccountInfoNew";
 
                 if (ds.Tables.Count > 0 && ds.Tables[0].Rows.Count > 0)
@@ -101,13 +101,13 @@ namespace InterestSubvention
             SqlCommand cmd = new SqlCommand();
             try
             {
-                clsReportSearch objFormat2Report = new clsReportSearch();
-                objFormat2Report.SocId = Common.intSocId;
+                clsReportSearch objReportSearch = new clsReportSearch();
+                objReportSearch.SocId = Common.intSocId;
                 short SeasonId = 0;
-                objFormat2Report.SeasonId = SeasonId;
+                objReportSearch.SeasonId = SeasonId;
                 DataSet ds = new DataSet();
                 // Status: 2=.2% Final; 3=.3% Final;
-                ds = objFormat2Report.fnFormat2and3percentUpload(2);
+                ds = objReportSearch.fnFormat2and3percentUpload(2);
                 ds.Tables[0].TableName = "SocSocietyTwoPercentInfo";
                 if (ds.Tables.Count > 0 && ds.Tables[0].Rows.Count > 0)
                 {
@@ -174,13 +174,13 @@ namespace InterestSubvention
             SqlCommand cmd = new SqlCommand();
             try
             {
-                clsReportSearch objFormat2Report = new clsReportSearch();
-                objFormat2Report.SocId = Common.intSocId;
+                clsReportSearch objReportSearch = new clsReportSearch();
+                objReportSearch.SocId = Common.intSocId;
                 short SeasonId = 0;
-                objFormat2Report.SeasonId = SeasonId;
+                objReportSearch.SeasonId = SeasonId;
                 DataSet ds = new DataSet();
                 // Status: 2=.2% Final; 3=.3% Final;
-                ds = objFormat2Report.fnFormat2and3percentUpload(3);
+                ds = objReportSearch.fnFormat2and3percentUpload(3);
                 ds.Tables[0].TableName = "SocSocietyThreePercentInfo";
                 if (ds.Tables.Count > 0 && ds.Tables[0].Rows.Count > 0)
                 {
@@ -247,12 +247,12 @@ namespace InterestSubvention
             SqlCommand cmd = new SqlCommand();
             try
             {
-                clsReportSearch objFormat2Report = new clsReportSearch();
-                objFormat2Report.SocId = Common.intSocId;
+                clsReportSearch objReportSearch = new clsReportSearch();
+                objReportSearch.SocId = Common.intSocId;
                 short SeasonId = 0;
-                objFormat2Report.SeasonId = SeasonId;
+                objReportSearch.SeasonId = SeasonId;
                 DataSet ds = new DataSet();
-                ds = objFormat2Report.fnSummaryReportUpload_Format3();
+                ds = objReportSearch.fnSummaryReportUpload_Format3();
                 ds.Tables[0].TableName = "SocSocietyIncentiveInfo";
                 if (ds.Tables.Count > 0 && ds.Tables[0].Rows.Count > 0)
                 {
@@ -319,12 +319,12 @@ namespace InterestSubvention
             SqlCommand cmd = new SqlCommand();
             try
             {
-                clsReportSearch objFormat2Report = new clsReportSearch();
-                objFormat2Report.SocId = Common.intSocId;
+                clsReportSearch objReportSearch = new clsReportSearch();
+                objReportSearch.SocId = Common.intSocId;
                 short SeasonId = 0;
-                objFormat2Report.SeasonId = SeasonId;
+                objReportSearch.SeasonId = SeasonId;
                 DataSet ds = new DataSet();
-                ds = objFormat2Report.fnFormatExise();
+                ds = objReportSearch.fnFormatExise();
                 ds.Tables[0].TableName = "SocSocietyWiseSummaryInfo";
                 if (ds.Tables.Count > 0 && ds.Tables[0].Rows.Count > 0)
                 {
@@ -434,10 +434,10 @@ namespace InterestSubvention
                 {
                     try
                     {
-                        clsReportSearch objFormat2Report = new clsReportSearch();
-                        objFormat2Report.SocId = Common.intSocId;
+                        clsReportSearch objReportSearch = new clsReportSearch();
+                        objReportSearch.SocId = Common.intSocId;
                         DataSet ds = new DataSet();
-                        ds = objFormat2Report.fnSummaryReportUpload12();
+                        ds = objReportSearch.fnSummaryReportUpload12();
                         ds.Tables[0].TableName = "SocAccountInfoNew";
                         if (ds.Tables.Count > 0 && ds.Tables[0].Rows.Count > 0)
                         {
