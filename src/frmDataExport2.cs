@@ -103,8 +103,7 @@ namespace InterestSubvention
             {
                 clsReportSearch objReportSearch = new clsReportSearch();
                 objReportSearch.SocId = Common.intSocId;
-                short SeasonId = 0;
-                objReportSearch.SeasonId = SeasonId;
+                objReportSearch.SeasonId = 0;
                 DataSet ds = new DataSet();
                 // Status: 2=.2% Final; 3=.3% Final;
                 ds = objReportSearch.fnFormat2and3percentUpload(2);
@@ -176,8 +175,7 @@ namespace InterestSubvention
             {
                 clsReportSearch objReportSearch = new clsReportSearch();
                 objReportSearch.SocId = Common.intSocId;
-                short SeasonId = 0;
-                objReportSearch.SeasonId = SeasonId;
+                objReportSearch.SeasonId = 0;
                 DataSet ds = new DataSet();
                 // Status: 2=.2% Final; 3=.3% Final;
                 ds = objReportSearch.fnFormat2and3percentUpload(3);
@@ -249,8 +247,7 @@ namespace InterestSubvention
             {
                 clsReportSearch objReportSearch = new clsReportSearch();
                 objReportSearch.SocId = Common.intSocId;
-                short SeasonId = 0;
-                objReportSearch.SeasonId = SeasonId;
+                objReportSearch.SeasonId = 0;
                 DataSet ds = new DataSet();
                 ds = objReportSearch.fnSummaryReportUpload_Format3();
                 ds.Tables[0].TableName = "SocSocietyIncentiveInfo";
@@ -321,8 +318,7 @@ namespace InterestSubvention
             {
                 clsReportSearch objReportSearch = new clsReportSearch();
                 objReportSearch.SocId = Common.intSocId;
-                short SeasonId = 0;
-                objReportSearch.SeasonId = SeasonId;
+                objReportSearch.SeasonId = 0;
                 DataSet ds = new DataSet();
                 ds = objReportSearch.fnFormatExise();
                 ds.Tables[0].TableName = "SocSocietyWiseSummaryInfo";
@@ -392,7 +388,7 @@ namespace InterestSubvention
             {
 
                 String path;
-                path = folderBrowserDialog1.SelectedPath.ToString();
+                path = folderBrowserDialog1.SelectedPath;
                 Backup(path);
                 MessageBox.Show("Database successful Backup!");
 
@@ -414,7 +410,6 @@ namespace InterestSubvention
 
         private void frmDataExport2_Load(object sender, EventArgs e)
         {
-            Common obj = new Common();
             lblCount.Visible = false;
             progressBar1.Visible = false;
             label1.Visible = false;
