@@ -26,7 +26,7 @@ namespace InterestSubvention
             this.lblCount = new System.Windows.Forms.Label();
             this.label1 = new System.Windows.Forms.Label();
             this.btnExit = new System.Windows.Forms.Button();
-            this.btnBackup = new System.Windows.Forms.Button();
+            this.btnUploadOnline = new System.Windows.Forms.Button();
             this.panel1.SuspendLayout();
             this.SuspendLayout();
             // 
@@ -40,7 +40,7 @@ namespace InterestSubvention
             this.panel1.Controls.Add(this.lblCount);
             this.panel1.Controls.Add(this.label1);
             this.panel1.Controls.Add(this.btnExit);
-            this.panel1.Controls.Add(this.btnBackup);
+            this.panel1.Controls.Add(this.btnUploadOnline);
             this.panel1.Dock = System.Windows.Forms.DockStyle.Fill;
             this.panel1.Location = new System.Drawing.Point(0, 0);
             this.panel1.Name = "panel1";
@@ -128,25 +128,25 @@ namespace InterestSubvention
             this.btnExit.UseVisualStyleBackColor = true;
             this.btnExit.Click += new System.EventHandler(this.btnExit_Click);
             // 
-            // btnBackup
+            // btnUploadOnline
             // 
-            this.btnBackup.Cursor = System.Windows.Forms.Cursors.Hand;
-            this.btnBackup.FlatAppearance.BorderColor = System.Drawing.Color.Maroon;
-            this.btnBackup.FlatAppearance.BorderSize = 2;
-            this.btnBackup.FlatAppearance.MouseDownBackColor = System.Drawing.Color.Green;
-            this.btnBackup.FlatAppearance.MouseOverBackColor = System.Drawing.Color.Maroon;
-            this.btnBackup.Font = new System.Drawing.Font("Times New Roman", 9.5F, System.Drawing.FontStyle.Bold);
-            this.btnBackup.Image = ((System.Drawing.Image)(resources.GetObject("btnBackup.Image")));
-            this.btnBackup.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
-            this.btnBackup.Location = new System.Drawing.Point(125, 92);
-            this.btnBackup.Name = "btnBackup";
-            this.btnBackup.Size = new System.Drawing.Size(152, 53);
-            this.btnBackup.TabIndex = 24;
-            this.btnBackup.Text = "Upload Online";
-            this.btnBackup.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
-            this.btnBackup.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageBeforeText;
-            this.btnBackup.UseVisualStyleBackColor = true;
-            this.btnBackup.Click += new System.EventHandler(this.btnBackup_Click);
+            this.btnUploadOnline.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.btnUploadOnline.FlatAppearance.BorderColor = System.Drawing.Color.Maroon;
+            this.btnUploadOnline.FlatAppearance.BorderSize = 2;
+            this.btnUploadOnline.FlatAppearance.MouseDownBackColor = System.Drawing.Color.Green;
+            this.btnUploadOnline.FlatAppearance.MouseOverBackColor = System.Drawing.Color.Maroon;
+            this.btnUploadOnline.Font = new System.Drawing.Font("Times New Roman", 9.5F, System.Drawing.FontStyle.Bold);
+            this.btnUploadOnline.Image = ((System.Drawing.Image)(resources.GetObject("btnUploadOnline.Image")));
+            this.btnUploadOnline.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            this.btnUploadOnline.Location = new System.Drawing.Point(125, 92);
+            this.btnUploadOnline.Name = "btnUploadOnline";
+            this.btnUploadOnline.Size = new System.Drawing.Size(152, 53);
+            this.btnUploadOnline.TabIndex = 24;
+            this.btnUploadOnline.Text = "Upload Online";
+            this.btnUploadOnline.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+            this.btnUploadOnline.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageBeforeText;
+            this.btnUploadOnline.UseVisualStyleBackColor = true;
+            this.btnUploadOnline.Click += new System.EventHandler(this.btnUploadOnline_Click);
             // 
             // frmDataExport2
             // 
@@ -174,7 +174,7 @@ namespace InterestSubvention
         private System.Windows.Forms.TextBox tbxPassword;
         private System.Windows.Forms.ProgressBar progressBar1;
         private System.Windows.Forms.Button btnExit;
-        private System.Windows.Forms.Button btnBackup;
+        private System.Windows.Forms.Button btnUploadOnline;
         private System.Windows.Forms.Button btnDbBackup;
         private System.Windows.Forms.Label lblCount;
         private System.Windows.Forms.Label label1;

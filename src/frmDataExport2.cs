@@ -471,7 +471,7 @@ namespace InterestSubvention
             }
         }
 
-        private void btnBackup_Click(object sender, EventArgs e)
+        private void btnUploadOnline_Click(object sender, EventArgs e)
         {
             lblCount.Text = "0";
             if (tbxPassword.Text == "")

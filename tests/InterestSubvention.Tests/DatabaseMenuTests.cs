@@ -141,7 +141,7 @@ public class DatabaseMenuTests
                 old.ExecuteNonQuery();
             }
             TextBox password = (TextBox)form.Controls.Find("tbxPassword", true)[0];
-            MethodInfo upload = typeof(frmDataExport2).GetMethod("btnBackup_Click", BindingFlags.NonPublic | BindingFlags.Instance);
+            MethodInfo upload = typeof(frmDataExport2).GetMethod("btnUploadOnline_Click", BindingFlags.NonPublic | BindingFlags.Instance);
 
             password.Text = "543210";   // the program's setting; the tests' App.config sets 7311
             Assert.Equal(new[] { "" }, Dialogs.Answering(() => upload.Invoke(form, new object[] { null, EventArgs.Empty }), DialogResult.Yes));
