@@ -186,9 +186,9 @@ namespace InterestSubvention
         /// Returns the first column of the first row, or null when it is DBNull. The query is
         /// executed a second time to fetch a non-null value.
         /// </summary>
-        public static object fnCallSqlFunction(string CallSqlFunction)
+        public static object fnCallSqlFunction(string strSql)
         {
-            object variable;
+            object result;
 
 
             OleDbConnection obConn = new OleDbConnection(strConn);
@@ -197,17 +197,17 @@ namespace InterestSubvention
 
             OleDbCommand my_oledb_command = new OleDbCommand();
             my_oledb_command.Connection = obConn;
-            my_oledb_command.CommandText = CallSqlFunction;
+            my_oledb_command.CommandText = strSql;
             if (my_oledb_command.ExecuteScalar() == System.DBNull.Value)
             {
-                variable = null;
+                result = null;
             }
             else
             {
-                variable = my_oledb_command.ExecuteScalar();
+                result = my_oledb_command.ExecuteScalar();
             }
             obConn.Close();
-            return variable;
+            return result;
         }
         /// <summary>
         /// Left-pads to three digits: "7" becomes "007" and "42" becomes "042". An empty string or
@@ -225,7 +225,7 @@ namespace InterestSubvention
         /// </summary>
         public int fnCheckDuplicateId(string FarmId)
         {
-            int variable;
+            int maxFarAccId;
             obConn = new OleDbConnection(strConn);
             if (obConn.State == System.Data.ConnectionState.Closed) obConn.Open();
             OleDbCommand command = new OleDbCommand();
@@ -234,21 +234,21 @@ namespace InterestSubvention
             command.Parameters.AddWithValue("@FarmId", Convert.ToInt32(FarmId));
             if (command.ExecuteScalar() == System.DBNull.Value)
             {
-                variable = 0;
+                maxFarAccId = 0;
             }
             else
             {
-                variable = Convert.ToInt32(command.ExecuteScalar());
+                maxFarAccId = Convert.ToInt32(command.ExecuteScalar());
             }
             obConn.Close();
-            return variable;
+            return maxFarAccId;
         }
         /// <summary>
         /// Same as fnCheckDuplicateId, but reads FarmerAccountInfo.
         /// </summary>
         public int fnCheckFarmerAccountInfo(string FarmId)
         {
-            int variable;
+            int maxFarAccId;
             obConn = new OleDbConnection(strConn);
             if (obConn.State == System.Data.ConnectionState.Closed) obConn.Open();
             OleDbCommand command = new OleDbCommand();
@@ -257,14 +257,14 @@ namespace InterestSubvention
             command.Parameters.AddWithValue("@FarmId", Convert.ToInt32(FarmId));
             if (command.ExecuteScalar() == System.DBNull.Value)
             {
-                variable = 0;
+                maxFarAccId = 0;
             }
             else
             {
-                variable = Convert.ToInt32(command.ExecuteScalar());
+                maxFarAccId = Convert.ToInt32(command.ExecuteScalar());
             }
             obConn.Close();
-            return variable;
+            return maxFarAccId;
         }
 
 
