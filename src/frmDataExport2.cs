@@ -24,10 +24,10 @@ namespace InterestSubvention
             SqlCommand cmd = new SqlCommand();
             try
             {
-                clsReportSearch objFormat2Report = new clsReportSearch();
-                objFormat2Report.SocId = Common.intSocId;
+                clsReportSearch objReportSearch = new clsReportSearch();
+                objReportSearch.SocId = Common.intSocId;
                 DataSet ds = new DataSet();
-                ds = objFormat2Report.fnSummaryReportUpload();
+                ds = objReportSearch.fnSummaryReportUpload();
                 ds.Tables[0].TableName = "SocAccountInfoNew";
 
                 if (ds.Tables.Count > 0 && ds.Tables[0].Rows.Count > 0)
@@ -101,13 +101,12 @@ namespace InterestSubvention
             SqlCommand cmd = new SqlCommand();
             try
             {
-                clsReportSearch objFormat2Report = new clsReportSearch();
-                objFormat2Report.SocId = Common.intSocId;
-                short SeasonId = 0;
-                objFormat2Report.SeasonId = SeasonId;
+                clsReportSearch objReportSearch = new clsReportSearch();
+                objReportSearch.SocId = Common.intSocId;
+                objReportSearch.SeasonId = 0;
                 DataSet ds = new DataSet();
                 // Status: 2=.2% Final; 3=.3% Final;
-                ds = objFormat2Report.fnFormat2and3percentUpload(2);
+                ds = objReportSearch.fnFormat2and3percentUpload(2);
                 ds.Tables[0].TableName = "SocSocietyTwoPercentInfo";
                 if (ds.Tables.Count > 0 && ds.Tables[0].Rows.Count > 0)
                 {
@@ -174,13 +173,12 @@ namespace InterestSubvention
             SqlCommand cmd = new SqlCommand();
             try
             {
-                clsReportSearch objFormat2Report = new clsReportSearch();
-                objFormat2Report.SocId = Common.intSocId;
-                short SeasonId = 0;
-                objFormat2Report.SeasonId = SeasonId;
+                clsReportSearch objReportSearch = new clsReportSearch();
+                objReportSearch.SocId = Common.intSocId;
+                objReportSearch.SeasonId = 0;
                 DataSet ds = new DataSet();
                 // Status: 2=.2% Final; 3=.3% Final;
-                ds = objFormat2Report.fnFormat2and3percentUpload(3);
+                ds = objReportSearch.fnFormat2and3percentUpload(3);
                 ds.Tables[0].TableName = "SocSocietyThreePercentInfo";
                 if (ds.Tables.Count > 0 && ds.Tables[0].Rows.Count > 0)
                 {
@@ -247,12 +245,11 @@ namespace InterestSubvention
             SqlCommand cmd = new SqlCommand();
             try
             {
-                clsReportSearch objFormat2Report = new clsReportSearch();
-                objFormat2Report.SocId = Common.intSocId;
-                short SeasonId = 0;
-                objFormat2Report.SeasonId = SeasonId;
+                clsReportSearch objReportSearch = new clsReportSearch();
+                objReportSearch.SocId = Common.intSocId;
+                objReportSearch.SeasonId = 0;
                 DataSet ds = new DataSet();
-                ds = objFormat2Report.fnSummaryReportUpload_Format3();
+                ds = objReportSearch.fnSummaryReportUpload_Format3();
                 ds.Tables[0].TableName = "SocSocietyIncentiveInfo";
                 if (ds.Tables.Count > 0 && ds.Tables[0].Rows.Count > 0)
                 {
@@ -319,12 +316,11 @@ namespace InterestSubvention
             SqlCommand cmd = new SqlCommand();
             try
             {
-                clsReportSearch objFormat2Report = new clsReportSearch();
-                objFormat2Report.SocId = Common.intSocId;
-                short SeasonId = 0;
-                objFormat2Report.SeasonId = SeasonId;
+                clsReportSearch objReportSearch = new clsReportSearch();
+                objReportSearch.SocId = Common.intSocId;
+                objReportSearch.SeasonId = 0;
                 DataSet ds = new DataSet();
-                ds = objFormat2Report.fnFormatExise();
+                ds = objReportSearch.fnFormatExise();
                 ds.Tables[0].TableName = "SocSocietyWiseSummaryInfo";
                 if (ds.Tables.Count > 0 && ds.Tables[0].Rows.Count > 0)
                 {
@@ -392,7 +388,7 @@ namespace InterestSubvention
             {
 
                 String path;
-                path = folderBrowserDialog1.SelectedPath.ToString();
+                path = folderBrowserDialog1.SelectedPath;
                 Backup(path);
                 MessageBox.Show("Database successful Backup!");
 
@@ -414,7 +410,6 @@ namespace InterestSubvention
 
         private void frmDataExport2_Load(object sender, EventArgs e)
         {
-            Common obj = new Common();
             lblCount.Visible = false;
             progressBar1.Visible = false;
             label1.Visible = false;
@@ -434,10 +429,10 @@ namespace InterestSubvention
                 {
                     try
                     {
-                        clsReportSearch objFormat2Report = new clsReportSearch();
-                        objFormat2Report.SocId = Common.intSocId;
+                        clsReportSearch objReportSearch = new clsReportSearch();
+                        objReportSearch.SocId = Common.intSocId;
                         DataSet ds = new DataSet();
-                        ds = objFormat2Report.fnSummaryReportUpload12();
+                        ds = objReportSearch.fnSummaryReportUpload12();
                         ds.Tables[0].TableName = "SocAccountInfoNew";
                         if (ds.Tables.Count > 0 && ds.Tables[0].Rows.Count > 0)
                         {
@@ -476,7 +471,7 @@ namespace InterestSubvention
             }
         }
 
-        private void btnBackup_Click(object sender, EventArgs e)
+        private void btnUploadOnline_Click(object sender, EventArgs e)
         {
             lblCount.Text = "0";
             if (tbxPassword.Text == "")
