@@ -510,7 +510,7 @@ namespace InterestSubvention
         /// Returns active farmers, optionally limited to one society and one place, ordered by
         /// FarmId.
         /// </summary>
-        public DataSet fnSocietyInfoSearch()
+        public DataSet fnFarmerInfoSearch()
         {
             string strConnectionString = Connection.ConnectionString;
             OleDbConnection cnn = new OleDbConnection(strConnectionString);
@@ -554,7 +554,7 @@ namespace InterestSubvention
         /// Returns only active farmers who have an account row with loan type 2 and also an account
         /// row with loan type 1 whose FarmerStatus is 1.
         /// </summary>
-        public DataSet fnSocietyInfoSearch2()
+        public DataSet fnFarmerInfoSearch2()
         {
             string strConnectionString = Connection.ConnectionString;
             OleDbConnection cnn = new OleDbConnection(strConnectionString);

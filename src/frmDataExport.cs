@@ -57,7 +57,7 @@ namespace InterestSubvention
                 DataSet ds = objPlace.fnPlaceInfoSearch();
                 ds.Tables[0].TableName = "FarmerPlaceInfo";
                 objFarmer.SocId = Common.intSocId;
-                DataTable dtFarmer = objFarmer.fnSocietyInfoSearch().Tables[0].Copy();
+                DataTable dtFarmer = objFarmer.fnFarmerInfoSearch().Tables[0].Copy();
                 dtFarmer.TableName = "FarmerInfo";
                 ds.Tables.Add(dtFarmer);
                 ds.WriteXml(fileName, System.Data.XmlWriteMode.WriteSchema);

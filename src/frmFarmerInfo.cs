@@ -82,7 +82,7 @@ namespace InterestSubvention
         {
             CMDCommand objCMDCommand = new CMDCommand();
             objCMDCommand.SocId = Common.intSocId;
-            DataRow[] rows = objCMDCommand.fnSocietyInfoSearch().Tables[0].Select("FarmId=" + FarmIdLoc);
+            DataRow[] rows = objCMDCommand.fnFarmerInfoSearch().Tables[0].Select("FarmId=" + FarmIdLoc);
             if (rows.Length == 0) return;
             DataRow dr = rows[0];
             cmbPlace.SelectedValue = dr["PlaceId"];
@@ -113,7 +113,7 @@ namespace InterestSubvention
                 objCMDCommand.SocId = Common.intSocId;
                 if (cmbPlace.SelectedIndex > 0)
                     objCMDCommand.PlaceId = Convert.ToInt32(cmbPlace.SelectedValue);
-                objDs = objCMDCommand.fnSocietyInfoSearch();
+                objDs = objCMDCommand.fnFarmerInfoSearch();
                 lblTotalRecord.Text = "Total : " + objDs.Tables[0].Rows.Count;
                 dgridFarmerInfo.Columns.Clear();
                 dgridFarmerInfo.DataSource = objDs.Tables[0];

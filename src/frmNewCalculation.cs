@@ -28,7 +28,7 @@ namespace InterestSubvention
 
             CMDCommand objCMDCommand = new CMDCommand();
             objCMDCommand.SocId = Common.intSocId;
-            DataSet ds = objCMDCommand.fnSocietyInfoSearch();
+            DataSet ds = objCMDCommand.fnFarmerInfoSearch();
             int TotalCount = ds.Tables[0].Rows.Count;
             int Count = 0;
             progressBar1.Value = 0;

@@ -30,7 +30,7 @@ public class DatabaseMenuTests
                 PlaceId = placeId, FCTypeId = 1, FTypeId = 1, AdharNumber = "1", SAccNumber = "2", MobileNo = "3", OtherDetails = "4", EntryDate = DateTime.Today
             }.fnFarmerInfoCreate();
         }
-        DataTable farmers = new CMDCommand { SocId = Common.intSocId }.fnSocietyInfoSearch().Tables[0];
+        DataTable farmers = new CMDCommand { SocId = Common.intSocId }.fnFarmerInfoSearch().Tables[0];
         int debit = 40000;
         foreach (DataRow farmer in farmers.Rows)
         {
@@ -56,7 +56,7 @@ public class DatabaseMenuTests
         DataTable places = new CMDPlace { SocId = Common.intSocId }.fnPlaceInfoSearch().Tables[0];
         Assert.Equal(1, places.Rows.Count);
         Assert.Equal("Rampur", places.Rows[0]["PlaceNameEng"]);
-        Assert.Equal(2, new CMDCommand { SocId = Common.intSocId }.fnSocietyInfoSearch().Tables[0].Rows.Count);
+        Assert.Equal(2, new CMDCommand { SocId = Common.intSocId }.fnFarmerInfoSearch().Tables[0].Rows.Count);
     }
 
     [Fact]
