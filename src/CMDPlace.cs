@@ -413,7 +413,7 @@ namespace InterestSubvention
             {
                 int Farmerid = 0;
                 string FarmerCode = "0001";
-                int catg = 0;
+                int count = 0;
 
                 string strSql = "";
                 strSql = "SELECT * FROM [FarmerInfo] WHERE [IsActive]=Yes";
@@ -432,10 +432,10 @@ namespace InterestSubvention
                 dReader = obCmd.ExecuteReader();
                 while (dReader.Read())
                 {
-                    catg = catg + 1;
+                    count = count + 1;
                     // D4 pads to four digits: the 3rd farmer gets "0003". From 10000 on, codes
                     // grow to five digits.
-                    FarmerCode = string.Format("{0:D4}", catg);
+                    FarmerCode = string.Format("{0:D4}", count);
                     Farmerid = Convert.ToInt32(dReader["FarmId"]);
                     strSql = "UPDATE [FarmerInfo] SET [FarmerCode]=@FarmerCode WHERE [FarmId]=@FarmId";
                     obCmd = new OleDbCommand();
