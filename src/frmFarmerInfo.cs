@@ -52,8 +52,8 @@ namespace InterestSubvention
             cmbPlace.DisplayMember = "VILLAGE_NAME";
             cmbPlace.ValueMember = "PlaceId";
 
-            Common x = new Common();
-            dt = x.fnDataRetriveByQuery("SELECT * FROM [FarmerCategoryInfo] WHERE [IsActive]=Yes").Tables[0];
+            Common objCommon = new Common();
+            dt = objCommon.fnDataRetriveByQuery("SELECT * FROM [FarmerCategoryInfo] WHERE [IsActive]=Yes").Tables[0];
             dr = dt.NewRow();
             dr["FCTypeHnd"] = "oxZ lsysDV djsa";
             dt.Rows.InsertAt(dr, 0);
@@ -61,7 +61,7 @@ namespace InterestSubvention
             cmbCategory.DisplayMember = "FCTypeHnd";
             cmbCategory.ValueMember = "FCTypeId";
 
-            dt = x.fnDataRetriveByQuery("SELECT * FROM [FarmerTypeInfo] WHERE [IsActive]=Yes").Tables[0];
+            dt = objCommon.fnDataRetriveByQuery("SELECT * FROM [FarmerTypeInfo] WHERE [IsActive]=Yes").Tables[0];
             dr = dt.NewRow();
             dr["FTypeHnd"] = "—\"kd lsysDV djsa";
             dt.Rows.InsertAt(dr, 0);
