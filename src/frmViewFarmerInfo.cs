@@ -523,9 +523,9 @@ namespace InterestSubvention
         }
 
         /// <summary>
-        /// The fileName argument is not read. The output is always rendered as Excel.
+        /// The format argument is not read. The output is always rendered as Excel.
         /// </summary>
-        private void CreateExcelPDF(string fileName, DataSet obDs)
+        private void CreateExcelPDF(string format, DataSet obDs)
         {
             // "FarmerInfo" must match the dataset name in the report definition, or local
             // rendering fails.
@@ -567,7 +567,7 @@ namespace InterestSubvention
             result = fbd.ShowDialog();
             if (result == DialogResult.OK)
             {
-                String folderName = fbd.SelectedPath.ToString();
+                String folderName = fbd.SelectedPath;
 
                 ReportPath = Path.Combine(folderName, ReportPath);
                 // FileMode.Create overwrites an existing file. A second export in the same minute
