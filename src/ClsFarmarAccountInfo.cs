@@ -160,23 +160,23 @@ namespace InterestSubvention
             String connecton = Connection.ConnectionString;
             OleDbConnection conn = new OleDbConnection(connecton);
             OleDbCommand comm = new OleDbCommand();
-            OleDbCommand MaxComman = new OleDbCommand();
+            OleDbCommand ChkComm = new OleDbCommand();
             OleDbCommand LastTransDateComm = new OleDbCommand();
             try
             {
                 String strQry = "";
                 comm.CommandType = CommandType.Text;
-                MaxComman.CommandType = CommandType.Text;
+                ChkComm.CommandType = CommandType.Text;
                 LastTransDateComm.CommandType = CommandType.Text;
                 comm.Connection = conn;
-                MaxComman.Connection = conn;
+                ChkComm.Connection = conn;
                 LastTransDateComm.Connection = conn;
 
                 DateTime LastDate = new DateTime();
 
                 String SelChkQry = "SELECT * from FarmerTransactionInfo where FarmId=" + FarmId + "";
-                MaxComman.CommandText = SelChkQry;
-                OleDbDataAdapter adpChk = new OleDbDataAdapter(MaxComman);
+                ChkComm.CommandText = SelChkQry;
+                OleDbDataAdapter adpChk = new OleDbDataAdapter(ChkComm);
                 DataSet dsChk = new DataSet();
                 adpChk.Fill(dsChk);
                 Int32 inTotalRecordsInTable = dsChk.Tables[0].Rows.Count;
@@ -441,9 +441,9 @@ namespace InterestSubvention
             try
             {
                 dsAccountInfo = this.fnFarmerAccountAll();
-                Int32 Count1 = 0;
-                Int32 Count2 = 0;
-                Int32 Total = 0;
+                Int32 Product = 0;
+                Int32 LastRow = 0;
+                Int32 Days = 0;
                 double TotalBalanceAmt = 0;
                 TimeSpan ts;
                 String strUpd = "";
@@ -470,17 +470,17 @@ namespace InterestSubvention
                     ts = DueDate.Subtract(StartDate);
                     // The +1 counts both the transaction day and the due date. For example, a
                     // start of 1st and a due date of 3rd give 2 + 1 = 3 days.
-                    Total = Convert.ToInt32(ts.TotalDays) + 1;
+                    Days = Convert.ToInt32(ts.TotalDays) + 1;
                     // Convert.ToInt32 rounds the balance to a whole number, half to even, before
                     // multiplying. A product past Int32, such as a balance of 6,000,000 over 366
                     // days, does not fit the column and throws rather than wrap.
-                    Count1 = checked(Convert.ToInt32(TotalBalanceAmt) * Total);
+                    Product = checked(Convert.ToInt32(TotalBalanceAmt) * Days);
                     if (FarTransId > 0)
                     {
                         strUpd = "UPDATE [FarmerTransactionInfo] SET [TotalDays]=@TotalDays,[TotalProduct]=@TotalProduct WHERE [FarTransId]=@FarTransId";
                         comm.CommandText = strUpd;
-                        comm.Parameters.AddWithValue("@TotalDays", Total);
-                        comm.Parameters.AddWithValue("@TotalProduct", Count1);
+                        comm.Parameters.AddWithValue("@TotalDays", Days);
+                        comm.Parameters.AddWithValue("@TotalProduct", Product);
                         comm.Parameters.AddWithValue("@FarTransId", FarTransId);
                     }
                     if (conn.State == ConnectionState.Closed) conn.Open();
@@ -504,14 +504,14 @@ namespace InterestSubvention
                         // Middle spans get no +1, so a shared boundary day is counted once. It
                         // falls in the later row's span. The same-day entries give 0 days and a 0
                         // product.
-                        Total = Convert.ToInt32(ts.TotalDays);
-                        Count1 = checked(Convert.ToInt32(TotalBalanceAmt) * Total);
+                        Days = Convert.ToInt32(ts.TotalDays);
+                        Product = checked(Convert.ToInt32(TotalBalanceAmt) * Days);
                         if (FarTransId > 0)
                         {
                             strUpd = "UPDATE [FarmerTransactionInfo] SET [TotalDays]=@TotalDays,[TotalProduct]=@TotalProduct WHERE [FarTransId]=@FarTransId";
                             comm.CommandText = strUpd;
-                            comm.Parameters.AddWithValue("@TotalDays", Total);
-                            comm.Parameters.AddWithValue("@TotalProduct", Count1);
+                            comm.Parameters.AddWithValue("@TotalDays", Days);
+                            comm.Parameters.AddWithValue("@TotalProduct", Product);
                             comm.Parameters.AddWithValue("@FarTransId", FarTransId);
                         }
                         if (conn.State == ConnectionState.Closed) conn.Open();
@@ -520,11 +520,11 @@ namespace InterestSubvention
                     }
                     // After the loop, EndDate still holds the last row's TransDate, which the
                     // final span below starts from.
-                    Count2 = dsAccountInfo.Tables[0].Rows.Count - 1;
-                    FarTransId = Convert.ToInt32(dsAccountInfo.Tables[0].Rows[Count2]["FarTransId"].ToString());
-                    TotalBalanceAmt = Convert.ToDouble(dsAccountInfo.Tables[0].Rows[Count2]["Balance"].ToString());
-                    SeasId = Convert.ToInt32(dsAccountInfo.Tables[0].Rows[Count2]["SeasonId"].ToString());
-                    LoanType = dsAccountInfo.Tables[0].Rows[Count2]["LoanType1"].ToString();
+                    LastRow = dsAccountInfo.Tables[0].Rows.Count - 1;
+                    FarTransId = Convert.ToInt32(dsAccountInfo.Tables[0].Rows[LastRow]["FarTransId"].ToString());
+                    TotalBalanceAmt = Convert.ToDouble(dsAccountInfo.Tables[0].Rows[LastRow]["Balance"].ToString());
+                    SeasId = Convert.ToInt32(dsAccountInfo.Tables[0].Rows[LastRow]["SeasonId"].ToString());
+                    LoanType = dsAccountInfo.Tables[0].Rows[LastRow]["LoanType1"].ToString();
                     // A last balance of zero or less leaves the last row's TotalDays and
                     // TotalProduct as they were before this run.
                     if (FarTransId > 0 && TotalBalanceAmt > 0)
@@ -542,12 +542,12 @@ namespace InterestSubvention
                         StartDate = EndDate;
                         EndDate = DueDate;
                         ts = EndDate.Subtract(StartDate);
-                        Total = Convert.ToInt32(ts.TotalDays) +1;
-                        Count1 = checked(Convert.ToInt32(TotalBalanceAmt) * Total);
+                        Days = Convert.ToInt32(ts.TotalDays) +1;
+                        Product = checked(Convert.ToInt32(TotalBalanceAmt) * Days);
                         strUpd = "UPDATE [FarmerTransactionInfo] SET [TotalDays]=@TotalDays,[TotalProduct]=@TotalProduct WHERE [FarTransId]=@FarTransId";
                         comm.CommandText = strUpd;
-                        comm.Parameters.AddWithValue("@TotalDays", Total);
-                        comm.Parameters.AddWithValue("@TotalProduct", Count1);
+                        comm.Parameters.AddWithValue("@TotalDays", Days);
+                        comm.Parameters.AddWithValue("@TotalProduct", Product);
                         comm.Parameters.AddWithValue("@FarTransId", FarTransId);
                         if (conn.State == ConnectionState.Closed) conn.Open();
                         comm.ExecuteNonQuery();
@@ -824,15 +824,15 @@ namespace InterestSubvention
             OleDbCommand comm = new OleDbCommand();
             try
             {
-                double Kdebit = 0;
-                double Kcredit = 0;
-                double KDebitKindInfo = 0;
-                double Rdebit = 0;
-                double Rcredit = 0;
-                double RDebitKindInfo = 0;
-                double Kkcredit = 0;
-                double Rkcredit = 0;
-                double Product = 0;
+                double Debit = 0;
+                double Credit = 0;
+                double TotalCredit = 0;
+                double KharifDebit = 0;
+                double RabiCredit = 0;
+                double RabiDebit = 0;
+                double RabiKindDebit = 0;
+                double KharifKindDebit = 0;
+                double KharifCredit = 0;
                 Int32 SeasonId = 0;
                 Int32 CashKindType = 0;
                 Int32 LoanType = 0;
@@ -848,62 +848,62 @@ namespace InterestSubvention
                 OleDbDataReader odr = comm.ExecuteReader();
                 while (odr.Read())
                 {
-                    // Kdebit and Kcredit are reset from each row. The other totals below
+                    // Debit and Credit are reset from each row. The other totals below
                     // accumulate over all of the farmer's rows.
-                    Kdebit = Convert.ToDouble(odr["Debit"]);
-                    Kcredit = Convert.ToDouble(odr["Credit"]);
+                    Debit = Convert.ToDouble(odr["Debit"]);
+                    Credit = Convert.ToDouble(odr["Credit"]);
                     SeasonId = Convert.ToInt32(odr["SeasonId"]);
                     CashKindType = Convert.ToInt32(odr["CashKindType"]);
                     LoanType = Convert.ToInt32(odr["LoanType"]);
                     // Loan types 1, 2 and 3 (KCC, dairy and fishery) count toward seasonal debits.
-                    // Season 1 debits go to Rdebit and season 2 debits go to RDebitKindInfo. Kind
+                    // Season 1 debits go to KharifDebit and season 2 debits go to RabiDebit. Kind
                     // disbursements (CashKindType 2) are also tallied separately for each season.
-                    if ((SeasonId == 1) && (LoanType == 1) && (Kdebit > 0))
+                    if ((SeasonId == 1) && (LoanType == 1) && (Debit > 0))
                     {
-                        Rdebit = Rdebit + Kdebit;
-                        if (CashKindType == 2) Rkcredit = Rkcredit + Kdebit;
+                        KharifDebit = KharifDebit + Debit;
+                        if (CashKindType == 2) KharifKindDebit = KharifKindDebit + Debit;
                     }
-                    else if ((SeasonId == 2) && (LoanType == 1) && (Kdebit > 0))
+                    else if ((SeasonId == 2) && (LoanType == 1) && (Debit > 0))
                     {
-                        RDebitKindInfo = RDebitKindInfo + Kdebit;
-                        if (CashKindType == 2) Kkcredit = Kkcredit + Kdebit;
+                        RabiDebit = RabiDebit + Debit;
+                        if (CashKindType == 2) RabiKindDebit = RabiKindDebit + Debit;
                     }
 
-                    if ((SeasonId == 1) && (LoanType == 2 || LoanType == 3) && (Kdebit > 0))
+                    if ((SeasonId == 1) && (LoanType == 2 || LoanType == 3) && (Debit > 0))
                     {
-                        Rdebit = Rdebit + Kdebit;
-                        if (CashKindType == 2) Rkcredit = Rkcredit + Kdebit;
+                        KharifDebit = KharifDebit + Debit;
+                        if (CashKindType == 2) KharifKindDebit = KharifKindDebit + Debit;
                     }
-                    else if ((SeasonId == 2) && (LoanType == 2 || LoanType == 3) && (Kdebit > 0))
+                    else if ((SeasonId == 2) && (LoanType == 2 || LoanType == 3) && (Debit > 0))
                     {
-                        RDebitKindInfo = RDebitKindInfo + Kdebit;
-                        if (CashKindType == 2) Kkcredit = Kkcredit + Kdebit;
+                        RabiDebit = RabiDebit + Debit;
+                        if (CashKindType == 2) RabiKindDebit = RabiKindDebit + Debit;
                     }
-                    // Credits of every loan type and season are pooled into KDebitKindInfo, the
+                    // Credits of every loan type and season are pooled into TotalCredit, the
                     // total recovered.
-                    if (Kcredit > 0)
+                    if (Credit > 0)
                     {
-                        KDebitKindInfo = KDebitKindInfo + Kcredit;
+                        TotalCredit = TotalCredit + Credit;
                     }
                 }
                 odr.Close();
                 // Recoveries settle season 1 debits first, and any surplus goes to season 2. For
                 // example, season 1 debits of 10000, season 2 debits of 8000 and credits of 12000
-                // give Product 10000 and Rcredit 2000.
-                if (KDebitKindInfo - Rdebit >= 0)
+                // give KharifCredit 10000 and RabiCredit 2000.
+                if (TotalCredit - KharifDebit >= 0)
                 {
-                    Rcredit = KDebitKindInfo - Rdebit;
-                    Product = Rdebit;
+                    RabiCredit = TotalCredit - KharifDebit;
+                    KharifCredit = KharifDebit;
                 }
-                else if ((KDebitKindInfo - Rdebit) < 0 && KDebitKindInfo > 0)
+                else if ((TotalCredit - KharifDebit) < 0 && TotalCredit > 0)
                 {
-                    Rcredit = 0;
-                    Product = KDebitKindInfo;
+                    RabiCredit = 0;
+                    KharifCredit = TotalCredit;
                 }
-                else if (KDebitKindInfo == 0)
+                else if (TotalCredit == 0)
                 {
-                    Rcredit = 0;
-                    Product = 0;
+                    RabiCredit = 0;
+                    KharifCredit = 0;
                 }
                 cmn = new Common();
                 // Summary rows are created only when the farmer has none yet. They start at zero
@@ -911,7 +911,7 @@ namespace InterestSubvention
                 // the last row read held.
                 if (cmn.fnCheckFarmerAccountInfo(FarmId.ToString()) == 0)
                 {
-                    if (Rdebit > 0)
+                    if (KharifDebit > 0)
                     {
                         strUpdate = "INSERT INTO [FarmerAccountInfo] ([FarmId],[TotalDebit],[TotalCredit],[SeasonId],[FarmerStatus],[LoanType])";
                         strUpdate += " VALUES (@FarmId,@TotalDebit,@TotalCredit,@SeasonId,@FarmerStatus,@LoanType)";
@@ -928,7 +928,7 @@ namespace InterestSubvention
                         comm.ExecuteNonQuery();
                         comm.Parameters.Clear();
                     }
-                    if (RDebitKindInfo > 0)
+                    if (RabiDebit > 0)
                     {
                         strUpdate = "INSERT INTO [FarmerAccountInfo] ([FarmId],[TotalDebit],[TotalCredit],[SeasonId],[FarmerStatus],[LoanType])";
                         strUpdate += " VALUES (@FarmId,@TotalDebit,@TotalCredit,@SeasonId,@FarmerStatus,@LoanType)";
@@ -946,21 +946,21 @@ namespace InterestSubvention
                         comm.Parameters.Clear();
                     }
                 }
-                KDebitKindInfo = 0;
+                TotalCredit = 0;
                 iStatus = 0;
                 // Season 1 is marked status 1 (no dues) when recoveries cover its debits. Because
-                // Product is capped at Rdebit, this means fully recovered.
-                if (Rdebit > 0)
+                // KharifCredit is capped at KharifDebit, this means fully recovered.
+                if (KharifDebit > 0)
                 {
-                    if (Rdebit <= Product) iStatus = 1;
+                    if (KharifDebit <= KharifCredit) iStatus = 1;
                     strUpdate = "UPDATE [FarmerAccountInfo] SET [TotalDebit]=@TotalDebit,TotalCredit=@TotalCredit,TotalKindDebit=@TotalKindDebit,FarmerStatus=@FarmerStatus";
                     strUpdate += " WHERE FarmId=@FarmId AND SeasonId=@SeasonId";
                     comm = new OleDbCommand();
                     comm.CommandText = strUpdate;
                     comm.Connection = conn;
-                    comm.Parameters.AddWithValue("@TotalDebit", Rdebit);
-                    comm.Parameters.AddWithValue("@TotalCredit", Product);
-                    comm.Parameters.AddWithValue("@TotalKindDebit", Rkcredit);
+                    comm.Parameters.AddWithValue("@TotalDebit", KharifDebit);
+                    comm.Parameters.AddWithValue("@TotalCredit", KharifCredit);
+                    comm.Parameters.AddWithValue("@TotalKindDebit", KharifKindDebit);
                     comm.Parameters.AddWithValue("@FarmerStatus", iStatus);
                     comm.Parameters.AddWithValue("@FarmId", FarmId);
                     comm.Parameters.AddWithValue("@SeasonId", "1");
@@ -973,18 +973,18 @@ namespace InterestSubvention
                 }
                 // Season 2 gets only the surplus left after season 1, so it is clear only when
                 // that surplus covers all season 2 debits.
-                if (RDebitKindInfo > 0)
+                if (RabiDebit > 0)
                 {
                     iStatus = 0;
-                    if (RDebitKindInfo <= Rcredit) iStatus = 1;
+                    if (RabiDebit <= RabiCredit) iStatus = 1;
                     strUpdate = "UPDATE [FarmerAccountInfo] SET [TotalDebit]=@TotalDebit,TotalCredit=@TotalCredit,TotalKindDebit=@TotalKindDebit,FarmerStatus=@FarmerStatus";
                     strUpdate += " WHERE FarmId=@FarmId AND SeasonId=@SeasonId";
                     comm = new OleDbCommand();
                     comm.CommandText = strUpdate;
                     comm.Connection = conn;
-                    comm.Parameters.AddWithValue("@TotalDebit", RDebitKindInfo);
-                    comm.Parameters.AddWithValue("@TotalCredit", Rcredit);
-                    comm.Parameters.AddWithValue("@TotalKindDebit", Kkcredit);
+                    comm.Parameters.AddWithValue("@TotalDebit", RabiDebit);
+                    comm.Parameters.AddWithValue("@TotalCredit", RabiCredit);
+                    comm.Parameters.AddWithValue("@TotalKindDebit", RabiKindDebit);
                     comm.Parameters.AddWithValue("@FarmerStatus", iStatus);
                     comm.Parameters.AddWithValue("@FarmId", FarmId);
                     comm.Parameters.AddWithValue("@SeasonId", "2");
