@@ -190,19 +190,18 @@ namespace InterestSubvention
                     {
                         // MAX over the farmer's rows yields one row. It is read as text and parsed
                         // again with the current culture.
-                        string str = LastDateDr["MaxTransDate"].ToString();
-                        LastDate = Convert.ToDateTime(str);
+                        LastDate = Convert.ToDateTime(LastDateDr["MaxTransDate"].ToString());
                     }
                     conn.Close();
                 }
                 else
                 {
-                    LastDate = Convert.ToDateTime("2022-04-01");
+                    LastDate = Common.KharifSeasonStart;
                 }
                 // New entries dated before the latest existing TransDate for this farmer are
                 // refused. An entry on the same date is allowed. With no rows yet, the floor is
                 // 1 April 2022. An edit of an existing row (positive FarTransId) keeps its place.
-                if (FarTransId <= 0 && Convert.ToDateTime(TransDate) < LastDate)
+                if (FarTransId <= 0 && TransDate < LastDate)
                 {
                     System.Windows.Forms.MessageBox.Show("वितरण/वसूली राशी की प्रविष्टि लेनदेन की अंतिम दिनांक के बाद ही की जा सकेगी!कृपया प्रविष्टि की जाने वाली दिनांक जांचे", "Warning", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Warning);
                     // Nothing was written, so the callers keep the entry on screen.
@@ -463,10 +462,10 @@ namespace InterestSubvention
                     LoanType = dsAccountInfo.Tables[0].Rows[0]["LoanType1"].ToString();
                     // The default stays KCCKharifDueDate when no branch matches. "Non Eligible"
                     // takes the Dairy due date of its season.
-                    if (SeasId.ToString() == "1" && LoanType == "KCC") { DueDate = Common.KCCKharifDueDate; }
-                    else if (SeasId.ToString() == "2" && LoanType == "KCC") { DueDate = Common.KCCRabiDueDate; }
-                    else if (SeasId.ToString() == "1" && (LoanType == "Dairy" || LoanType == "Non Eligible")) { DueDate = Common.DairyKharifDueDate; }
-                    else if (SeasId.ToString() == "2" && (LoanType == "Dairy" || LoanType == "Non Eligible")) { DueDate = Common.DairyRabiDueDate; }
+                    if (SeasId == (int)Common.Season.Kharif && LoanType == "KCC") { DueDate = Common.KCCKharifDueDate; }
+                    else if (SeasId == (int)Common.Season.Rabi && LoanType == "KCC") { DueDate = Common.KCCRabiDueDate; }
+                    else if (SeasId == (int)Common.Season.Kharif && (LoanType == "Dairy" || LoanType == "Non Eligible")) { DueDate = Common.DairyKharifDueDate; }
+                    else if (SeasId == (int)Common.Season.Rabi && (LoanType == "Dairy" || LoanType == "Non Eligible")) { DueDate = Common.DairyRabiDueDate; }
                     ts = DueDate.Subtract(StartDate);
                     // The +1 counts both the transaction day and the due date. For example, a
                     // start of 1st and a due date of 3rd give 2 + 1 = 3 days.
@@ -532,10 +531,10 @@ namespace InterestSubvention
                         comm = new OleDbCommand();
                         comm.CommandType = CommandType.Text;
                         comm.Connection = conn;
-                        if (SeasId.ToString() == "1" && LoanType == "KCC") { DueDate = Common.KCCKharifDueDate; }
-                        else if (SeasId.ToString() == "2" && LoanType == "KCC") { DueDate = Common.KCCRabiDueDate; }
-                        else if (SeasId.ToString() == "1" && (LoanType == "Dairy" || LoanType == "Non Eligible")) { DueDate = Common.DairyKharifDueDate; }
-                        else if (SeasId.ToString() == "2" && (LoanType == "Dairy" || LoanType == "Non Eligible")) { DueDate = Common.DairyRabiDueDate; }
+                        if (SeasId == (int)Common.Season.Kharif && LoanType == "KCC") { DueDate = Common.KCCKharifDueDate; }
+                        else if (SeasId == (int)Common.Season.Rabi && LoanType == "KCC") { DueDate = Common.KCCRabiDueDate; }
+                        else if (SeasId == (int)Common.Season.Kharif && (LoanType == "Dairy" || LoanType == "Non Eligible")) { DueDate = Common.DairyKharifDueDate; }
+                        else if (SeasId == (int)Common.Season.Rabi && (LoanType == "Dairy" || LoanType == "Non Eligible")) { DueDate = Common.DairyRabiDueDate; }
                         // The final span runs from the last transaction through the due date
                         // inclusive. A due date earlier than that transaction gives a negative day
                         // count and product.
@@ -858,23 +857,23 @@ namespace InterestSubvention
                     // Loan types 1, 2 and 3 (KCC, dairy and fishery) count toward seasonal debits.
                     // Season 1 debits go to KharifDebit and season 2 debits go to RabiDebit. Kind
                     // disbursements (CashKindType 2) are also tallied separately for each season.
-                    if ((SeasonId == 1) && (LoanType == 1) && (Debit > 0))
+                    if ((SeasonId == (int)Common.Season.Kharif) && (LoanType == (int)Common.LoanType.KCC) && (Debit > 0))
                     {
                         KharifDebit = KharifDebit + Debit;
                         if (CashKindType == 2) KharifKindDebit = KharifKindDebit + Debit;
                     }
-                    else if ((SeasonId == 2) && (LoanType == 1) && (Debit > 0))
+                    else if ((SeasonId == (int)Common.Season.Rabi) && (LoanType == (int)Common.LoanType.KCC) && (Debit > 0))
                     {
                         RabiDebit = RabiDebit + Debit;
                         if (CashKindType == 2) RabiKindDebit = RabiKindDebit + Debit;
                     }
 
-                    if ((SeasonId == 1) && (LoanType == 2 || LoanType == 3) && (Debit > 0))
+                    if ((SeasonId == (int)Common.Season.Kharif) && (LoanType == (int)Common.LoanType.Dairy || LoanType == (int)Common.LoanType.Fishries) && (Debit > 0))
                     {
                         KharifDebit = KharifDebit + Debit;
                         if (CashKindType == 2) KharifKindDebit = KharifKindDebit + Debit;
                     }
-                    else if ((SeasonId == 2) && (LoanType == 2 || LoanType == 3) && (Debit > 0))
+                    else if ((SeasonId == (int)Common.Season.Rabi) && (LoanType == (int)Common.LoanType.Dairy || LoanType == (int)Common.LoanType.Fishries) && (Debit > 0))
                     {
                         RabiDebit = RabiDebit + Debit;
                         if (CashKindType == 2) RabiKindDebit = RabiKindDebit + Debit;
