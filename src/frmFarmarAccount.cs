@@ -1117,8 +1117,8 @@ namespace InterestSubvention
                                         btnUpdateCancel.Visible = true;
                                         dtpLoanDisbursement.Value = Convert.ToDateTime(ds.Tables[0].Rows[0]["TransDate"].ToString());
                                         tbxLoanAmount.Text = Convert.ToDouble(ds.Tables[0].Rows[0]["Debit"].ToString()).ToString("0");
-                                        double aa = Convert.ToDouble(ds.Tables[0].Rows[0]["Balance"].ToString()) - Convert.ToDouble(ds.Tables[0].Rows[0]["Debit"].ToString());
-                                        lblBalanceAmount.Text = aa.ToString("0");
+                                        double BalanceBefore = Convert.ToDouble(ds.Tables[0].Rows[0]["Balance"].ToString()) - Convert.ToDouble(ds.Tables[0].Rows[0]["Debit"].ToString());
+                                        lblBalanceAmount.Text = BalanceBefore.ToString("0");
                                         // The row's amount leaves its loan type's balance too, so that the caps in
                                         // btnSave_Click do not count it twice; the labels are read afresh first, so
                                         // a second click on edit does not take it off again.
@@ -1138,8 +1138,8 @@ namespace InterestSubvention
                                         btnUpdateCancel.Visible = true;
                                         dtpLoanRecovery.Value = Convert.ToDateTime(ds.Tables[0].Rows[0]["TransDate"].ToString());
                                         tbxRecoveryAmount.Text = Convert.ToDouble(ds.Tables[0].Rows[0]["Credit"].ToString()).ToString("0");
-                                        double aa = Convert.ToDouble(ds.Tables[0].Rows[0]["Balance"].ToString()) + Convert.ToDouble(ds.Tables[0].Rows[0]["Credit"].ToString());
-                                        lblBalanceAmount.Text = aa.ToString("0");
+                                        double BalanceBefore = Convert.ToDouble(ds.Tables[0].Rows[0]["Balance"].ToString()) + Convert.ToDouble(ds.Tables[0].Rows[0]["Credit"].ToString());
+                                        lblBalanceAmount.Text = BalanceBefore.ToString("0");
                                     }
                                 }
                             }
@@ -1233,11 +1233,11 @@ namespace InterestSubvention
             lblBalanceAmount.Text = "0"; DataSet ds = new DataSet();
             try
             {
-                ClsFarmarAccountInfo alspc = new ClsFarmarAccountInfo();
-                alspc.FarmId = FarmIdLoc;
-                alspc.fnUpdateBalanceAmount();
-                alspc.fnCalculateProduct();
-                alspc = null;
+                ClsFarmarAccountInfo AccountCalc = new ClsFarmarAccountInfo();
+                AccountCalc.FarmId = FarmIdLoc;
+                AccountCalc.fnUpdateBalanceAmount();
+                AccountCalc.fnCalculateProduct();
+                AccountCalc = null;
                 fnGetFarmerTransactionInfo();
 
                 ds = new DataSet();
