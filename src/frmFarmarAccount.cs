@@ -1475,15 +1475,15 @@ namespace InterestSubvention
                             // Type 7 marks a non-eligible debit. EligiblityCheckOnRecovery later
                             // finds these rows by that type and by LoanName.
                             LoanType = 7;
-                            ClsFarmarAccountInfo.TransDate = Convert.ToDateTime(Convert.ToDateTime(dtpLoanDisbursement.Value).ToString("yyyy-MM-dd"));
+                            ClsFarmarAccountInfo.TransDate = Convert.ToDateTime(dtpLoanDisbursement.Value.ToString("yyyy-MM-dd"));
                             ClsFarmarAccountInfo.EligibleDate = Convert.ToDateTime(dtpLoanDisbursement.Value.ToString("yyyy-MM-dd"));
-                            ClsFarmarAccountInfo.Debit = Convert.ToDouble(NonEligibleAmount.ToString());
+                            ClsFarmarAccountInfo.Debit = Convert.ToDouble(NonEligibleAmount);
                             ClsFarmarAccountInfo.Balance = Convert.ToDouble(lblBalanceAmount.Text) + ClsFarmarAccountInfo.Debit;
                             ClsFarmarAccountInfo.SeasonId = Convert.ToInt16(rdbKharif.Checked ? 1 : 2);
                             ClsFarmarAccountInfo.CashKindType = Convert.ToInt16(rdbCash.Checked ? 1 : 2);
                             ClsFarmarAccountInfo.EntryDate = Convert.ToDateTime(DateTime.Now.ToShortDateString());
                             ClsFarmarAccountInfo.SamarthanMulyId = Convert.ToInt16(chk_samarthanmuly.Checked ? 1 : 0);
-                            ClsFarmarAccountInfo.LoanType = Convert.ToInt32(LoanType).ToString();
+                            ClsFarmarAccountInfo.LoanType = LoanType.ToString();
                             ClsFarmarAccountInfo.LoanName = LoanNameUpdate;
                             ClsFarmarAccountInfo.VaucherNo = lbl_vaucherno.Text;
                             if (ClsFarmarAccountInfo.fnTransactionInfoCreate())
@@ -1504,7 +1504,7 @@ namespace InterestSubvention
                     }
                     else
                     {
-                        ClsFarmarAccountInfo.TransDate = Convert.ToDateTime(Convert.ToDateTime(dtpLoanDisbursement.Value).ToString("yyyy-MM-dd"));
+                        ClsFarmarAccountInfo.TransDate = Convert.ToDateTime(dtpLoanDisbursement.Value.ToString("yyyy-MM-dd"));
                         ClsFarmarAccountInfo.EligibleDate = Convert.ToDateTime(dtpLoanDisbursement.Value.ToString("yyyy-MM-dd"));
                         ClsFarmarAccountInfo.Debit = Convert.ToDouble(tbxLoanAmount.Text);
                         ClsFarmarAccountInfo.Balance = Convert.ToDouble(lblBalanceAmount.Text) + ClsFarmarAccountInfo.Debit;
