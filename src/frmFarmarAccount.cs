@@ -266,7 +266,7 @@ namespace InterestSubvention
             {
                 // This only warns and does not block input. MaxLength 6 keeps the parse within int
                 // range, and textBox_KeyPress keeps typed non-digits out.
-                if (Convert.ToInt32(tbxLoanAmount.Text) > 300000)
+                if (Convert.ToInt32(tbxLoanAmount.Text) > TotalLimit)
                 {
                     MessageBox.Show("राशि 3 लाख से अधिक नहीं होनी चाहिये", "Warning", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 }
@@ -603,7 +603,7 @@ namespace InterestSubvention
                     // The running balance stored on the row is the previous total minus this
                     // credit.
                     ClsFarmarAccountInfo.Balance = Convert.ToDouble(lblBalanceAmount.Text) - ClsFarmarAccountInfo.Credit;
-                    ClsFarmarAccountInfo.SeasonId = Convert.ToInt16(rdbKharifwasuli.Checked ? 1 : 2);
+                    ClsFarmarAccountInfo.SeasonId = Convert.ToInt16(rdbKharifwasuli.Checked ? (int)Common.Season.Kharif : (int)Common.Season.Rabi);
                     ClsFarmarAccountInfo.SamarthanMulyId = Convert.ToInt16(chk_samarthanmuly.Checked ? 1 : 0);
                     ClsFarmarAccountInfo.EntryDate = Convert.ToDateTime(DateTime.Now.ToShortDateString());
                     // When only non-eligible debt remains, the credit is booked as type 9 whatever
@@ -638,7 +638,7 @@ namespace InterestSubvention
                         btnUpdateCancel.Visible = false;
                         ClsFarmarAccountInfo.fnUpdateBalanceAmount();
                         lblTransId.Text = "0";
-                        dtpLoanRecovery.Value = Convert.ToDateTime("30/April/2023");
+                        dtpLoanRecovery.Value = Common.KCCKharifDueDate;
                         tbxRecoveryAmount.Text = "";
                         panel6.Enabled = true;
                         panel6.Enabled = true;
@@ -1053,7 +1053,7 @@ namespace InterestSubvention
         private void fnReset()
         {
             errorProvider1.Clear();
-            dtpLoanDisbursement.Value = Convert.ToDateTime("01/Apr/2022");
+            dtpLoanDisbursement.Value = Common.KharifSeasonStart;
             tbxLoanAmount.Text = "";
             rdbCash.Checked = false;
             rdbKind.Checked = false;
@@ -1215,9 +1215,9 @@ namespace InterestSubvention
             DateTime dt = dtpLoanDisbursement.Value;
             // The season follows the date. Dates up to the cutoff are Kharif (1), and later dates
             // are Rabi (2).
-            if (dt <= Convert.ToDateTime("2022-09-30"))
+            if (dt <= Common.KharifSeasonEnd)
                 rdbKharif.Checked = true;
-            else if (dt > Convert.ToDateTime("2022-09-30"))
+            else if (dt > Common.KharifSeasonEnd)
                 rdbRabi.Checked = true;
         }
 
@@ -1319,7 +1319,7 @@ namespace InterestSubvention
         {
             if (radiokcctype.Checked)
             {
-                LoanType = 1;
+                LoanType = (int)Common.LoanType.KCC;
                 rdbKind.Enabled = true;
                 rdbCash.Checked = false;
                 rdbKind.Checked = false;
@@ -1335,7 +1335,7 @@ namespace InterestSubvention
         {
             if (radiodairy.Checked)
             {
-                LoanType = 2;
+                LoanType = (int)Common.LoanType.Dairy;
                 rdbCash.Checked = true;
                 rdbKind.Checked = false;
                 rdbKind.Enabled = false;
@@ -1345,7 +1345,7 @@ namespace InterestSubvention
         {
             if (radiofishries.Checked)
             {
-                LoanType = 3;
+                LoanType = (int)Common.LoanType.Fishries;
                 rdbCash.Checked = true;
                 rdbKind.Checked = false;
                 rdbKind.Enabled = false;
@@ -1436,7 +1436,7 @@ namespace InterestSubvention
                                 // computed from the refreshed lblBalanceAmount, because
                                 // fnGetFarmerTransactionInfo reloads it.
                                 ClsFarmarAccountInfo.Balance = Convert.ToDouble(lblBalanceAmount.Text) + ClsFarmarAccountInfo.Debit;
-                                ClsFarmarAccountInfo.SeasonId = Convert.ToInt16(rdbKharif.Checked ? 1 : 2);
+                                ClsFarmarAccountInfo.SeasonId = Convert.ToInt16(rdbKharif.Checked ? (int)Common.Season.Kharif : (int)Common.Season.Rabi);
                                 ClsFarmarAccountInfo.CashKindType = Convert.ToInt16(rdbCash.Checked ? 1 : 2);
                                 ClsFarmarAccountInfo.EntryDate = Convert.ToDateTime(DateTime.Now.ToShortDateString());
                                 ClsFarmarAccountInfo.SamarthanMulyId = Convert.ToInt16(chk_samarthanmuly.Checked ? 1 : 0);
@@ -1479,7 +1479,7 @@ namespace InterestSubvention
                             ClsFarmarAccountInfo.EligibleDate = Convert.ToDateTime(dtpLoanDisbursement.Value.ToString("yyyy-MM-dd"));
                             ClsFarmarAccountInfo.Debit = Convert.ToDouble(NonEligibleAmount);
                             ClsFarmarAccountInfo.Balance = Convert.ToDouble(lblBalanceAmount.Text) + ClsFarmarAccountInfo.Debit;
-                            ClsFarmarAccountInfo.SeasonId = Convert.ToInt16(rdbKharif.Checked ? 1 : 2);
+                            ClsFarmarAccountInfo.SeasonId = Convert.ToInt16(rdbKharif.Checked ? (int)Common.Season.Kharif : (int)Common.Season.Rabi);
                             ClsFarmarAccountInfo.CashKindType = Convert.ToInt16(rdbCash.Checked ? 1 : 2);
                             ClsFarmarAccountInfo.EntryDate = Convert.ToDateTime(DateTime.Now.ToShortDateString());
                             ClsFarmarAccountInfo.SamarthanMulyId = Convert.ToInt16(chk_samarthanmuly.Checked ? 1 : 0);
@@ -1508,7 +1508,7 @@ namespace InterestSubvention
                         ClsFarmarAccountInfo.EligibleDate = Convert.ToDateTime(dtpLoanDisbursement.Value.ToString("yyyy-MM-dd"));
                         ClsFarmarAccountInfo.Debit = Convert.ToDouble(tbxLoanAmount.Text);
                         ClsFarmarAccountInfo.Balance = Convert.ToDouble(lblBalanceAmount.Text) + ClsFarmarAccountInfo.Debit;
-                        ClsFarmarAccountInfo.SeasonId = Convert.ToInt16(rdbKharif.Checked ? 1 : 2);
+                        ClsFarmarAccountInfo.SeasonId = Convert.ToInt16(rdbKharif.Checked ? (int)Common.Season.Kharif : (int)Common.Season.Rabi);
                         ClsFarmarAccountInfo.CashKindType = Convert.ToInt16(rdbCash.Checked ? 1 : 2);
                         ClsFarmarAccountInfo.EntryDate = Convert.ToDateTime(DateTime.Now.ToShortDateString());
                         ClsFarmarAccountInfo.SamarthanMulyId = Convert.ToInt16(chk_samarthanmuly.Checked ? 1 : 0);
