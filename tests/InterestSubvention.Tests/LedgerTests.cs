@@ -262,7 +262,7 @@ public class LedgerTests
         }
     }
 
-    // ---- the slips ----
+    // ---- amount boxes, recovery options, the last row's days ----
 
     [Fact]
     public void AmountBoxesTakeDigitsOnly()
