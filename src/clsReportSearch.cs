@@ -359,20 +359,20 @@ namespace InterestSubvention
             string SqlConnectionSting = Connection.ConnectionString;
             OleDbConnection cnn = new OleDbConnection(SqlConnectionSting);
             OleDbCommand cmd = new OleDbCommand();
-            DataSet Ds = new DataSet();
-            DataSet Ds1 = new DataSet();
+            DataSet dsDebit = new DataSet();
+            DataSet dsCredit = new DataSet();
             try
             {
-                // ValtaFarTransId holds the last debit row that was written, so its principal is
+                // LastFarTransId holds the last debit row that was written, so its principal is
                 // counted only once.
-                int ValtaFarTransId = 0, SeasonId = 0, SberLTypeId = 0, SamarthanMulyMark = 0, past = 0;
-                string SberLoanName = null;
-                double Debit = 0.00;
-                double Credit = 0.00;
-                double passDebit = 0.00;
-                double passbal = 0.00;
+                int LastFarTransId = 0, lSeasonId = 0, lLoanType = 0, SamarthanMulyMark = 0, DueStatus = 0;
+                string lLoanName = null;
+                double lDebit = 0.00;
+                double lCreditAmt = 0.00;
+                double DebitAmount = 0.00;
+                double balanceAmt = 0.00;
                 double Excess = 0.00;
-                double Credit2 = 0.00;
+                double ProductAmount = 0.00;
 
                 // Only season 1 debits of loan type 1 for the farmer are read. They are ordered by
                 // voucher and date so that debits are consumed oldest first.
@@ -389,7 +389,7 @@ namespace InterestSubvention
                     cnn.Open();
 
                 OleDbDataAdapter _Da = new OleDbDataAdapter(cmd);
-                _Da.Fill(Ds);
+                _Da.Fill(dsDebit);
 
                 // cmd is reused, so the @FarmId parameter added for the debit query stays attached
                 // and fills this query's placeholder. Clearing Parameters here would leave the
@@ -408,67 +408,68 @@ namespace InterestSubvention
                     cnn.Open();
 
                 _Da = new OleDbDataAdapter(cmd);
-                _Da.Fill(Ds1);
+                _Da.Fill(dsCredit);
 
-                int SDsTblRow = Ds.Tables[0].Rows.Count;
-                int RDsTblRow = Ds1.Tables[0].Rows.Count;
-                int MaxCount=0;
-                MaxCount = SDsTblRow > RDsTblRow ? SDsTblRow : RDsTblRow;
-                int xr = 0;
-                int i;
+                int intDebitCount = dsDebit.Tables[0].Rows.Count;
+                int intCreditCount = dsCredit.Tables[0].Rows.Count;
+                int LoopCount=0;
+                LoopCount = intDebitCount > intCreditCount ? intDebitCount : intCreditCount;
+                int typeLastDay = 0;
+                int rnLoop;
                 // The matching runs only when both debits and repayments exist. With no debits
                 // nothing is written at all.
-                if (SDsTblRow > 0 && RDsTblRow > 0)
+                if (intDebitCount > 0 && intCreditCount > 0)
                 {
-                    i = 0;
-                    int k = 0, j = 0;
-                    Debit = 0; Credit = 0; passbal = 0; Excess = 0;
+                    rnLoop = 0;
+                    int rnDebit = 0, rnCredit = 0;
+                    lDebit = 0; lCreditAmt = 0; balanceAmt = 0; Excess = 0;
 
-                    FarTransId = Convert.ToInt32(Ds.Tables[0].Rows[i]["FarTransId"].ToString());
-                    EligibleDate = Convert.ToDateTime(Ds.Tables[0].Rows[i]["EligibleDate"].ToString());
-                    DebitDate = Convert.ToDateTime(Ds.Tables[0].Rows[i]["TransDate"].ToString());
+                    FarTransId = Convert.ToInt32(dsDebit.Tables[0].Rows[rnLoop]["FarTransId"].ToString());
+                    EligibleDate = Convert.ToDateTime(dsDebit.Tables[0].Rows[rnLoop]["EligibleDate"].ToString());
+                    DebitDate = Convert.ToDateTime(dsDebit.Tables[0].Rows[rnLoop]["TransDate"].ToString());
 
-                    Debit = Convert.ToDouble(Ds.Tables[0].Rows[i]["Debit"].ToString());
-                    SeasonId = Convert.ToInt32(Ds.Tables[0].Rows[i]["SeasonId"].ToString());
-                    SberLTypeId = Convert.ToInt32(Ds.Tables[0].Rows[i]["LoanType"].ToString());
-                    SberLoanName = Convert.ToString(Ds.Tables[0].Rows[i]["LoanName"].ToString());
-                    SamarthanMulyMark = Convert.ToInt32(Ds.Tables[0].Rows[i]["SamarthanMulyMark"].ToString());
+                    lDebit = Convert.ToDouble(dsDebit.Tables[0].Rows[rnLoop]["Debit"].ToString());
+                    lSeasonId = Convert.ToInt32(dsDebit.Tables[0].Rows[rnLoop]["SeasonId"].ToString());
+                    lLoanType = Convert.ToInt32(dsDebit.Tables[0].Rows[rnLoop]["LoanType"].ToString());
+                    lLoanName = Convert.ToString(dsDebit.Tables[0].Rows[rnLoop]["LoanName"].ToString());
+                    SamarthanMulyMark = Convert.ToInt32(dsDebit.Tables[0].Rows[rnLoop]["SamarthanMulyMark"].ToString());
 
-                    EndDate = Convert.ToDateTime(Ds1.Tables[0].Rows[j]["EligibleDate"].ToString());
+                    EndDate = Convert.ToDateTime(dsCredit.Tables[0].Rows[rnCredit]["EligibleDate"].ToString());
 
-                    Credit = Convert.ToDouble(Ds1.Tables[0].Rows[j]["Credit"].ToString());
+                    lCreditAmt = Convert.ToDouble(dsCredit.Tables[0].Rows[rnCredit]["Credit"].ToString());
 
-                    passDebit = Debit;
+                    DebitAmount = lDebit;
 
 
                     // Matches each debit (loan type 1) against each repayment (loan type 5) in
-                    // date order, like a two-pointer merge. k indexes the debit rows and j the
-                    // repayment rows; i only bounds the loop and is stepped back by one whenever a
-                    // branch moves k or j, so one more pass runs for the new pair.
-                    while (i < MaxCount)
+                    // date order, like a two-pointer merge. rnDebit indexes the debit rows and
+                    // rnCredit the repayment rows; rnLoop only bounds the loop and is stepped back by
+                    // one whenever a branch moves rnDebit or rnCredit, so one more pass runs for the
+                    // new pair.
+                    while (rnLoop < LoopCount)
                     {
-                        xr = 5;
+                        typeLastDay = 5;
                         bool IsDueDateEntry = false;
 
                         // Both sides were used up exactly on the last pass, so the next debit and
-                        // the next repayment are loaded together. The i > 0 guard keeps this from
+                        // the next repayment are loaded together. The rnLoop > 0 guard keeps this from
                         // firing on the first pass, which works on the rows loaded before the
                         // loop.
-                        if (Debit == 0 && Excess == 0 && i > 0)
+                        if (lDebit == 0 && Excess == 0 && rnLoop > 0)
                         {
-                            k = k + 1;
-                            if (k < SDsTblRow)
+                            rnDebit = rnDebit + 1;
+                            if (rnDebit < intDebitCount)
                             {
-                                FarTransId = Convert.ToInt32(Ds.Tables[0].Rows[k]["FarTransId"].ToString());
-                                EligibleDate = Convert.ToDateTime(Ds.Tables[0].Rows[k]["EligibleDate"].ToString());
-                                DebitDate = Convert.ToDateTime(Ds.Tables[0].Rows[k]["TransDate"].ToString());
+                                FarTransId = Convert.ToInt32(dsDebit.Tables[0].Rows[rnDebit]["FarTransId"].ToString());
+                                EligibleDate = Convert.ToDateTime(dsDebit.Tables[0].Rows[rnDebit]["EligibleDate"].ToString());
+                                DebitDate = Convert.ToDateTime(dsDebit.Tables[0].Rows[rnDebit]["TransDate"].ToString());
 
-                                Debit = Convert.ToDouble(Ds.Tables[0].Rows[k]["Debit"].ToString());
+                                lDebit = Convert.ToDouble(dsDebit.Tables[0].Rows[rnDebit]["Debit"].ToString());
 
-                                SeasonId = Convert.ToInt32(Ds.Tables[0].Rows[k]["SeasonId"].ToString());
-                                SberLTypeId = Convert.ToInt32(Ds.Tables[0].Rows[k]["LoanType"].ToString());
-                                SberLoanName = Convert.ToString(Ds.Tables[0].Rows[k]["LoanName"].ToString());
-                                SamarthanMulyMark = Convert.ToInt32(Ds.Tables[0].Rows[k]["SamarthanMulyMark"].ToString());
+                                lSeasonId = Convert.ToInt32(dsDebit.Tables[0].Rows[rnDebit]["SeasonId"].ToString());
+                                lLoanType = Convert.ToInt32(dsDebit.Tables[0].Rows[rnDebit]["LoanType"].ToString());
+                                lLoanName = Convert.ToString(dsDebit.Tables[0].Rows[rnDebit]["LoanName"].ToString());
+                                SamarthanMulyMark = Convert.ToInt32(dsDebit.Tables[0].Rows[rnDebit]["SamarthanMulyMark"].ToString());
                             }
                             else
                             {
@@ -478,24 +479,24 @@ namespace InterestSubvention
                             // No repayment is left for the new debit, so it runs to its due date
                             // for the full amount, with settled and outstanding both equal to the
                             // debit.
-                            j = j + 1;
-                            if (j < RDsTblRow)
+                            rnCredit = rnCredit + 1;
+                            if (rnCredit < intCreditCount)
                             {
-                                EndDate = Convert.ToDateTime(Ds1.Tables[0].Rows[j]["EligibleDate"].ToString());
-                                Credit = Convert.ToDouble(Ds1.Tables[0].Rows[j]["Credit"].ToString());
-                                i = i - 1;
+                                EndDate = Convert.ToDateTime(dsCredit.Tables[0].Rows[rnCredit]["EligibleDate"].ToString());
+                                lCreditAmt = Convert.ToDouble(dsCredit.Tables[0].Rows[rnCredit]["Credit"].ToString());
+                                rnLoop = rnLoop - 1;
                             }
                             else
                             {
-                                Credit2 = Debit;
-                                passbal = Debit;
-                                passDebit = Debit;
+                                ProductAmount = lDebit;
+                                balanceAmt = lDebit;
+                                DebitAmount = lDebit;
                                 // The due date depends on season (1 or 2) and loan type (1, 2 or
                                 // 3). For type 1 in season 1 it also depends on SamarthanMulyMark.
                                 // Any other pair leaves EndDate as it was. The same table is
                                 // repeated in every due-date branch below, so they must be kept in
                                 // step.
-                                if (SeasonId == 1 && SberLTypeId == 1)
+                                if (lSeasonId == 1 && lLoanType == 1)
                                 {
                                     if (SamarthanMulyMark == 1)
                                     {
@@ -506,72 +507,72 @@ namespace InterestSubvention
                                         EndDate = Common.KCCKharifDueDate;
                                     }
                                 }
-                                else if (SeasonId == 2 && SberLTypeId == 1)
+                                else if (lSeasonId == 2 && lLoanType == 1)
                                 {
                                     EndDate = Common.KCCRabiDueDate;
                                 }
-                                else if (SeasonId == 1 && SberLTypeId == 2)
+                                else if (lSeasonId == 1 && lLoanType == 2)
                                 {
                                     EndDate = Common.DairyKharifDueDate;
                                 }
-                                else if (SeasonId == 2 && SberLTypeId == 2)
+                                else if (lSeasonId == 2 && lLoanType == 2)
                                 {
                                     EndDate = Common.DairyRabiDueDate;
                                 }
-                                else if (SeasonId == 1 && SberLTypeId == 3)
+                                else if (lSeasonId == 1 && lLoanType == 3)
                                 {
                                     EndDate = Common.FishriesKharifDueDate;
                                 }
-                                else if (SeasonId == 2 && SberLTypeId == 3)
+                                else if (lSeasonId == 2 && lLoanType == 3)
                                 {
                                     EndDate = Common.FishriesRabiDueDate;
                                 }
-                                xr = 0;
-                                Credit = 0;
-                                Debit = 0;
+                                typeLastDay = 0;
+                                lCreditAmt = 0;
+                                lDebit = 0;
                                 Excess = 0;
                                 IsDueDateEntry = true;
                             }
                         }
-                        else if (Excess > 0 && i > 0 && passbal == 0)
+                        else if (Excess > 0 && rnLoop > 0 && balanceAmt == 0)
                         {
-                            k = k + 1;
-                            Debit = 0;
-                            Credit = Excess;
-                            if (k < SDsTblRow)
+                            rnDebit = rnDebit + 1;
+                            lDebit = 0;
+                            lCreditAmt = Excess;
+                            if (rnDebit < intDebitCount)
                             {
-                                FarTransId = Convert.ToInt32(Ds.Tables[0].Rows[k]["FarTransId"].ToString());
-                                EligibleDate = Convert.ToDateTime(Ds.Tables[0].Rows[k]["EligibleDate"].ToString());
-                                DebitDate = Convert.ToDateTime(Ds.Tables[0].Rows[k]["TransDate"].ToString());
+                                FarTransId = Convert.ToInt32(dsDebit.Tables[0].Rows[rnDebit]["FarTransId"].ToString());
+                                EligibleDate = Convert.ToDateTime(dsDebit.Tables[0].Rows[rnDebit]["EligibleDate"].ToString());
+                                DebitDate = Convert.ToDateTime(dsDebit.Tables[0].Rows[rnDebit]["TransDate"].ToString());
 
-                                Debit = Convert.ToDouble(Ds.Tables[0].Rows[k]["Debit"].ToString());
+                                lDebit = Convert.ToDouble(dsDebit.Tables[0].Rows[rnDebit]["Debit"].ToString());
 
-                                SeasonId = Convert.ToInt32(Ds.Tables[0].Rows[k]["SeasonId"].ToString());
-                                SberLTypeId = Convert.ToInt32(Ds.Tables[0].Rows[k]["LoanType"].ToString());
-                                SberLoanName = Convert.ToString(Ds.Tables[0].Rows[k]["LoanName"].ToString());
-                                SamarthanMulyMark = Convert.ToInt32(Ds.Tables[0].Rows[k]["SamarthanMulyMark"].ToString());
-                                i = i - 1;
+                                lSeasonId = Convert.ToInt32(dsDebit.Tables[0].Rows[rnDebit]["SeasonId"].ToString());
+                                lLoanType = Convert.ToInt32(dsDebit.Tables[0].Rows[rnDebit]["LoanType"].ToString());
+                                lLoanName = Convert.ToString(dsDebit.Tables[0].Rows[rnDebit]["LoanName"].ToString());
+                                SamarthanMulyMark = Convert.ToInt32(dsDebit.Tables[0].Rows[rnDebit]["SamarthanMulyMark"].ToString());
+                                rnLoop = rnLoop - 1;
                             }
                             else
                             {
                                 break;
                             }
                         }
-                        else if (passbal > 0 && i > 0 && j < RDsTblRow - 1)
+                        else if (balanceAmt > 0 && rnLoop > 0 && rnCredit < intCreditCount - 1)
                         {
-                            j = j + 1;
-                            Credit = 0;
-                            Debit = passbal;
-                            EndDate = Convert.ToDateTime(Ds1.Tables[0].Rows[j]["EligibleDate"].ToString());
-                            Credit = Convert.ToDouble(Ds1.Tables[0].Rows[j]["Credit"].ToString());
-                            i = i - 1;
+                            rnCredit = rnCredit + 1;
+                            lCreditAmt = 0;
+                            lDebit = balanceAmt;
+                            EndDate = Convert.ToDateTime(dsCredit.Tables[0].Rows[rnCredit]["EligibleDate"].ToString());
+                            lCreditAmt = Convert.ToDouble(dsCredit.Tables[0].Rows[rnCredit]["Credit"].ToString());
+                            rnLoop = rnLoop - 1;
                         }
-                        else if (passbal > 0 && i > 0)
+                        else if (balanceAmt > 0 && rnLoop > 0)
                         {
-                            Credit = 0;
-                            Debit = 0;
+                            lCreditAmt = 0;
+                            lDebit = 0;
 
-                            if (SeasonId == 1 && SberLTypeId == 1)
+                            if (lSeasonId == 1 && lLoanType == 1)
                             {
                                 if (SamarthanMulyMark == 1)
                                 {
@@ -582,99 +583,100 @@ namespace InterestSubvention
                                     EndDate = Common.KCCKharifDueDate;
                                 }
                             }
-                            else if (SeasonId == 2 && SberLTypeId == 1)
+                            else if (lSeasonId == 2 && lLoanType == 1)
                             {
                                 EndDate = Common.KCCRabiDueDate;
                             }
-                            else if (SeasonId == 1 && SberLTypeId == 2)
+                            else if (lSeasonId == 1 && lLoanType == 2)
                             {
                                 EndDate = Common.DairyKharifDueDate;
                             }
-                            else if (SeasonId == 2 && SberLTypeId == 2)
+                            else if (lSeasonId == 2 && lLoanType == 2)
                             {
                                 EndDate = Common.DairyRabiDueDate;
                             }
-                            else if (SeasonId == 1 && SberLTypeId == 3)
+                            else if (lSeasonId == 1 && lLoanType == 3)
                             {
                                 EndDate = Common.FishriesKharifDueDate;
                             }
-                            else if (SeasonId == 2 && SberLTypeId == 3)
+                            else if (lSeasonId == 2 && lLoanType == 3)
                             {
                                 EndDate = Common.FishriesRabiDueDate;
                             }
-                            xr = 0;
-                            Credit2 = passbal;
-                            i = i - 1;
+                            typeLastDay = 0;
+                            ProductAmount = balanceAmt;
+                            rnLoop = rnLoop - 1;
                             IsDueDateEntry = true;
                         }
 
                         if (!IsDueDateEntry)
                         {
                             // Splits the current debit against the current repayment. For debit
-                            // 1000 and credit 400, passbal is 600 and Credit2 is 400, and the
-                            // remainder waits for the next repayment. For debit 300 and credit
-                            // 500, Excess is 200 and Credit2 is 300, and the 200 goes on to the
-                            // next debit. When both are equal, both are cleared and the next
+                            // 1000 and credit 400, balanceAmt is 600 and ProductAmount is 400, and
+                            // the remainder waits for the next repayment. For debit 300 and credit
+                            // 500, Excess is 200 and ProductAmount is 300, and the 200 goes on to
+                            // the next debit. When both are equal, both are cleared and the next
                             // branch pass takes a new debit and a new repayment.
-                            if (Debit == Credit)
+                            if (lDebit == lCreditAmt)
                             {
-                                passDebit = Debit;
-                                passbal = Debit - Credit;
-                                Excess = Debit - Credit;
-                                Credit2 = Credit;
-                                Debit = 0;
-                                Credit = 0;
+                                DebitAmount = lDebit;
+                                balanceAmt = lDebit - lCreditAmt;
+                                Excess = lDebit - lCreditAmt;
+                                ProductAmount = lCreditAmt;
+                                lDebit = 0;
+                                lCreditAmt = 0;
                             }
-                            else if (Debit > Credit)
+                            else if (lDebit > lCreditAmt)
                             {
-                                passDebit = Debit;
-                                passbal = Debit - Credit;
-                                Credit2 = Credit;
+                                DebitAmount = lDebit;
+                                balanceAmt = lDebit - lCreditAmt;
+                                ProductAmount = lCreditAmt;
                                 Excess = 0;
                             }
-                            else if (Debit < Credit)
+                            else if (lDebit < lCreditAmt)
                             {
-                                passDebit = Debit;
-                                Excess = Credit - Debit;
-                                Credit2 = Debit;
-                                Debit = 0;
-                                passbal = 0;
+                                DebitAmount = lDebit;
+                                Excess = lCreditAmt - lDebit;
+                                ProductAmount = lDebit;
+                                lDebit = 0;
+                                balanceAmt = 0;
                             }
                         }
 
                         // The farmer's status for the season is looked up again on every slice,
-                        // because SeasonId can change when a new debit row is loaded.
-                        past = fnCheckFarmerStatus(FarmId, SeasonId);
+                        // because lSeasonId can change when a new debit row is loaded.
+                        DueStatus = fnCheckFarmerStatus(FarmId, lSeasonId);
 
                         // The same debit row has already been written once, so later slices pass a
                         // principal of 0 and the debit is not counted twice.
-                        if (ValtaFarTransId == FarTransId)
+                        if (LastFarTransId == FarTransId)
                         {
-                            passDebit = 0;
+                            DebitAmount = 0;
                         }
 
-                        // Writes one interest slice: the principal passDebit, counted from
-                        // DebitDate or EligibleDate up to EndDate, with Credit2 as the amount
-                        // settled in that slice and passbal as the amount still owed. xr is 5 for
-                        // a slice closed by a repayment and 0 for a slice closed by a due date.
+                        // Writes one interest slice: the principal DebitAmount, counted from
+                        // DebitDate or EligibleDate up to EndDate, with ProductAmount as the amount
+                        // settled in that slice and balanceAmt as the amount still owed. typeLastDay
+                        // is 5 for a slice closed by a repayment and 0 for a slice closed by a due
+                        // date.
                         // The loop moves on only when this returns true.
-                        if (fnProductCalculation(FarmId, FarTransId, DebitDate, EligibleDate, passDebit,
-                            EndDate, Credit2, passbal, SeasonId, SberLTypeId, SberLoanName, SamarthanMulyMark, xr, past))
+                        if (fnProductCalculation(FarmId, FarTransId, DebitDate, EligibleDate, DebitAmount,
+                            EndDate, ProductAmount, balanceAmt, lSeasonId, lLoanType, lLoanName, SamarthanMulyMark, typeLastDay, DueStatus))
                         {
-                            ValtaFarTransId = FarTransId;
+                            LastFarTransId = FarTransId;
 
                             // Both tables are used up. With nothing left owing the loop ends here.
                             // With a balance left, one final slice runs to the due date before the
                             // loop ends.
-                            if (k == SDsTblRow - 1 && j == RDsTblRow - 1 && passbal == 0)
+                            if (rnDebit == intDebitCount - 1 && rnCredit == intCreditCount - 1 && balanceAmt == 0)
                             {
-                                i = MaxCount;
+                                rnLoop = LoopCount;
                                 break;
                             }
-                            if (k == SDsTblRow - 1 && j == RDsTblRow - 1 && passbal > 0)
+                            if (rnDebit == intDebitCount - 1 && rnCredit == intCreditCount - 1 && balanceAmt > 0)
                             {
-                                Credit2 = passbal;
-                                if (SeasonId == 1 && SberLTypeId == 1)
+                                ProductAmount = balanceAmt;
+                                if (lSeasonId == 1 && lLoanType == 1)
                                 {
                                     if (SamarthanMulyMark == 1)
                                     {
@@ -685,68 +687,68 @@ namespace InterestSubvention
                                         EndDate = Common.KCCKharifDueDate;
                                     }
                                 }
-                                else if (SeasonId == 2 && SberLTypeId == 1)
+                                else if (lSeasonId == 2 && lLoanType == 1)
                                 {
                                     EndDate = Common.KCCRabiDueDate;
                                 }
-                                else if (SeasonId == 1 && SberLTypeId == 2)
+                                else if (lSeasonId == 1 && lLoanType == 2)
                                 {
                                     EndDate = Common.DairyKharifDueDate;
                                 }
-                                else if (SeasonId == 2 && SberLTypeId == 2)
+                                else if (lSeasonId == 2 && lLoanType == 2)
                                 {
                                     EndDate = Common.DairyRabiDueDate;
                                 }
-                                else if (SeasonId == 1 && SberLTypeId == 3)
+                                else if (lSeasonId == 1 && lLoanType == 3)
                                 {
                                     EndDate = Common.FishriesKharifDueDate;
                                 }
-                                else if (SeasonId == 2 && SberLTypeId == 3)
+                                else if (lSeasonId == 2 && lLoanType == 3)
                                 {
                                     EndDate = Common.FishriesRabiDueDate;
                                 }
-                                passbal = 0;
+                                balanceAmt = 0;
                                 Excess = 0;
-                                xr = 0;
-                                Credit = 0;
-                                Debit = 0;
+                                typeLastDay = 0;
+                                lCreditAmt = 0;
+                                lDebit = 0;
 
-                                if (ValtaFarTransId == FarTransId)
+                                if (LastFarTransId == FarTransId)
                                 {
-                                    passDebit = 0;
+                                    DebitAmount = 0;
                                 }
 
-                                past = fnCheckFarmerStatus(FarmId, SeasonId);
+                                DueStatus = fnCheckFarmerStatus(FarmId, lSeasonId);
 
-                                // Credit2 is passed as both the settled and the outstanding amount
-                                // so that the last slice carries the remaining balance.
-                                if (fnProductCalculation(FarmId, FarTransId, DebitDate, EligibleDate, passDebit,
-                                    EndDate, Credit2, Credit2, SeasonId, SberLTypeId, SberLoanName, SamarthanMulyMark, xr, past))
+                                // ProductAmount is passed as both the settled and the outstanding
+                                // amount so that the last slice carries the remaining balance.
+                                if (fnProductCalculation(FarmId, FarTransId, DebitDate, EligibleDate, DebitAmount,
+                                    EndDate, ProductAmount, ProductAmount, lSeasonId, lLoanType, lLoanName, SamarthanMulyMark, typeLastDay, DueStatus))
                                 {
-                                    i = MaxCount;
+                                    rnLoop = LoopCount;
                                     break;
                                 }
                             }
                             else
-                                i++;
+                                rnLoop++;
                         }
                     }
                 }
-                else if (SDsTblRow > 0 && RDsTblRow == 0)
+                else if (intDebitCount > 0 && intCreditCount == 0)
                 {
-                    i = 0;
-                    Debit = 0;
-                    FarTransId = Convert.ToInt32(Ds.Tables[0].Rows[i]["FarTransId"].ToString());
-                    EligibleDate = Convert.ToDateTime(Ds.Tables[0].Rows[i]["EligibleDate"].ToString());
-                    DebitDate = Convert.ToDateTime(Ds.Tables[0].Rows[i]["TransDate"].ToString());
+                    rnLoop = 0;
+                    lDebit = 0;
+                    FarTransId = Convert.ToInt32(dsDebit.Tables[0].Rows[rnLoop]["FarTransId"].ToString());
+                    EligibleDate = Convert.ToDateTime(dsDebit.Tables[0].Rows[rnLoop]["EligibleDate"].ToString());
+                    DebitDate = Convert.ToDateTime(dsDebit.Tables[0].Rows[rnLoop]["TransDate"].ToString());
 
-                    Debit = Convert.ToDouble(Ds.Tables[0].Rows[i]["Debit"].ToString());
-                    SeasonId = Convert.ToInt32(Ds.Tables[0].Rows[i]["SeasonId"].ToString());
-                    SberLTypeId = Convert.ToInt32(Ds.Tables[0].Rows[i]["LoanType"].ToString());
-                    SberLoanName = Convert.ToString(Ds.Tables[0].Rows[i]["LoanName"].ToString());
-                    SamarthanMulyMark = Convert.ToInt32(Ds.Tables[0].Rows[i]["SamarthanMulyMark"].ToString());
+                    lDebit = Convert.ToDouble(dsDebit.Tables[0].Rows[rnLoop]["Debit"].ToString());
+                    lSeasonId = Convert.ToInt32(dsDebit.Tables[0].Rows[rnLoop]["SeasonId"].ToString());
+                    lLoanType = Convert.ToInt32(dsDebit.Tables[0].Rows[rnLoop]["LoanType"].ToString());
+                    lLoanName = Convert.ToString(dsDebit.Tables[0].Rows[rnLoop]["LoanName"].ToString());
+                    SamarthanMulyMark = Convert.ToInt32(dsDebit.Tables[0].Rows[rnLoop]["SamarthanMulyMark"].ToString());
 
-                    if (SeasonId == 1 && SberLTypeId == 1)
+                    if (lSeasonId == 1 && lLoanType == 1)
                     {
                         if (SamarthanMulyMark == 1)
                         {
@@ -757,43 +759,43 @@ namespace InterestSubvention
                             EndDate = Common.KCCKharifDueDate;
                         }
                     }
-                    else if (SeasonId == 2 && SberLTypeId == 1)
+                    else if (lSeasonId == 2 && lLoanType == 1)
                     {
                         EndDate = Common.KCCRabiDueDate;
                     }
-                    else if (SeasonId == 1 && SberLTypeId == 2)
+                    else if (lSeasonId == 1 && lLoanType == 2)
                     {
                         EndDate = Common.DairyKharifDueDate;
                     }
-                    else if (SeasonId == 2 && SberLTypeId == 2)
+                    else if (lSeasonId == 2 && lLoanType == 2)
                     {
                         EndDate = Common.DairyRabiDueDate;
                     }
-                    else if (SeasonId == 1 && SberLTypeId == 3)
+                    else if (lSeasonId == 1 && lLoanType == 3)
                     {
                         EndDate = Common.FishriesKharifDueDate;
 
                     }
-                    else if (SeasonId == 2 && SberLTypeId == 3)
+                    else if (lSeasonId == 2 && lLoanType == 3)
                     {
                         EndDate = Common.FishriesRabiDueDate;
                     }
 
 
-                    while (i < SDsTblRow)
+                    while (rnLoop < intDebitCount)
                     {
-                        FarTransId = Convert.ToInt32(Ds.Tables[0].Rows[i]["FarTransId"].ToString());
-                        EligibleDate = Convert.ToDateTime(Ds.Tables[0].Rows[i]["EligibleDate"].ToString());
-                        DebitDate = Convert.ToDateTime(Ds.Tables[0].Rows[i]["TransDate"].ToString());
+                        FarTransId = Convert.ToInt32(dsDebit.Tables[0].Rows[rnLoop]["FarTransId"].ToString());
+                        EligibleDate = Convert.ToDateTime(dsDebit.Tables[0].Rows[rnLoop]["EligibleDate"].ToString());
+                        DebitDate = Convert.ToDateTime(dsDebit.Tables[0].Rows[rnLoop]["TransDate"].ToString());
 
-                        Debit = Convert.ToDouble(Ds.Tables[0].Rows[i]["Debit"].ToString());
+                        lDebit = Convert.ToDouble(dsDebit.Tables[0].Rows[rnLoop]["Debit"].ToString());
 
-                        SeasonId = Convert.ToInt16(Ds.Tables[0].Rows[i]["SeasonId"].ToString());
-                        SberLTypeId = Convert.ToInt32(Ds.Tables[0].Rows[i]["LoanType"].ToString());
-                        SberLoanName = Convert.ToString(Ds.Tables[0].Rows[i]["LoanName"].ToString());
-                        SamarthanMulyMark = Convert.ToInt32(Ds.Tables[0].Rows[i]["SamarthanMulyMark"].ToString());
+                        lSeasonId = Convert.ToInt16(dsDebit.Tables[0].Rows[rnLoop]["SeasonId"].ToString());
+                        lLoanType = Convert.ToInt32(dsDebit.Tables[0].Rows[rnLoop]["LoanType"].ToString());
+                        lLoanName = Convert.ToString(dsDebit.Tables[0].Rows[rnLoop]["LoanName"].ToString());
+                        SamarthanMulyMark = Convert.ToInt32(dsDebit.Tables[0].Rows[rnLoop]["SamarthanMulyMark"].ToString());
 
-                        if (SeasonId == 1 && SberLTypeId == 1)
+                        if (lSeasonId == 1 && lLoanType == 1)
                         {
                             if (SamarthanMulyMark == 1)
                             {
@@ -804,34 +806,34 @@ namespace InterestSubvention
                                 EndDate = Common.KCCKharifDueDate;
                             }
                         }
-                        else if (SeasonId == 2 && SberLTypeId == 1)
+                        else if (lSeasonId == 2 && lLoanType == 1)
                         {
                             EndDate = Common.KCCRabiDueDate;
                         }
-                        else if (SeasonId == 1 && SberLTypeId == 2)
+                        else if (lSeasonId == 1 && lLoanType == 2)
                         {
                             EndDate = Common.DairyKharifDueDate;
                         }
-                        else if (SeasonId == 2 && SberLTypeId == 2)
+                        else if (lSeasonId == 2 && lLoanType == 2)
                         {
                             EndDate = Common.DairyRabiDueDate;
                         }
-                        else if (SeasonId == 1 && SberLTypeId == 3)
+                        else if (lSeasonId == 1 && lLoanType == 3)
                         {
                             EndDate = Common.FishriesKharifDueDate;
 
                         }
-                        else if (SeasonId == 2 && SberLTypeId == 3)
+                        else if (lSeasonId == 2 && lLoanType == 3)
                         {
                             EndDate = Common.FishriesRabiDueDate;
                         }
-                        // The whole debit is passed as principal, settled and outstanding, with xr
-                        // and the status value both 0. If this returns false, i does not advance
-                        // and the same row is written again.
-                        if (fnProductCalculation(FarmId, FarTransId,DebitDate,EligibleDate, Debit,
-                            EndDate,Debit, Debit, SeasonId, SberLTypeId, SberLoanName, SamarthanMulyMark, 0, 0))
+                        // The whole debit is passed as principal, settled and outstanding, with
+                        // typeLastDay and the status value both 0. If this returns false, rnLoop does
+                        // not advance and the same row is written again.
+                        if (fnProductCalculation(FarmId, FarTransId,DebitDate,EligibleDate, lDebit,
+                            EndDate,lDebit, lDebit, lSeasonId, lLoanType, lLoanName, SamarthanMulyMark, 0, 0))
                         {
-                            i++;
+                            rnLoop++;
                         }
                     }
 
@@ -848,8 +850,8 @@ namespace InterestSubvention
                     cnn.Close();
                 cnn.Dispose();
                 cmd = null;
-                Ds = null;
-                Ds1 = null;
+                dsDebit = null;
+                dsCredit = null;
             }
 
         } 
