@@ -14,8 +14,8 @@ namespace InterestSubvention
         /// <summary>
         /// Pairs each KCC Rabi loan drawn (LoanType 1, SeasonId 2, Debit &gt; 0) with the
         /// repayments booked under LoanType 5 for the same farmer. Each portion is passed to
-        /// fnProductCalculation as it is settled. j indexes loans, k indexes repayments, and i only
-        /// bounds the loop.
+        /// fnProductCalculation as it is settled. rnDebit indexes loans, rnCredit indexes
+        /// repayments, and rnLoop only bounds the loop.
         /// </summary>
         public void fnDayWiseCalculationMain_KCCRabi()
         {
@@ -28,21 +28,21 @@ namespace InterestSubvention
             try
             {
 
-                Int32 PreFinanceId = 0;
+                Int32 SamarthanMulyMark = 0;
                 int lSeasonId = 0;
                 int lLoanType = 0;
 
-                int lSubBenAccUpdate = 0;
-                int lFarmStatus = 0;
+                int typeLastDay = 0;
+                int DueStatus = 0;
                 string lLoanName = null;
                 double lDebit = 0;
                 double lCreditAmt = 0;
-                double lInterestAmount = 0;
+                double DebitAmount = 0;
 
-                double lBalanceAmount = 0;
-                double lModelAmount = 0;
+                double balanceAmt = 0;
+                double ProductAmount = 0;
 
-                double lCredit = 0;
+                double Excess = 0;
                 // Loans drawn, ordered so that vouchers are paired in voucher and date order.
                 // FarmId is a member value taken from the caller's state.
                 string vsql = "SELECT * FROM [FarmerTransactionInfo] WHERE [Loantype] =1 and [SeasonId]=2" + " AND [Debit]>0 AND [FarmId]=" + FarmId;
@@ -70,72 +70,72 @@ namespace InterestSubvention
                 da = new OleDbDataAdapter(cmd);
                 da.Fill(dsCredit);
 
-                int iLoanCount = dsDebit.Tables[0].Rows.Count;
-                int iInstallmentCount = dsCredit.Tables[0].Rows.Count;
+                int intDebitCount = dsDebit.Tables[0].Rows.Count;
+                int intCreditCount = dsCredit.Tables[0].Rows.Count;
                 int LoopCount = 0;
 
                 // The larger of the two row counts bounds the loop.
-                LoopCount = (iLoanCount > iInstallmentCount) ? iLoanCount : iInstallmentCount;
-                int iLoanProduct = 0;
+                LoopCount = (intDebitCount > intCreditCount) ? intDebitCount : intCreditCount;
+                int LastFarTransId = 0;
 
                 // Pairing runs only when both loans and repayments exist. With no loans nothing is
                 // recorded at all.
-                if (iLoanCount > 0 && iInstallmentCount > 0)
+                if (intDebitCount > 0 && intCreditCount > 0)
                 {
-                    int i = 0;
-                    int j = 0;
-                    int k = 0;
+                    int rnLoop = 0;
+                    int rnDebit = 0;
+                    int rnCredit = 0;
 
                     lDebit = 0;
                     lCreditAmt = 0;
-                    lBalanceAmount = 0;
-                    lCredit = 0;
+                    balanceAmt = 0;
+                    Excess = 0;
 
                     // Seed the first pass with the first loan and the first repayment.
-                    FarTransId = Convert.ToInt32(dsDebit.Tables[0].Rows[i]["FarTransId"].ToString());
-                    EligibleDate = Convert.ToDateTime(dsDebit.Tables[0].Rows[i]["EligibleDate"].ToString());
-                    DebitDate = Convert.ToDateTime(dsDebit.Tables[0].Rows[i]["TransDate"].ToString());
-                    lDebit = Convert.ToDouble(dsDebit.Tables[0].Rows[i]["Debit"].ToString());
-                    lSeasonId = Convert.ToInt32(dsDebit.Tables[0].Rows[i]["SeasonId"].ToString());
-                    lLoanType = Convert.ToInt32(dsDebit.Tables[0].Rows[i]["LoanType"].ToString());
-                    lLoanName = Convert.ToString(dsDebit.Tables[0].Rows[i]["LoanName"].ToString());
-                    EndDate = Convert.ToDateTime(dsCredit.Tables[0].Rows[i]["EligibleDate"].ToString());
-                    lCreditAmt = Convert.ToDouble(dsCredit.Tables[0].Rows[i]["Credit"].ToString());
+                    FarTransId = Convert.ToInt32(dsDebit.Tables[0].Rows[rnLoop]["FarTransId"].ToString());
+                    EligibleDate = Convert.ToDateTime(dsDebit.Tables[0].Rows[rnLoop]["EligibleDate"].ToString());
+                    DebitDate = Convert.ToDateTime(dsDebit.Tables[0].Rows[rnLoop]["TransDate"].ToString());
+                    lDebit = Convert.ToDouble(dsDebit.Tables[0].Rows[rnLoop]["Debit"].ToString());
+                    lSeasonId = Convert.ToInt32(dsDebit.Tables[0].Rows[rnLoop]["SeasonId"].ToString());
+                    lLoanType = Convert.ToInt32(dsDebit.Tables[0].Rows[rnLoop]["LoanType"].ToString());
+                    lLoanName = Convert.ToString(dsDebit.Tables[0].Rows[rnLoop]["LoanName"].ToString());
+                    EndDate = Convert.ToDateTime(dsCredit.Tables[0].Rows[rnLoop]["EligibleDate"].ToString());
+                    lCreditAmt = Convert.ToDouble(dsCredit.Tables[0].Rows[rnLoop]["Credit"].ToString());
 
                     // The first portion carries the full loan amount as its interest-bearing
                     // amount.
-                    lInterestAmount = lDebit;
+                    DebitAmount = lDebit;
 
-                    // i is the loop guard, not a row index. Branches that pull the next loan or
-                    // repayment step i back by one, and the success path steps it forward, so i
-                    // stays put while rows are still being paired. The loop leaves through the
-                    // explicit breaks once the last loan and the last repayment have both been
-                    // used.
-                    while (i < LoopCount)
+                    // rnLoop is the loop guard, not a row index. Branches that pull the next loan
+                    // or repayment step rnLoop back by one, and the success path steps it forward,
+                    // so rnLoop stays put while rows are still being paired. The loop leaves
+                    // through the explicit breaks once the last loan and the last repayment have
+                    // both been used.
+                    while (rnLoop < LoopCount)
                     {
 
 
                         // 5 marks a portion closed by an actual repayment. The due-date branches
                         // reset it to 0.
-                        lSubBenAccUpdate = 5;
-                        bool lSkipSplit = false;
+                        typeLastDay = 5;
+                        bool IsDueDateEntry = false;
                         // Both sides used up: the next loan and the next repayment are loaded
                         // together. When repayments run out first, the whole new loan runs to the
                         // due date unpaid.
-                        if (lDebit == 0 && lCredit == 0 & i > 0)
+                        if (lDebit == 0 && Excess == 0 & rnLoop > 0)
                         {
-                            j = j + 1;
+                            rnDebit = rnDebit + 1;
 
-                            if (j < iLoanCount)
+                            if (rnDebit < intDebitCount)
                             {
 
-                                FarTransId = Convert.ToInt32(dsDebit.Tables[0].Rows[j]["FarTransId"].ToString());
-                                EligibleDate = Convert.ToDateTime(dsDebit.Tables[0].Rows[j]["EligibleDate"].ToString());
-                                DebitDate = Convert.ToDateTime(dsDebit.Tables[0].Rows[j]["TransDate"].ToString());
-                                lDebit = Convert.ToDouble(dsDebit.Tables[0].Rows[j]["Debit"].ToString());
-                                lSeasonId = Convert.ToInt32(dsDebit.Tables[0].Rows[j]["SeasonId"].ToString());
-                                lLoanType = Convert.ToInt32(dsDebit.Tables[0].Rows[j]["LoanType"].ToString());
-                                lLoanName = Convert.ToString(dsDebit.Tables[0].Rows[j]["LoanName"].ToString());
+                                FarTransId = Convert.ToInt32(dsDebit.Tables[0].Rows[rnDebit]["FarTransId"].ToString());
+                                EligibleDate = Convert.ToDateTime(dsDebit.Tables[0].Rows[rnDebit]["EligibleDate"].ToString());
+                                DebitDate = Convert.ToDateTime(dsDebit.Tables[0].Rows[rnDebit]["TransDate"].ToString());
+                                lDebit = Convert.ToDouble(dsDebit.Tables[0].Rows[rnDebit]["Debit"].ToString());
+                                lSeasonId = Convert.ToInt32(dsDebit.Tables[0].Rows[rnDebit]["SeasonId"].ToString());
+                                lLoanType = Convert.ToInt32(dsDebit.Tables[0].Rows[rnDebit]["LoanType"].ToString());
+                                lLoanName = Convert.ToString(dsDebit.Tables[0].Rows[rnDebit]["LoanName"].ToString());
 
 
 
@@ -145,23 +145,23 @@ namespace InterestSubvention
                                 break;
                             }
 
-                            k = k + 1;
-                            if (k < iInstallmentCount)
+                            rnCredit = rnCredit + 1;
+                            if (rnCredit < intCreditCount)
                             {
-                                EndDate = Convert.ToDateTime(dsCredit.Tables[0].Rows[k]["EligibleDate"].ToString());
-                                lCreditAmt = Convert.ToDouble(dsCredit.Tables[0].Rows[k]["Credit"].ToString());
-                                i = i - 1;
+                                EndDate = Convert.ToDateTime(dsCredit.Tables[0].Rows[rnCredit]["EligibleDate"].ToString());
+                                lCreditAmt = Convert.ToDouble(dsCredit.Tables[0].Rows[rnCredit]["Credit"].ToString());
+                                rnLoop = rnLoop - 1;
 
                             }
                             else
                             {
 
 
-                                lModelAmount = lDebit;
+                                ProductAmount = lDebit;
 
-                                lBalanceAmount = lDebit;
+                                balanceAmt = lDebit;
 
-                                lInterestAmount = lDebit;
+                                DebitAmount = lDebit;
                                 // The due date is chosen by season and loan type: 1 or 2 for
                                 // season and 1 to 3 for loan type. Any other pair leaves EndDate
                                 // unchanged from the last repayment read.
@@ -190,35 +190,35 @@ namespace InterestSubvention
                                 {
                                     EndDate = Common.FishriesRabiDueDate;
                                 }
-                                // lSkipSplit keeps the debit/credit split from overwriting the
+                                // IsDueDateEntry keeps the debit/credit split from overwriting the
                                 // amounts just set for the due-date portion.
-                                lSubBenAccUpdate = 0;
+                                typeLastDay = 0;
                                 lCreditAmt = 0;
                                 lDebit = 0;
-                                lCredit = 0;
-                                lSkipSplit = true;
+                                Excess = 0;
+                                IsDueDateEntry = true;
                             }
 
 
                         }
 
-                        else if (lCredit > 0 && i > 0 && lBalanceAmount == 0)
+                        else if (Excess > 0 && rnLoop > 0 && balanceAmt == 0)
                         {
-                            j = j + 1;
+                            rnDebit = rnDebit + 1;
 
                             lDebit = 0;
-                            lCreditAmt = lCredit;
+                            lCreditAmt = Excess;
 
-                            if (j < iLoanCount)
+                            if (rnDebit < intDebitCount)
                             {
-                                FarTransId = Convert.ToInt32(dsDebit.Tables[0].Rows[j]["FarTransId"].ToString());
-                                EligibleDate = Convert.ToDateTime(dsDebit.Tables[0].Rows[j]["EligibleDate"].ToString());
-                                DebitDate = Convert.ToDateTime(dsDebit.Tables[0].Rows[j]["TransDate"].ToString());
-                                lDebit = Convert.ToDouble(dsDebit.Tables[0].Rows[j]["Debit"].ToString());
-                                lSeasonId = Convert.ToInt32(dsDebit.Tables[0].Rows[j]["SeasonId"].ToString());
-                                lLoanType = Convert.ToInt32(dsDebit.Tables[0].Rows[j]["LoanType"].ToString());
-                                lLoanName = Convert.ToString(dsDebit.Tables[0].Rows[j]["LoanName"].ToString());
-                                i = i - 1;
+                                FarTransId = Convert.ToInt32(dsDebit.Tables[0].Rows[rnDebit]["FarTransId"].ToString());
+                                EligibleDate = Convert.ToDateTime(dsDebit.Tables[0].Rows[rnDebit]["EligibleDate"].ToString());
+                                DebitDate = Convert.ToDateTime(dsDebit.Tables[0].Rows[rnDebit]["TransDate"].ToString());
+                                lDebit = Convert.ToDouble(dsDebit.Tables[0].Rows[rnDebit]["Debit"].ToString());
+                                lSeasonId = Convert.ToInt32(dsDebit.Tables[0].Rows[rnDebit]["SeasonId"].ToString());
+                                lLoanType = Convert.ToInt32(dsDebit.Tables[0].Rows[rnDebit]["LoanType"].ToString());
+                                lLoanName = Convert.ToString(dsDebit.Tables[0].Rows[rnDebit]["LoanName"].ToString());
+                                rnLoop = rnLoop - 1;
                             }
                             else
                             {
@@ -227,20 +227,20 @@ namespace InterestSubvention
 
                             }
                         }
-                        else if (lBalanceAmount > 0 && i > 0 && k < iInstallmentCount - 1)
+                        else if (balanceAmt > 0 && rnLoop > 0 && rnCredit < intCreditCount - 1)
                         {
-                            k = k + 1;
+                            rnCredit = rnCredit + 1;
                             lCreditAmt = 0;
-                            lDebit = lBalanceAmount;
+                            lDebit = balanceAmt;
 
-                            EndDate = Convert.ToDateTime(dsCredit.Tables[0].Rows[k]["EligibleDate"].ToString());
-                            lCreditAmt = Convert.ToDouble(dsCredit.Tables[0].Rows[k]["Credit"].ToString());
-                            i = i - 1;
+                            EndDate = Convert.ToDateTime(dsCredit.Tables[0].Rows[rnCredit]["EligibleDate"].ToString());
+                            lCreditAmt = Convert.ToDouble(dsCredit.Tables[0].Rows[rnCredit]["Credit"].ToString());
+                            rnLoop = rnLoop - 1;
 
 
 
                         }
-                        else if (lBalanceAmount > 0 && i > 0)
+                        else if (balanceAmt > 0 && rnLoop > 0)
                         {
                             lCreditAmt = 0;
                             lDebit = 0;
@@ -269,29 +269,29 @@ namespace InterestSubvention
                             {
                                 EndDate =Common.FishriesRabiDueDate;
                             }
-                            lSubBenAccUpdate = 0;
+                            typeLastDay = 0;
 
-                            lModelAmount = lBalanceAmount;
-                            i = i - 1;
+                            ProductAmount = balanceAmt;
+                            rnLoop = rnLoop - 1;
 
-                            lSkipSplit = true;
+                            IsDueDateEntry = true;
                         }
 
 
-                        if (!lSkipSplit)
+                        if (!IsDueDateEntry)
                         {
                             // The split below settles the current loan against the current
-                            // repayment. lModelAmount is the portion repaid at EndDate.
-                            // lBalanceAmount is the part of the loan still open. lCredit is the
+                            // repayment. ProductAmount is the portion repaid at EndDate.
+                            // balanceAmt is the part of the loan still open. Excess is the
                             // part of the repayment left over for the next loan.
                             if (lDebit == lCreditAmt)
                             {
                                 // An exact match clears both sides, so the next pass takes a fresh
                                 // loan and a fresh repayment together.
-                                lInterestAmount = lDebit;
-                                lBalanceAmount = lDebit - lCreditAmt;
-                                lCredit = lDebit - lCreditAmt;
-                                lModelAmount = lCreditAmt;
+                                DebitAmount = lDebit;
+                                balanceAmt = lDebit - lCreditAmt;
+                                Excess = lDebit - lCreditAmt;
+                                ProductAmount = lCreditAmt;
                                 lDebit = 0;
                                 lCreditAmt = 0;
 
@@ -302,10 +302,10 @@ namespace InterestSubvention
                                 // Example: a loan of 1000 against a repayment of 400 records 400
                                 // as repaid and keeps 600 as balance. The next pass then meets
                                 // that 600 with the following repayment.
-                                lInterestAmount = lDebit;
-                                lBalanceAmount = lDebit - lCreditAmt;
-                                lModelAmount = lCreditAmt;
-                                lCredit = 0;
+                                DebitAmount = lDebit;
+                                balanceAmt = lDebit - lCreditAmt;
+                                ProductAmount = lCreditAmt;
+                                Excess = 0;
 
 
                             }
@@ -313,52 +313,52 @@ namespace InterestSubvention
                             {
 
                                 // Example: a loan of 600 against a repayment of 700 records 600 as
-                                // repaid and carries 100 as lCredit. That 100 is applied to the
+                                // repaid and carries 100 as Excess. That 100 is applied to the
                                 // next loan on the next pass.
-                                lInterestAmount = lDebit;
-                                lCredit = lCreditAmt - lDebit;
-                                lModelAmount = lDebit;
+                                DebitAmount = lDebit;
+                                Excess = lCreditAmt - lDebit;
+                                ProductAmount = lDebit;
 
                                 lDebit = 0;
-                                lBalanceAmount = 0;
+                                balanceAmt = 0;
 
                             }
                         }
                         // Farmer status is read per season before each portion is recorded.
-                        lFarmStatus = fnCheckFarmerStatus(FarmId, lSeasonId);
+                        DueStatus = fnCheckFarmerStatus(FarmId, lSeasonId);
                         // A loan spread over several portions reaches fnProductCalculation more
                         // than once. Only its first call carries the interest-bearing amount, and
                         // later calls pass 0 so the loan's interest is not counted twice.
-                        if (iLoanProduct == FarTransId)
+                        if (LastFarTransId == FarTransId)
                         {
-                            lInterestAmount = 0;
+                            DebitAmount = 0;
                         }
                         if (fnProductCalculation(FarmId, FarTransId, DebitDate,
-                                                         EligibleDate, lInterestAmount, EndDate, lModelAmount,
-                                                         lBalanceAmount, lSeasonId, lLoanType, lLoanName, PreFinanceId, lSubBenAccUpdate,
-                                                         lFarmStatus))
+                                                         EligibleDate, DebitAmount, EndDate, ProductAmount,
+                                                         balanceAmt, lSeasonId, lLoanType, lLoanName, SamarthanMulyMark, typeLastDay,
+                                                         DueStatus))
                         {
 
 
-                            // iLoanProduct is updated only after a call succeeds. i advances only
-                            // on success, so a call that returns false repeats the same step.
-                            iLoanProduct = FarTransId;
+                            // LastFarTransId is updated only after a call succeeds. rnLoop advances
+                            // only on success, so a call that returns false repeats the same step.
+                            LastFarTransId = FarTransId;
                             // The last loan and the last repayment are both used and fully
                             // matched, so pairing is complete.
-                            if (j == iLoanCount - 1 && k == iInstallmentCount - 1 && lBalanceAmount == 0)
+                            if (rnDebit == intDebitCount - 1 && rnCredit == intCreditCount - 1 && balanceAmt == 0)
                             {
 
-                                i = LoopCount;
+                                rnLoop = LoopCount;
                                 break;
                             }
 
-                            else if (j == iLoanCount - 1 && k == iInstallmentCount - 1 && lBalanceAmount > 0)
+                            else if (rnDebit == intDebitCount - 1 && rnCredit == intCreditCount - 1 && balanceAmt > 0)
                             {
 
 
                                 // The remainder is sent as both the repaid and the balance amount
                                 // for this final due-date portion.
-                                lModelAmount = lBalanceAmount;
+                                ProductAmount = balanceAmt;
 
                                 if (lSeasonId == 1 && lLoanType == 1)
                                 {
@@ -385,31 +385,31 @@ namespace InterestSubvention
                                 {
                                     EndDate = Common.FishriesRabiDueDate;
                                 }
-                                lBalanceAmount = 0;
-                                lCredit = 0;
-                                lSubBenAccUpdate = 0;
+                                balanceAmt = 0;
+                                Excess = 0;
+                                typeLastDay = 0;
                                 lCreditAmt = 0;
                                 lDebit = 0;
-                                // iLoanProduct was just set to this FarTransId, so this always
+                                // LastFarTransId was just set to this FarTransId, so this always
                                 // zeroes the interest amount and keeps the loan's interest counted
                                 // once.
-                                if (iLoanProduct == FarTransId)
+                                if (LastFarTransId == FarTransId)
                                 {
-                                    lInterestAmount = 0;
+                                    DebitAmount = 0;
                                 }
-                                lFarmStatus = fnCheckFarmerStatus(FarmId, lSeasonId);
+                                DueStatus = fnCheckFarmerStatus(FarmId, lSeasonId);
                                 if (fnProductCalculation(FarmId, FarTransId, DebitDate,
-                                                                 EligibleDate, lInterestAmount,
-                                                                 EndDate, lModelAmount,
-                                                lModelAmount, lSeasonId, lLoanType, lLoanName, PreFinanceId, lSubBenAccUpdate, lFarmStatus))
+                                                                 EligibleDate, DebitAmount,
+                                                                 EndDate, ProductAmount,
+                                                ProductAmount, lSeasonId, lLoanType, lLoanName, SamarthanMulyMark, typeLastDay, DueStatus))
                                 {
-                                    i = LoopCount;
+                                    rnLoop = LoopCount;
                                     break;
                                 }
 
                             }
                             else
-                                i = i + 1;
+                                rnLoop = rnLoop + 1;
 
                         }
                     }
@@ -417,17 +417,17 @@ namespace InterestSubvention
                 }
 
 
-                else if (iLoanCount > 0 && iInstallmentCount == 0)
+                else if (intDebitCount > 0 && intCreditCount == 0)
                 {
-                    int i = 0;
+                    int rnDebit = 0;
                     lDebit = 0;
-                    FarTransId = Convert.ToInt32(dsDebit.Tables[0].Rows[i]["FarTransId"].ToString());
-                    EligibleDate = Convert.ToDateTime(dsDebit.Tables[0].Rows[i]["EligibleDate"].ToString());
-                    DebitDate = Convert.ToDateTime(dsDebit.Tables[0].Rows[i]["TransDate"].ToString());
-                    lDebit = Convert.ToDouble(dsDebit.Tables[0].Rows[i]["Debit"].ToString());
-                    lSeasonId = Convert.ToInt32(dsDebit.Tables[0].Rows[i]["SeasonId"].ToString());
-                    lLoanType = Convert.ToInt32(dsDebit.Tables[0].Rows[i]["LoanType"].ToString());
-                    lLoanName = Convert.ToString(dsDebit.Tables[0].Rows[i]["LoanName"].ToString());
+                    FarTransId = Convert.ToInt32(dsDebit.Tables[0].Rows[rnDebit]["FarTransId"].ToString());
+                    EligibleDate = Convert.ToDateTime(dsDebit.Tables[0].Rows[rnDebit]["EligibleDate"].ToString());
+                    DebitDate = Convert.ToDateTime(dsDebit.Tables[0].Rows[rnDebit]["TransDate"].ToString());
+                    lDebit = Convert.ToDouble(dsDebit.Tables[0].Rows[rnDebit]["Debit"].ToString());
+                    lSeasonId = Convert.ToInt32(dsDebit.Tables[0].Rows[rnDebit]["SeasonId"].ToString());
+                    lLoanType = Convert.ToInt32(dsDebit.Tables[0].Rows[rnDebit]["LoanType"].ToString());
+                    lLoanName = Convert.ToString(dsDebit.Tables[0].Rows[rnDebit]["LoanName"].ToString());
                     if (lSeasonId == 1 && lLoanType == 1)
                     {
 
@@ -454,18 +454,19 @@ namespace InterestSubvention
                         EndDate = Common.FishriesRabiDueDate;
                     }
 
-                    // Here LoopCount equals the loan count, so i walks the loan rows directly.
-                    while (i < LoopCount)
+                    // Here LoopCount equals the loan count, so rnDebit walks the loan rows
+                    // directly.
+                    while (rnDebit < LoopCount)
                     {
 
 
-                        FarTransId = Convert.ToInt32(dsDebit.Tables[0].Rows[i]["FarTransId"].ToString());
-                        EligibleDate = Convert.ToDateTime(dsDebit.Tables[0].Rows[i]["EligibleDate"].ToString());
-                        DebitDate = Convert.ToDateTime(dsDebit.Tables[0].Rows[i]["TransDate"].ToString());
-                        lDebit = Convert.ToDouble(dsDebit.Tables[0].Rows[i]["Debit"].ToString());
-                        lSeasonId = Convert.ToInt16(dsDebit.Tables[0].Rows[i]["SeasonId"].ToString());
-                        lLoanType = Convert.ToInt32(dsDebit.Tables[0].Rows[i]["LoanType"].ToString());
-                        lLoanName = Convert.ToString(dsDebit.Tables[0].Rows[i]["LoanName"].ToString());
+                        FarTransId = Convert.ToInt32(dsDebit.Tables[0].Rows[rnDebit]["FarTransId"].ToString());
+                        EligibleDate = Convert.ToDateTime(dsDebit.Tables[0].Rows[rnDebit]["EligibleDate"].ToString());
+                        DebitDate = Convert.ToDateTime(dsDebit.Tables[0].Rows[rnDebit]["TransDate"].ToString());
+                        lDebit = Convert.ToDouble(dsDebit.Tables[0].Rows[rnDebit]["Debit"].ToString());
+                        lSeasonId = Convert.ToInt16(dsDebit.Tables[0].Rows[rnDebit]["SeasonId"].ToString());
+                        lLoanType = Convert.ToInt32(dsDebit.Tables[0].Rows[rnDebit]["LoanType"].ToString());
+                        lLoanName = Convert.ToString(dsDebit.Tables[0].Rows[rnDebit]["LoanName"].ToString());
 
                         if (lSeasonId == 1 && lLoanType == 1)
                         {
@@ -496,11 +497,11 @@ namespace InterestSubvention
                         // because no repayment reduces it.
                         if (fnProductCalculation(FarmId, FarTransId, DebitDate,
                                                         EligibleDate, lDebit, EndDate, lDebit,
-                                                        lDebit, lSeasonId, lLoanType, lLoanName, PreFinanceId, 0, 0))
+                                                        lDebit, lSeasonId, lLoanType, lLoanName, SamarthanMulyMark, 0, 0))
                         {
 
-                            // As above, i advances only when the call succeeds.
-                            i = i + 1;
+                            // As above, rnDebit advances only when the call succeeds.
+                            rnDebit = rnDebit + 1;
                         }
 
                     }
@@ -533,8 +534,8 @@ namespace InterestSubvention
         #region ' for Loan and Installment Amount Calculation for Dairy Kharif '
         /// <summary>
         /// Same pairing as the KCC Rabi routine, but for Dairy Kharif. Loans drawn are LoanType 2
-        /// with SeasonId 1, and repayments are LoanType 6 with SeasonId 1. j indexes loans, k
-        /// indexes repayments, and i only bounds the loop.
+        /// with SeasonId 1, and repayments are LoanType 6 with SeasonId 1. rnDebit indexes loans,
+        /// rnCredit indexes repayments, and rnLoop only bounds the loop.
         /// </summary>
         public void fnDayWiseCalculationMain_DairyKharif()
         {
@@ -547,21 +548,21 @@ namespace InterestSubvention
             try
             {
 
-                Int32 PreFinanceId = 0;
+                Int32 SamarthanMulyMark = 0;
                 int lSeasonId = 0;
                 int lLoanType = 0;
 
-                int lSubBenAccUpdate = 0;
-                int lFarmStatus = 0;
+                int typeLastDay = 0;
+                int DueStatus = 0;
                 string lLoanName = null;
                 double lDebit = 0;
                 double lCreditAmt = 0;
-                double lInterestAmount = 0;
+                double DebitAmount = 0;
 
-                double lBalanceAmount = 0;
-                double lModelAmount = 0;
+                double balanceAmt = 0;
+                double ProductAmount = 0;
 
-                double lCredit = 0;
+                double Excess = 0;
                 string vsql = "SELECT * FROM [FarmerTransactionInfo] WHERE [Debit]>0 AND [Loantype]=2" + " And [SeasonId]=1 And [FarmId]=" + FarmId;
                 vsql = vsql + " Order By [SeasonId],[LoanType],[VaucherNo],[TransDate]";
                 cmd.CommandType = CommandType.Text;
@@ -587,61 +588,61 @@ namespace InterestSubvention
                 da = new OleDbDataAdapter(cmd);
                 da.Fill(dsCredit);
 
-                int iLoanCount = dsDebit.Tables[0].Rows.Count;
-                int iInstallmentCount = dsCredit.Tables[0].Rows.Count;
+                int intDebitCount = dsDebit.Tables[0].Rows.Count;
+                int intCreditCount = dsCredit.Tables[0].Rows.Count;
                 int LoopCount = 0;
 
-                LoopCount = (iLoanCount > iInstallmentCount) ? iLoanCount : iInstallmentCount;
-                int iLoanProduct = 0;
+                LoopCount = (intDebitCount > intCreditCount) ? intDebitCount : intCreditCount;
+                int LastFarTransId = 0;
 
-                if (iLoanCount > 0 && iInstallmentCount > 0)
+                if (intDebitCount > 0 && intCreditCount > 0)
                 {
-                    int i = 0;
-                    int j = 0;
-                    int k = 0;
+                    int rnLoop = 0;
+                    int rnDebit = 0;
+                    int rnCredit = 0;
 
                     lDebit = 0;
                     lCreditAmt = 0;
-                    lBalanceAmount = 0;
-                    lCredit = 0;
+                    balanceAmt = 0;
+                    Excess = 0;
 
-                    FarTransId = Convert.ToInt32(dsDebit.Tables[0].Rows[i]["FarTransId"].ToString());
-                    EligibleDate = Convert.ToDateTime(dsDebit.Tables[0].Rows[i]["EligibleDate"].ToString());
-                    DebitDate = Convert.ToDateTime(dsDebit.Tables[0].Rows[i]["TransDate"].ToString());
-                    lDebit = Convert.ToDouble(dsDebit.Tables[0].Rows[i]["Debit"].ToString());
-                    lSeasonId = Convert.ToInt32(dsDebit.Tables[0].Rows[i]["SeasonId"].ToString());
-                    lLoanType = Convert.ToInt32(dsDebit.Tables[0].Rows[i]["LoanType"].ToString());
-                    lLoanName = Convert.ToString(dsDebit.Tables[0].Rows[i]["LoanName"].ToString());
-                    EndDate = Convert.ToDateTime(dsCredit.Tables[0].Rows[i]["EligibleDate"].ToString());
-                    lCreditAmt = Convert.ToDouble(dsCredit.Tables[0].Rows[i]["Credit"].ToString());
+                    FarTransId = Convert.ToInt32(dsDebit.Tables[0].Rows[rnLoop]["FarTransId"].ToString());
+                    EligibleDate = Convert.ToDateTime(dsDebit.Tables[0].Rows[rnLoop]["EligibleDate"].ToString());
+                    DebitDate = Convert.ToDateTime(dsDebit.Tables[0].Rows[rnLoop]["TransDate"].ToString());
+                    lDebit = Convert.ToDouble(dsDebit.Tables[0].Rows[rnLoop]["Debit"].ToString());
+                    lSeasonId = Convert.ToInt32(dsDebit.Tables[0].Rows[rnLoop]["SeasonId"].ToString());
+                    lLoanType = Convert.ToInt32(dsDebit.Tables[0].Rows[rnLoop]["LoanType"].ToString());
+                    lLoanName = Convert.ToString(dsDebit.Tables[0].Rows[rnLoop]["LoanName"].ToString());
+                    EndDate = Convert.ToDateTime(dsCredit.Tables[0].Rows[rnLoop]["EligibleDate"].ToString());
+                    lCreditAmt = Convert.ToDouble(dsCredit.Tables[0].Rows[rnLoop]["Credit"].ToString());
 
-                    lInterestAmount = lDebit;
+                    DebitAmount = lDebit;
 
-                    // i is stepped back whenever the next loan or repayment is pulled in, so it
+                    // rnLoop is stepped back whenever the next loan or repayment is pulled in, so it
                     // only guards the loop. The loop exits through the breaks once both lists are
                     // used up.
-                    while (i < LoopCount)
+                    while (rnLoop < LoopCount)
                     {
 
 
-                        lSubBenAccUpdate = 5;
-                        bool lSkipSplit = false;
+                        typeLastDay = 5;
+                        bool IsDueDateEntry = false;
                         // Both sides used up: load the next loan and the next repayment. If
                         // repayments run out, the whole loan runs to the due date.
-                        if (lDebit == 0 && lCredit == 0 & i > 0)
+                        if (lDebit == 0 && Excess == 0 & rnLoop > 0)
                         {
-                            j = j + 1;
+                            rnDebit = rnDebit + 1;
 
-                            if (j < iLoanCount)
+                            if (rnDebit < intDebitCount)
                             {
 
-                                FarTransId = Convert.ToInt32(dsDebit.Tables[0].Rows[j]["FarTransId"].ToString());
-                                EligibleDate = Convert.ToDateTime(dsDebit.Tables[0].Rows[j]["EligibleDate"].ToString());
-                                DebitDate = Convert.ToDateTime(dsDebit.Tables[0].Rows[j]["TransDate"].ToString());
-                                lDebit = Convert.ToDouble(dsDebit.Tables[0].Rows[j]["Debit"].ToString());
-                                lSeasonId = Convert.ToInt32(dsDebit.Tables[0].Rows[j]["SeasonId"].ToString());
-                                lLoanType = Convert.ToInt32(dsDebit.Tables[0].Rows[j]["LoanType"].ToString());
-                                lLoanName = Convert.ToString(dsDebit.Tables[0].Rows[j]["LoanName"].ToString());
+                                FarTransId = Convert.ToInt32(dsDebit.Tables[0].Rows[rnDebit]["FarTransId"].ToString());
+                                EligibleDate = Convert.ToDateTime(dsDebit.Tables[0].Rows[rnDebit]["EligibleDate"].ToString());
+                                DebitDate = Convert.ToDateTime(dsDebit.Tables[0].Rows[rnDebit]["TransDate"].ToString());
+                                lDebit = Convert.ToDouble(dsDebit.Tables[0].Rows[rnDebit]["Debit"].ToString());
+                                lSeasonId = Convert.ToInt32(dsDebit.Tables[0].Rows[rnDebit]["SeasonId"].ToString());
+                                lLoanType = Convert.ToInt32(dsDebit.Tables[0].Rows[rnDebit]["LoanType"].ToString());
+                                lLoanName = Convert.ToString(dsDebit.Tables[0].Rows[rnDebit]["LoanName"].ToString());
 
 
 
@@ -651,23 +652,23 @@ namespace InterestSubvention
                                 break;
                             }
 
-                            k = k + 1;
-                            if (k < iInstallmentCount)
+                            rnCredit = rnCredit + 1;
+                            if (rnCredit < intCreditCount)
                             {
-                                EndDate = Convert.ToDateTime(dsCredit.Tables[0].Rows[k]["EligibleDate"].ToString());
-                                lCreditAmt = Convert.ToDouble(dsCredit.Tables[0].Rows[k]["Credit"].ToString());
-                                i = i - 1;
+                                EndDate = Convert.ToDateTime(dsCredit.Tables[0].Rows[rnCredit]["EligibleDate"].ToString());
+                                lCreditAmt = Convert.ToDouble(dsCredit.Tables[0].Rows[rnCredit]["Credit"].ToString());
+                                rnLoop = rnLoop - 1;
 
                             }
                             else
                             {
 
 
-                                lModelAmount = lDebit;
+                                ProductAmount = lDebit;
 
-                                lBalanceAmount = lDebit;
+                                balanceAmt = lDebit;
 
-                                lInterestAmount = lDebit;
+                                DebitAmount = lDebit;
                                 if (lSeasonId == 1 && lLoanType == 1)
                                 {
 
@@ -693,33 +694,33 @@ namespace InterestSubvention
                                 {
                                     EndDate = Common.FishriesRabiDueDate;
                                 }
-                                lSubBenAccUpdate = 0;
+                                typeLastDay = 0;
                                 lCreditAmt = 0;
                                 lDebit = 0;
-                                lCredit = 0;
-                                lSkipSplit = true;
+                                Excess = 0;
+                                IsDueDateEntry = true;
                             }
 
 
                         }
 
-                        else if (lCredit > 0 && i > 0 && lBalanceAmount == 0)
+                        else if (Excess > 0 && rnLoop > 0 && balanceAmt == 0)
                         {
-                            j = j + 1;
+                            rnDebit = rnDebit + 1;
 
                             lDebit = 0;
-                            lCreditAmt = lCredit;
+                            lCreditAmt = Excess;
 
-                            if (j < iLoanCount)
+                            if (rnDebit < intDebitCount)
                             {
-                                FarTransId = Convert.ToInt32(dsDebit.Tables[0].Rows[j]["FarTransId"].ToString());
-                                EligibleDate = Convert.ToDateTime(dsDebit.Tables[0].Rows[j]["EligibleDate"].ToString());
-                                DebitDate = Convert.ToDateTime(dsDebit.Tables[0].Rows[j]["TransDate"].ToString());
-                                lDebit = Convert.ToDouble(dsDebit.Tables[0].Rows[j]["Debit"].ToString());
-                                lSeasonId = Convert.ToInt32(dsDebit.Tables[0].Rows[j]["SeasonId"].ToString());
-                                lLoanType = Convert.ToInt32(dsDebit.Tables[0].Rows[j]["LoanType"].ToString());
-                                lLoanName = Convert.ToString(dsDebit.Tables[0].Rows[j]["LoanName"].ToString());
-                                i = i - 1;
+                                FarTransId = Convert.ToInt32(dsDebit.Tables[0].Rows[rnDebit]["FarTransId"].ToString());
+                                EligibleDate = Convert.ToDateTime(dsDebit.Tables[0].Rows[rnDebit]["EligibleDate"].ToString());
+                                DebitDate = Convert.ToDateTime(dsDebit.Tables[0].Rows[rnDebit]["TransDate"].ToString());
+                                lDebit = Convert.ToDouble(dsDebit.Tables[0].Rows[rnDebit]["Debit"].ToString());
+                                lSeasonId = Convert.ToInt32(dsDebit.Tables[0].Rows[rnDebit]["SeasonId"].ToString());
+                                lLoanType = Convert.ToInt32(dsDebit.Tables[0].Rows[rnDebit]["LoanType"].ToString());
+                                lLoanName = Convert.ToString(dsDebit.Tables[0].Rows[rnDebit]["LoanName"].ToString());
+                                rnLoop = rnLoop - 1;
                             }
                             else
                             {
@@ -728,20 +729,20 @@ namespace InterestSubvention
 
                             }
                         }
-                        else if (lBalanceAmount > 0 && i > 0 && k < iInstallmentCount - 1)
+                        else if (balanceAmt > 0 && rnLoop > 0 && rnCredit < intCreditCount - 1)
                         {
-                            k = k + 1;
+                            rnCredit = rnCredit + 1;
                             lCreditAmt = 0;
-                            lDebit = lBalanceAmount;
+                            lDebit = balanceAmt;
 
-                            EndDate = Convert.ToDateTime(dsCredit.Tables[0].Rows[k]["EligibleDate"].ToString());
-                            lCreditAmt = Convert.ToDouble(dsCredit.Tables[0].Rows[k]["Credit"].ToString());
-                            i = i - 1;
+                            EndDate = Convert.ToDateTime(dsCredit.Tables[0].Rows[rnCredit]["EligibleDate"].ToString());
+                            lCreditAmt = Convert.ToDouble(dsCredit.Tables[0].Rows[rnCredit]["Credit"].ToString());
+                            rnLoop = rnLoop - 1;
 
 
 
                         }
-                        else if (lBalanceAmount > 0 && i > 0)
+                        else if (balanceAmt > 0 && rnLoop > 0)
                         {
                             lCreditAmt = 0;
                             lDebit = 0;
@@ -770,26 +771,26 @@ namespace InterestSubvention
                             {
                                 EndDate = Common.FishriesRabiDueDate;
                             }
-                            lSubBenAccUpdate = 0;
+                            typeLastDay = 0;
 
-                            lModelAmount = lBalanceAmount;
-                            i = i - 1;
+                            ProductAmount = balanceAmt;
+                            rnLoop = rnLoop - 1;
 
-                            lSkipSplit = true;
+                            IsDueDateEntry = true;
                         }
 
 
-                        if (!lSkipSplit)
+                        if (!IsDueDateEntry)
                         {
                             // Split example: a loan of 1000 against 400 gives 400 repaid and 600
                             // open. A loan of 600 against 700 gives 600 repaid and 100 carried to
                             // the next loan.
                             if (lDebit == lCreditAmt)
                             {
-                                lInterestAmount = lDebit;
-                                lBalanceAmount = lDebit - lCreditAmt;
-                                lCredit = lDebit - lCreditAmt;
-                                lModelAmount = lCreditAmt;
+                                DebitAmount = lDebit;
+                                balanceAmt = lDebit - lCreditAmt;
+                                Excess = lDebit - lCreditAmt;
+                                ProductAmount = lCreditAmt;
                                 lDebit = 0;
                                 lCreditAmt = 0;
 
@@ -797,54 +798,54 @@ namespace InterestSubvention
                             }
                             else if (lDebit > lCreditAmt)
                             {
-                                lInterestAmount = lDebit;
-                                lBalanceAmount = lDebit - lCreditAmt;
-                                lModelAmount = lCreditAmt;
-                                lCredit = 0;
+                                DebitAmount = lDebit;
+                                balanceAmt = lDebit - lCreditAmt;
+                                ProductAmount = lCreditAmt;
+                                Excess = 0;
 
 
                             }
                             else if (lDebit < lCreditAmt)
                             {
 
-                                lInterestAmount = lDebit;
-                                lCredit = lCreditAmt - lDebit;
-                                lModelAmount = lDebit;
+                                DebitAmount = lDebit;
+                                Excess = lCreditAmt - lDebit;
+                                ProductAmount = lDebit;
 
                                 lDebit = 0;
-                                lBalanceAmount = 0;
+                                balanceAmt = 0;
 
                             }
                         }
-                        lFarmStatus = fnCheckFarmerStatus(FarmId, lSeasonId);
+                        DueStatus = fnCheckFarmerStatus(FarmId, lSeasonId);
                         // Later portions of the same loan pass 0 interest, so the loan's interest
                         // is counted once.
-                        if (iLoanProduct == FarTransId)
+                        if (LastFarTransId == FarTransId)
                         {
-                            lInterestAmount = 0;
+                            DebitAmount = 0;
                         }
                         if (fnProductCalculation(FarmId, FarTransId, DebitDate,
-                                                         EligibleDate, lInterestAmount, EndDate, lModelAmount,
-                                                         lBalanceAmount, lSeasonId, lLoanType, lLoanName, PreFinanceId, lSubBenAccUpdate,
-                                                         lFarmStatus))
+                                                         EligibleDate, DebitAmount, EndDate, ProductAmount,
+                                                         balanceAmt, lSeasonId, lLoanType, lLoanName, SamarthanMulyMark, typeLastDay,
+                                                         DueStatus))
                         {
 
 
-                            iLoanProduct = FarTransId;
+                            LastFarTransId = FarTransId;
                             // Done when the last loan and the last repayment are both used with
                             // nothing open.
-                            if (j == iLoanCount - 1 && k == iInstallmentCount - 1 && lBalanceAmount == 0)
+                            if (rnDebit == intDebitCount - 1 && rnCredit == intCreditCount - 1 && balanceAmt == 0)
                             {
 
-                                i = LoopCount;
+                                rnLoop = LoopCount;
                                 break;
                             }
 
-                            else if (j == iLoanCount - 1 && k == iInstallmentCount - 1 && lBalanceAmount > 0)
+                            else if (rnDebit == intDebitCount - 1 && rnCredit == intCreditCount - 1 && balanceAmt > 0)
                             {
 
 
-                                lModelAmount = lBalanceAmount;
+                                ProductAmount = balanceAmt;
 
                                 if (lSeasonId == 1 && lLoanType == 1)
                                 {
@@ -871,28 +872,28 @@ namespace InterestSubvention
                                 {
                                     EndDate = Common.FishriesRabiDueDate;
                                 }
-                                lBalanceAmount = 0;
-                                lCredit = 0;
-                                lSubBenAccUpdate = 0;
+                                balanceAmt = 0;
+                                Excess = 0;
+                                typeLastDay = 0;
                                 lCreditAmt = 0;
                                 lDebit = 0;
-                                if (iLoanProduct == FarTransId)
+                                if (LastFarTransId == FarTransId)
                                 {
-                                    lInterestAmount = 0;
+                                    DebitAmount = 0;
                                 }
-                                lFarmStatus = fnCheckFarmerStatus(FarmId, lSeasonId);
+                                DueStatus = fnCheckFarmerStatus(FarmId, lSeasonId);
                                 if (fnProductCalculation(FarmId, FarTransId, DebitDate,
-                                                                 EligibleDate, lInterestAmount,
-                                                                 EndDate, lModelAmount,
-                                                lModelAmount, lSeasonId, lLoanType, lLoanName, PreFinanceId, lSubBenAccUpdate, lFarmStatus))
+                                                                 EligibleDate, DebitAmount,
+                                                                 EndDate, ProductAmount,
+                                                ProductAmount, lSeasonId, lLoanType, lLoanName, SamarthanMulyMark, typeLastDay, DueStatus))
                                 {
-                                    i = LoopCount;
+                                    rnLoop = LoopCount;
                                     break;
                                 }
 
                             }
                             else
-                                i = i + 1;
+                                rnLoop = rnLoop + 1;
 
                         }
                     }
@@ -900,17 +901,17 @@ namespace InterestSubvention
                 }
 
 
-                else if (iLoanCount > 0 && iInstallmentCount == 0)
+                else if (intDebitCount > 0 && intCreditCount == 0)
                 {
-                    int i = 0;
+                    int rnDebit = 0;
                     lDebit = 0;
-                    FarTransId = Convert.ToInt32(dsDebit.Tables[0].Rows[i]["FarTransId"].ToString());
-                    EligibleDate = Convert.ToDateTime(dsDebit.Tables[0].Rows[i]["EligibleDate"].ToString());
-                    DebitDate = Convert.ToDateTime(dsDebit.Tables[0].Rows[i]["TransDate"].ToString());
-                    lDebit = Convert.ToDouble(dsDebit.Tables[0].Rows[i]["Debit"].ToString());
-                    lSeasonId = Convert.ToInt32(dsDebit.Tables[0].Rows[i]["SeasonId"].ToString());
-                    lLoanType = Convert.ToInt32(dsDebit.Tables[0].Rows[i]["LoanType"].ToString());
-                    lLoanName = Convert.ToString(dsDebit.Tables[0].Rows[i]["LoanName"].ToString());
+                    FarTransId = Convert.ToInt32(dsDebit.Tables[0].Rows[rnDebit]["FarTransId"].ToString());
+                    EligibleDate = Convert.ToDateTime(dsDebit.Tables[0].Rows[rnDebit]["EligibleDate"].ToString());
+                    DebitDate = Convert.ToDateTime(dsDebit.Tables[0].Rows[rnDebit]["TransDate"].ToString());
+                    lDebit = Convert.ToDouble(dsDebit.Tables[0].Rows[rnDebit]["Debit"].ToString());
+                    lSeasonId = Convert.ToInt32(dsDebit.Tables[0].Rows[rnDebit]["SeasonId"].ToString());
+                    lLoanType = Convert.ToInt32(dsDebit.Tables[0].Rows[rnDebit]["LoanType"].ToString());
+                    lLoanName = Convert.ToString(dsDebit.Tables[0].Rows[rnDebit]["LoanName"].ToString());
                     if (lSeasonId == 1 && lLoanType == 1)
                     {
 
@@ -937,17 +938,17 @@ namespace InterestSubvention
                         EndDate = Common.FishriesRabiDueDate;
                     }
 
-                    while (i < LoopCount)
+                    while (rnDebit < LoopCount)
                     {
 
 
-                        FarTransId = Convert.ToInt32(dsDebit.Tables[0].Rows[i]["FarTransId"].ToString());
-                        EligibleDate = Convert.ToDateTime(dsDebit.Tables[0].Rows[i]["EligibleDate"].ToString());
-                        DebitDate = Convert.ToDateTime(dsDebit.Tables[0].Rows[i]["TransDate"].ToString());
-                        lDebit = Convert.ToDouble(dsDebit.Tables[0].Rows[i]["Debit"].ToString());
-                        lSeasonId = Convert.ToInt16(dsDebit.Tables[0].Rows[i]["SeasonId"].ToString());
-                        lLoanType = Convert.ToInt32(dsDebit.Tables[0].Rows[i]["LoanType"].ToString());
-                        lLoanName = Convert.ToString(dsDebit.Tables[0].Rows[i]["LoanName"].ToString());
+                        FarTransId = Convert.ToInt32(dsDebit.Tables[0].Rows[rnDebit]["FarTransId"].ToString());
+                        EligibleDate = Convert.ToDateTime(dsDebit.Tables[0].Rows[rnDebit]["EligibleDate"].ToString());
+                        DebitDate = Convert.ToDateTime(dsDebit.Tables[0].Rows[rnDebit]["TransDate"].ToString());
+                        lDebit = Convert.ToDouble(dsDebit.Tables[0].Rows[rnDebit]["Debit"].ToString());
+                        lSeasonId = Convert.ToInt16(dsDebit.Tables[0].Rows[rnDebit]["SeasonId"].ToString());
+                        lLoanType = Convert.ToInt32(dsDebit.Tables[0].Rows[rnDebit]["LoanType"].ToString());
+                        lLoanName = Convert.ToString(dsDebit.Tables[0].Rows[rnDebit]["LoanName"].ToString());
 
                         if (lSeasonId == 1 && lLoanType == 1)
                         {
@@ -976,11 +977,11 @@ namespace InterestSubvention
                         }
                         if (fnProductCalculation(FarmId, FarTransId, DebitDate,
                                                         EligibleDate, lDebit, EndDate, lDebit,
-                                                        lDebit, lSeasonId, lLoanType, lLoanName, PreFinanceId, 0, 0))
+                                                        lDebit, lSeasonId, lLoanType, lLoanName, SamarthanMulyMark, 0, 0))
                         {
 
-                            // i advances only when the call succeeds.
-                            i = i + 1;
+                            // rnDebit advances only when the call succeeds.
+                            rnDebit = rnDebit + 1;
                         }
 
                     }
