@@ -23,15 +23,15 @@ namespace InterestSubvention
             DataSet dsDebit = new DataSet();
             DataSet dsCredit = new DataSet();
             string strSql;
-            int SId = 0, LType = 0;
-            int DayCount = 0;
-            int calDays = 0;
-            string lName = null;
+            int lSeasonId = 0, lLoanType = 0;
+            int SamarthanMulyMark = 0;
+            int typeLastDay = 0;
+            string lLoanName = null;
 
-            double DebitAmount = 0;
-            double CreditAmount = 0;
-            double CurrentInterestAmount = 0, BalanceAmount = 0, CurrentIntAmt = 0, Balamt = 0;
-            int j = 0;
+            double lDebit = 0;
+            double lCreditAmt = 0;
+            double DebitAmount = 0, Excess = 0, ProductAmount = 0, balanceAmt = 0;
+            int rnLoop = 0;
 
             try
             {
@@ -53,366 +53,366 @@ namespace InterestSubvention
                 da = new OleDbDataAdapter(command);
                 da.Fill(dsCredit);
 
-                int nDebit = dsDebit.Tables[0].Rows.Count;
-                int nCredit = dsCredit.Tables[0].Rows.Count;
+                int intDebitCount = dsDebit.Tables[0].Rows.Count;
+                int intCreditCount = dsCredit.Tables[0].Rows.Count;
 
-                int maxRows = 0;
-                maxRows = (nDebit > nCredit) ? nDebit : nCredit;
-                int DDLoan = 0;
+                int LoopCount = 0;
+                LoopCount = (intDebitCount > intCreditCount) ? intDebitCount : intCreditCount;
+                int LastFarTransId = 0;
 
-                if (nDebit > 0 && nCredit > 0)
+                if (intDebitCount > 0 && intCreditCount > 0)
                 {
 
-                    j = 0;
-                    int k = 0;
-                    int l = 0;
+                    rnLoop = 0;
+                    int rnDebit = 0;
+                    int rnCredit = 0;
+                    lDebit = 0;
+                    lCreditAmt = 0;
                     DebitAmount = 0;
-                    CreditAmount = 0;
-                    CurrentInterestAmount = 0;
-                    BalanceAmount = 0;
-                    FarTransId = Convert.ToInt32(dsDebit.Tables[0].Rows[j]["FarTransId"].ToString());
-                    EligibleDate = Convert.ToDateTime(dsDebit.Tables[0].Rows[j]["EligibleDate"].ToString());
-                    DebitDate = Convert.ToDateTime(dsDebit.Tables[0].Rows[j]["TransDate"].ToString());
-                    DebitAmount = Convert.ToDouble(dsDebit.Tables[0].Rows[j]["Debit"].ToString());
-                    SId = Convert.ToInt32(dsDebit.Tables[0].Rows[j]["SeasonId"].ToString());
-                    LType = Convert.ToInt32(dsDebit.Tables[0].Rows[j]["LoanType"].ToString());
-                    lName = Convert.ToString(dsDebit.Tables[0].Rows[j]["LoanName"].ToString());
+                    Excess = 0;
+                    FarTransId = Convert.ToInt32(dsDebit.Tables[0].Rows[rnLoop]["FarTransId"].ToString());
+                    EligibleDate = Convert.ToDateTime(dsDebit.Tables[0].Rows[rnLoop]["EligibleDate"].ToString());
+                    DebitDate = Convert.ToDateTime(dsDebit.Tables[0].Rows[rnLoop]["TransDate"].ToString());
+                    lDebit = Convert.ToDouble(dsDebit.Tables[0].Rows[rnLoop]["Debit"].ToString());
+                    lSeasonId = Convert.ToInt32(dsDebit.Tables[0].Rows[rnLoop]["SeasonId"].ToString());
+                    lLoanType = Convert.ToInt32(dsDebit.Tables[0].Rows[rnLoop]["LoanType"].ToString());
+                    lLoanName = Convert.ToString(dsDebit.Tables[0].Rows[rnLoop]["LoanName"].ToString());
 
-                    EndDate = Convert.ToDateTime(dsCredit.Tables[0].Rows[j]["EligibleDate"].ToString());
-                    CreditAmount = Convert.ToDouble(dsCredit.Tables[0].Rows[j]["Credit"].ToString());
-                    CurrentInterestAmount = DebitAmount;
-                    // j counts passes rather than indexing rows after the first read. k walks the
-                    // debit rows and l walks the credit rows. A branch that moves k or l does j =
-                    // j - 1, and a successful insert later does j = j + 1, so j stays put while
-                    // the cursors advance. The loop ends through the explicit breaks once both
-                    // lists are used up.
-                    while (j < maxRows)
+                    EndDate = Convert.ToDateTime(dsCredit.Tables[0].Rows[rnLoop]["EligibleDate"].ToString());
+                    lCreditAmt = Convert.ToDouble(dsCredit.Tables[0].Rows[rnLoop]["Credit"].ToString());
+                    DebitAmount = lDebit;
+                    // rnLoop counts passes rather than indexing rows after the first read. rnDebit
+                    // walks the debit rows and rnCredit walks the credit rows. A branch that moves
+                    // rnDebit or rnCredit does rnLoop = rnLoop - 1, and a successful insert later
+                    // does rnLoop = rnLoop + 1, so rnLoop stays put while the cursors advance. The
+                    // loop ends through the explicit breaks once both lists are used up.
+                    while (rnLoop < LoopCount)
                     {
-                        calDays = 5;
+                        typeLastDay = 5;
                         // Both amounts of the previous pair are used up, for example a debit of
                         // 5000 repaid by a credit of exactly 5000. This branch moves to the next
                         // disbursement and the next repayment together.
-                        if (DebitAmount == 0 && BalanceAmount == 0 && j > 0)
+                        if (lDebit == 0 && Excess == 0 && rnLoop > 0)
                         {
-                            k = k + 1;
+                            rnDebit = rnDebit + 1;
                             // With no disbursement left, nothing more is owed in this season, so
                             // the loop stops even if credit rows remain.
-                            if (k < nDebit)
+                            if (rnDebit < intDebitCount)
                             {
-                                FarTransId = Convert.ToInt32(dsDebit.Tables[0].Rows[k]["FarTransId"].ToString());
-                                EligibleDate = Convert.ToDateTime(dsDebit.Tables[0].Rows[k]["EligibleDate"].ToString());
-                                DebitDate = Convert.ToDateTime(dsDebit.Tables[0].Rows[k]["TransDate"].ToString());
-                                DebitAmount = Convert.ToDouble(dsDebit.Tables[0].Rows[k]["Debit"].ToString());
-                                SId = Convert.ToInt32(dsDebit.Tables[0].Rows[k]["SeasonId"].ToString());
-                                LType = Convert.ToInt32(dsDebit.Tables[0].Rows[k]["LoanType"].ToString());
-                                lName = Convert.ToString(dsDebit.Tables[0].Rows[k]["LoanName"].ToString());
+                                FarTransId = Convert.ToInt32(dsDebit.Tables[0].Rows[rnDebit]["FarTransId"].ToString());
+                                EligibleDate = Convert.ToDateTime(dsDebit.Tables[0].Rows[rnDebit]["EligibleDate"].ToString());
+                                DebitDate = Convert.ToDateTime(dsDebit.Tables[0].Rows[rnDebit]["TransDate"].ToString());
+                                lDebit = Convert.ToDouble(dsDebit.Tables[0].Rows[rnDebit]["Debit"].ToString());
+                                lSeasonId = Convert.ToInt32(dsDebit.Tables[0].Rows[rnDebit]["SeasonId"].ToString());
+                                lLoanType = Convert.ToInt32(dsDebit.Tables[0].Rows[rnDebit]["LoanType"].ToString());
+                                lLoanName = Convert.ToString(dsDebit.Tables[0].Rows[rnDebit]["LoanName"].ToString());
                             }
                             else
                                 break;
 
-                            l = l + 1;
+                            rnCredit = rnCredit + 1;
                             // When repayments run out, the new disbursement has nothing against
                             // it. Its whole amount is then carried to the season's due date
                             // instead of a credit's eligible date.
-                            if (l < nCredit)
+                            if (rnCredit < intCreditCount)
                             {
-                                EndDate = Convert.ToDateTime(dsCredit.Tables[0].Rows[l]["EligibleDate"].ToString());
-                                CreditAmount = Convert.ToDouble(dsCredit.Tables[0].Rows[l]["Credit"].ToString());
-                                j = j - 1;
+                                EndDate = Convert.ToDateTime(dsCredit.Tables[0].Rows[rnCredit]["EligibleDate"].ToString());
+                                lCreditAmt = Convert.ToDouble(dsCredit.Tables[0].Rows[rnCredit]["Credit"].ToString());
+                                rnLoop = rnLoop - 1;
                             }
                             else
                             {
-                                CurrentIntAmt = DebitAmount;
-                                Balamt = DebitAmount;
-                                CurrentInterestAmount = DebitAmount;
+                                ProductAmount = lDebit;
+                                balanceAmt = lDebit;
+                                DebitAmount = lDebit;
                                 // Picks the due date that ends the interest period from the season
                                 // and loan type. If no pair matches, EndDate keeps its previous
                                 // value.
-                                if (SId == (int)Common.Season.Kharif && LType == (int)Common.LoanType.KCC)
+                                if (lSeasonId == (int)Common.Season.Kharif && lLoanType == (int)Common.LoanType.KCC)
                                 {
                                     EndDate = Common.KCCKharifDueDate;
                                 }
-                                else if (SId == (int)Common.Season.Rabi && LType == (int)Common.LoanType.KCC)
+                                else if (lSeasonId == (int)Common.Season.Rabi && lLoanType == (int)Common.LoanType.KCC)
                                 {
                                     EndDate = Common.KCCRabiDueDate;
                                 }
-                                else if (SId == (int)Common.Season.Kharif && LType == (int)Common.LoanType.Dairy)
+                                else if (lSeasonId == (int)Common.Season.Kharif && lLoanType == (int)Common.LoanType.Dairy)
                                 {
                                     EndDate = Common.DairyKharifDueDate;
                                 }
-                                else if (SId == (int)Common.Season.Rabi && LType == (int)Common.LoanType.Dairy)
+                                else if (lSeasonId == (int)Common.Season.Rabi && lLoanType == (int)Common.LoanType.Dairy)
                                 {
                                     EndDate = Common.DairyRabiDueDate;
                                 }
-                                else if (SId == (int)Common.Season.Kharif && LType == (int)Common.LoanType.Fishries)
+                                else if (lSeasonId == (int)Common.Season.Kharif && lLoanType == (int)Common.LoanType.Fishries)
                                 {
                                     EndDate = Common.FishriesKharifDueDate;
                                 }
-                                else if (SId == (int)Common.Season.Rabi && LType == (int)Common.LoanType.Fishries)
+                                else if (lSeasonId == (int)Common.Season.Rabi && lLoanType == (int)Common.LoanType.Fishries)
                                 {
                                     EndDate = Common.FishriesRabiDueDate;
                                 }
-                                // A record that runs to the due date uses calDays 0 instead of the
+                                // A record that runs to the due date uses typeLastDay 0 instead of the
                                 // 5 set at the top of the pass. It is then sent without the
                                 // debit/credit comparison below, because both sides are already
                                 // settled for this pass.
-                                calDays = 0;
-                                CreditAmount = 0;
-                                DebitAmount = 0;
-                                BalanceAmount = 0;
+                                typeLastDay = 0;
+                                lCreditAmt = 0;
+                                lDebit = 0;
+                                Excess = 0;
                                 goto SkipCalcAmounts;
                             }
                         }
-                        else if (BalanceAmount > 0 && j > 0 && Balamt == 0)
+                        else if (Excess > 0 && rnLoop > 0 && balanceAmt == 0)
                         {
-                            k = k + 1;
-                            DebitAmount = 0;
-                            CreditAmount = BalanceAmount;
+                            rnDebit = rnDebit + 1;
+                            lDebit = 0;
+                            lCreditAmt = Excess;
                             // If there is no further disbursement to absorb the surplus, the
                             // calculation stops.
-                            if (k < nDebit)
+                            if (rnDebit < intDebitCount)
                             {
-                                FarTransId = Convert.ToInt32(dsDebit.Tables[0].Rows[k]["FarTransId"].ToString());
-                                EligibleDate = Convert.ToDateTime(dsDebit.Tables[0].Rows[k]["EligibleDate"].ToString());
-                                DebitDate = Convert.ToDateTime(dsDebit.Tables[0].Rows[k]["TransDate"].ToString());
-                                DebitAmount = Convert.ToDouble(dsDebit.Tables[0].Rows[k]["Debit"].ToString());
-                                SId = Convert.ToInt32(dsDebit.Tables[0].Rows[k]["SeasonId"].ToString());
-                                LType = Convert.ToInt32(dsDebit.Tables[0].Rows[k]["LoanType"].ToString());
-                                lName = Convert.ToString(dsDebit.Tables[0].Rows[k]["LoanName"].ToString());
-                                j = j - 1;
+                                FarTransId = Convert.ToInt32(dsDebit.Tables[0].Rows[rnDebit]["FarTransId"].ToString());
+                                EligibleDate = Convert.ToDateTime(dsDebit.Tables[0].Rows[rnDebit]["EligibleDate"].ToString());
+                                DebitDate = Convert.ToDateTime(dsDebit.Tables[0].Rows[rnDebit]["TransDate"].ToString());
+                                lDebit = Convert.ToDouble(dsDebit.Tables[0].Rows[rnDebit]["Debit"].ToString());
+                                lSeasonId = Convert.ToInt32(dsDebit.Tables[0].Rows[rnDebit]["SeasonId"].ToString());
+                                lLoanType = Convert.ToInt32(dsDebit.Tables[0].Rows[rnDebit]["LoanType"].ToString());
+                                lLoanName = Convert.ToString(dsDebit.Tables[0].Rows[rnDebit]["LoanName"].ToString());
+                                rnLoop = rnLoop - 1;
                             }
                             else
                                 break;
                         }
-                        else if (Balamt > 0 && j > 0 && l < nCredit - 1)
+                        else if (balanceAmt > 0 && rnLoop > 0 && rnCredit < intCreditCount - 1)
                         {
-                            l = l + 1;
-                            CreditAmount = 0;
-                            DebitAmount = Balamt;
-                            EndDate = Convert.ToDateTime(dsCredit.Tables[0].Rows[l]["EligibleDate"].ToString());
-                            CreditAmount = Convert.ToDouble(dsCredit.Tables[0].Rows[l]["Credit"].ToString());
-                            j = j - 1;
+                            rnCredit = rnCredit + 1;
+                            lCreditAmt = 0;
+                            lDebit = balanceAmt;
+                            EndDate = Convert.ToDateTime(dsCredit.Tables[0].Rows[rnCredit]["EligibleDate"].ToString());
+                            lCreditAmt = Convert.ToDouble(dsCredit.Tables[0].Rows[rnCredit]["Credit"].ToString());
+                            rnLoop = rnLoop - 1;
                         }
-                        else if (Balamt > 0 && j > 0)
+                        else if (balanceAmt > 0 && rnLoop > 0)
                         {
-                            CreditAmount = 0;
-                            DebitAmount = 0;
-                            if (SId == (int)Common.Season.Kharif && LType == (int)Common.LoanType.KCC)
+                            lCreditAmt = 0;
+                            lDebit = 0;
+                            if (lSeasonId == (int)Common.Season.Kharif && lLoanType == (int)Common.LoanType.KCC)
                             {
                                 EndDate = Common.KCCKharifDueDate;
                             }
-                            else if (SId == (int)Common.Season.Rabi && LType == (int)Common.LoanType.KCC)
+                            else if (lSeasonId == (int)Common.Season.Rabi && lLoanType == (int)Common.LoanType.KCC)
                             {
                                 EndDate = Common.KCCRabiDueDate;
                             }
-                            else if (SId == (int)Common.Season.Kharif && LType == (int)Common.LoanType.Dairy)
+                            else if (lSeasonId == (int)Common.Season.Kharif && lLoanType == (int)Common.LoanType.Dairy)
                             {
                                 EndDate = Common.DairyKharifDueDate;
                             }
-                            else if (SId == (int)Common.Season.Rabi && LType == (int)Common.LoanType.Dairy)
+                            else if (lSeasonId == (int)Common.Season.Rabi && lLoanType == (int)Common.LoanType.Dairy)
                             {
                                 EndDate = Common.DairyRabiDueDate;
                             }
-                            else if (SId == (int)Common.Season.Kharif && LType == (int)Common.LoanType.Fishries)
+                            else if (lSeasonId == (int)Common.Season.Kharif && lLoanType == (int)Common.LoanType.Fishries)
                             {
                                 EndDate = Common.FishriesKharifDueDate;
                             }
-                            else if (SId == (int)Common.Season.Rabi && LType == (int)Common.LoanType.Fishries)
+                            else if (lSeasonId == (int)Common.Season.Rabi && lLoanType == (int)Common.LoanType.Fishries)
                             {
                                 EndDate = Common.FishriesRabiDueDate;
                             }
-                            calDays = 0;
-                            CurrentIntAmt = Balamt;
-                            // Offsets the j + 1 that follows a successful insert, so this pass
-                            // does not use up a slot of maxRows.
-                            j = j - 1;
+                            typeLastDay = 0;
+                            ProductAmount = balanceAmt;
+                            // Offsets the rnLoop + 1 that follows a successful insert, so this
+                            // pass does not use up a slot of LoopCount.
+                            rnLoop = rnLoop - 1;
                             goto SkipCalcAmounts;
                         }
-                        // Settles the current debit against the current credit. CurrentIntAmt is
+                        // Settles the current debit against the current credit. ProductAmount is
                         // the amount repaid in this period, so interest on it runs up to EndDate.
-                        // Balamt is the part of the debit still unpaid. BalanceAmount is the part
-                        // of the credit left over.
-                        if (DebitAmount == CreditAmount)
+                        // balanceAmt is the part of the debit still unpaid. Excess is the part of
+                        // the credit left over.
+                        if (lDebit == lCreditAmt)
                         {
                             // Exact repayment: both sides are cleared to 0. The next pass then
                             // takes the branch that advances both cursors.
-                            CurrentInterestAmount = DebitAmount;
-                            Balamt = DebitAmount - CreditAmount;
-                            BalanceAmount = DebitAmount - CreditAmount;
-                            CurrentIntAmt = CreditAmount;
-                            DebitAmount = 0;
-                            CreditAmount = 0;
+                            DebitAmount = lDebit;
+                            balanceAmt = lDebit - lCreditAmt;
+                            Excess = lDebit - lCreditAmt;
+                            ProductAmount = lCreditAmt;
+                            lDebit = 0;
+                            lCreditAmt = 0;
                         }
-                        else if (DebitAmount > CreditAmount)
+                        else if (lDebit > lCreditAmt)
                         {
-                            CurrentInterestAmount = DebitAmount;
-                            Balamt = DebitAmount - CreditAmount;
-                            CurrentIntAmt = CreditAmount;
-                            BalanceAmount = 0;
+                            DebitAmount = lDebit;
+                            balanceAmt = lDebit - lCreditAmt;
+                            ProductAmount = lCreditAmt;
+                            Excess = 0;
                         }
-                        else if (DebitAmount < CreditAmount)
+                        else if (lDebit < lCreditAmt)
                         {
-                            CurrentInterestAmount = DebitAmount;
-                            BalanceAmount = CreditAmount - DebitAmount;
-                            CurrentIntAmt = DebitAmount;
-                            DebitAmount = 0;
-                            Balamt = 0;
+                            DebitAmount = lDebit;
+                            Excess = lCreditAmt - lDebit;
+                            ProductAmount = lDebit;
+                            lDebit = 0;
+                            balanceAmt = 0;
                         }
 
                     // Every branch that does not break arrives here, including the goto paths that
                     // skip the amount comparison.
                     SkipCalcAmounts:
-                        int Flg = fnCheckFarmerStatus(FarmId, SId);
-                        // DDLoan holds the last disbursement that was written. Any further period
-                        // for the same FarTransId is sent with CurrentInterestAmount 0, so the
+                        int DueStatus = fnCheckFarmerStatus(FarmId, lSeasonId);
+                        // LastFarTransId holds the last disbursement that was written. Any further
+                        // period for the same FarTransId is sent with DebitAmount 0, so the
                         // disbursed amount is recorded only once.
-                        if (DDLoan == FarTransId)
+                        if (LastFarTransId == FarTransId)
                         {
-                            CurrentInterestAmount = 0;
+                            DebitAmount = 0;
                         }
-                        bool isTranInserted = fnProductCalculation(FarmId, FarTransId, DebitDate, EligibleDate, CurrentInterestAmount, EndDate, CurrentIntAmt, Balamt, SId, LType, lName, DayCount, calDays, Flg);
+                        bool isTranInserted = fnProductCalculation(FarmId, FarTransId, DebitDate, EligibleDate, DebitAmount, EndDate, ProductAmount, balanceAmt, lSeasonId, lLoanType, lLoanName, SamarthanMulyMark, typeLastDay, DueStatus);
                         // Cursors and the pass counter move on only after the record was inserted.
                         if (isTranInserted == true)
                         {
-                            DDLoan = FarTransId;
+                            LastFarTransId = FarTransId;
                             // Last debit and last credit are both used, and nothing is left
                             // unpaid, so the run is complete.
-                            if (k == nDebit - 1 && l == nCredit - 1 && Balamt == 0)
+                            if (rnDebit == intDebitCount - 1 && rnCredit == intCreditCount - 1 && balanceAmt == 0)
                             {
-                                j = maxRows;
+                                rnLoop = LoopCount;
                                 break;
                             }
-                            else if (k == nDebit - 1 && l == nCredit - 1 && Balamt > 0)
+                            else if (rnDebit == intDebitCount - 1 && rnCredit == intCreditCount - 1 && balanceAmt > 0)
                             {
-                                CurrentIntAmt = Balamt;
-                                if (SId == (int)Common.Season.Kharif && LType == (int)Common.LoanType.KCC)
+                                ProductAmount = balanceAmt;
+                                if (lSeasonId == (int)Common.Season.Kharif && lLoanType == (int)Common.LoanType.KCC)
                                 {
                                     EndDate = Common.KCCKharifDueDate;
                                 }
-                                else if (SId == (int)Common.Season.Rabi && LType == (int)Common.LoanType.KCC)
+                                else if (lSeasonId == (int)Common.Season.Rabi && lLoanType == (int)Common.LoanType.KCC)
                                 {
                                     EndDate = Common.KCCRabiDueDate;
                                 }
-                                else if (SId == (int)Common.Season.Kharif && LType == (int)Common.LoanType.Dairy)
+                                else if (lSeasonId == (int)Common.Season.Kharif && lLoanType == (int)Common.LoanType.Dairy)
                                 {
                                     EndDate = Common.DairyKharifDueDate;
                                 }
-                                else if (SId == (int)Common.Season.Rabi && LType == (int)Common.LoanType.Dairy)
+                                else if (lSeasonId == (int)Common.Season.Rabi && lLoanType == (int)Common.LoanType.Dairy)
                                 {
                                     EndDate = Common.DairyRabiDueDate;
                                 }
-                                else if (SId == (int)Common.Season.Kharif && LType == (int)Common.LoanType.Fishries)
+                                else if (lSeasonId == (int)Common.Season.Kharif && lLoanType == (int)Common.LoanType.Fishries)
                                 {
                                     EndDate = Common.FishriesKharifDueDate;
                                 }
-                                else if (SId == (int)Common.Season.Rabi && LType == (int)Common.LoanType.Fishries)
+                                else if (lSeasonId == (int)Common.Season.Rabi && lLoanType == (int)Common.LoanType.Fishries)
                                 {
                                     EndDate = Common.FishriesRabiDueDate;
                                 }
                                 // Clears the carried amounts so nothing of this pair is seen as
                                 // outstanding after the final record.
-                                Balamt = 0;
-                                BalanceAmount = 0;
-                                calDays = 0;
-                                CreditAmount = 0;
-                                DebitAmount = 0;
-                                // DDLoan was just set to this FarTransId, so the final record
-                                // always has CurrentInterestAmount 0.
-                                if (DDLoan == FarTransId)
+                                balanceAmt = 0;
+                                Excess = 0;
+                                typeLastDay = 0;
+                                lCreditAmt = 0;
+                                lDebit = 0;
+                                // LastFarTransId was just set to this FarTransId, so the final
+                                // record always has DebitAmount 0.
+                                if (LastFarTransId == FarTransId)
                                 {
-                                    CurrentInterestAmount = 0;
+                                    DebitAmount = 0;
                                 }
-                                Flg = fnCheckFarmerStatus(FarmId, SId);
-                                bool isTranInserted1 = fnProductCalculation(FarmId, FarTransId, DebitDate, EligibleDate, CurrentInterestAmount, EndDate, CurrentIntAmt, CurrentIntAmt, SId, LType, lName, DayCount, calDays, Flg);
+                                DueStatus = fnCheckFarmerStatus(FarmId, lSeasonId);
+                                bool isTranInserted1 = fnProductCalculation(FarmId, FarTransId, DebitDate, EligibleDate, DebitAmount, EndDate, ProductAmount, ProductAmount, lSeasonId, lLoanType, lLoanName, SamarthanMulyMark, typeLastDay, DueStatus);
                                 if (isTranInserted1 == true)
                                 {
-                                    j = maxRows;
+                                    rnLoop = LoopCount;
                                     break;
                                 }
                             }
                             else
-                                j = j + 1;
+                                rnLoop = rnLoop + 1;
                         }
                     }
                 }
-                else if (nDebit > 0 && nCredit == 0)
+                else if (intDebitCount > 0 && intCreditCount == 0)
                 {
-                    j = 0;
-                    DebitAmount = 0;
-                    FarTransId = Convert.ToInt32(dsDebit.Tables[0].Rows[j]["FarTransId"].ToString());
-                    EligibleDate = Convert.ToDateTime(dsDebit.Tables[0].Rows[j]["EligibleDate"].ToString());
-                    DebitDate = Convert.ToDateTime(dsDebit.Tables[0].Rows[j]["TransDate"].ToString());
-                    DebitAmount = Convert.ToDouble(dsDebit.Tables[0].Rows[j]["Debit"].ToString());
-                    SId = Convert.ToInt32(dsDebit.Tables[0].Rows[j]["SeasonId"].ToString());
-                    LType = Convert.ToInt32(dsDebit.Tables[0].Rows[j]["LoanType"].ToString());
-                    lName = Convert.ToString(dsDebit.Tables[0].Rows[j]["LoanName"].ToString());
+                    rnLoop = 0;
+                    lDebit = 0;
+                    FarTransId = Convert.ToInt32(dsDebit.Tables[0].Rows[rnLoop]["FarTransId"].ToString());
+                    EligibleDate = Convert.ToDateTime(dsDebit.Tables[0].Rows[rnLoop]["EligibleDate"].ToString());
+                    DebitDate = Convert.ToDateTime(dsDebit.Tables[0].Rows[rnLoop]["TransDate"].ToString());
+                    lDebit = Convert.ToDouble(dsDebit.Tables[0].Rows[rnLoop]["Debit"].ToString());
+                    lSeasonId = Convert.ToInt32(dsDebit.Tables[0].Rows[rnLoop]["SeasonId"].ToString());
+                    lLoanType = Convert.ToInt32(dsDebit.Tables[0].Rows[rnLoop]["LoanType"].ToString());
+                    lLoanName = Convert.ToString(dsDebit.Tables[0].Rows[rnLoop]["LoanName"].ToString());
                     // Sets the due date from the first row. The loop below recomputes it for every
                     // row anyway.
-                    if (SId == (int)Common.Season.Kharif && LType == (int)Common.LoanType.KCC)
+                    if (lSeasonId == (int)Common.Season.Kharif && lLoanType == (int)Common.LoanType.KCC)
                     {
                         EndDate = Common.KCCKharifDueDate;
                     }
-                    else if (SId == (int)Common.Season.Rabi && LType == (int)Common.LoanType.KCC)
+                    else if (lSeasonId == (int)Common.Season.Rabi && lLoanType == (int)Common.LoanType.KCC)
                     {
                         EndDate = Common.KCCRabiDueDate;
                     }
-                    else if (SId == (int)Common.Season.Kharif && LType == (int)Common.LoanType.Dairy)
+                    else if (lSeasonId == (int)Common.Season.Kharif && lLoanType == (int)Common.LoanType.Dairy)
                     {
                         EndDate = Common.DairyKharifDueDate;
                     }
-                    else if (SId == (int)Common.Season.Rabi && LType == (int)Common.LoanType.Dairy)
+                    else if (lSeasonId == (int)Common.Season.Rabi && lLoanType == (int)Common.LoanType.Dairy)
                     {
                         EndDate = Common.DairyRabiDueDate;
                     }
-                    else if (SId == (int)Common.Season.Kharif && LType == (int)Common.LoanType.Fishries)
+                    else if (lSeasonId == (int)Common.Season.Kharif && lLoanType == (int)Common.LoanType.Fishries)
                     {
                         EndDate = Common.FishriesKharifDueDate;
                     }
-                    else if (SId == (int)Common.Season.Rabi && LType == (int)Common.LoanType.Fishries)
+                    else if (lSeasonId == (int)Common.Season.Rabi && lLoanType == (int)Common.LoanType.Fishries)
                     {
                         EndDate = Common.FishriesRabiDueDate;
                     }
-                    // Here nCredit is 0, so maxRows equals nDebit and j indexes the debit rows
-                    // directly.
-                    while (j < maxRows)
+                    // Here intCreditCount is 0, so LoopCount equals intDebitCount and rnLoop
+                    // indexes the debit rows directly.
+                    while (rnLoop < LoopCount)
                     {
-                        FarTransId = Convert.ToInt32(dsDebit.Tables[0].Rows[j]["FarTransId"].ToString());
-                        EligibleDate = Convert.ToDateTime(dsDebit.Tables[0].Rows[j]["EligibleDate"].ToString());
-                        DebitDate = Convert.ToDateTime(dsDebit.Tables[0].Rows[j]["TransDate"].ToString());
-                        DebitAmount = Convert.ToDouble(dsDebit.Tables[0].Rows[j]["Debit"].ToString());
-                        SId = Convert.ToInt16(dsDebit.Tables[0].Rows[j]["SeasonId"].ToString());
-                        LType = Convert.ToInt32(dsDebit.Tables[0].Rows[j]["LoanType"].ToString());
-                        lName = Convert.ToString(dsDebit.Tables[0].Rows[j]["LoanName"].ToString());
-                        if (SId == (int)Common.Season.Kharif && LType == (int)Common.LoanType.KCC)
+                        FarTransId = Convert.ToInt32(dsDebit.Tables[0].Rows[rnLoop]["FarTransId"].ToString());
+                        EligibleDate = Convert.ToDateTime(dsDebit.Tables[0].Rows[rnLoop]["EligibleDate"].ToString());
+                        DebitDate = Convert.ToDateTime(dsDebit.Tables[0].Rows[rnLoop]["TransDate"].ToString());
+                        lDebit = Convert.ToDouble(dsDebit.Tables[0].Rows[rnLoop]["Debit"].ToString());
+                        lSeasonId = Convert.ToInt16(dsDebit.Tables[0].Rows[rnLoop]["SeasonId"].ToString());
+                        lLoanType = Convert.ToInt32(dsDebit.Tables[0].Rows[rnLoop]["LoanType"].ToString());
+                        lLoanName = Convert.ToString(dsDebit.Tables[0].Rows[rnLoop]["LoanName"].ToString());
+                        if (lSeasonId == (int)Common.Season.Kharif && lLoanType == (int)Common.LoanType.KCC)
                         {
                             EndDate = Common.KCCKharifDueDate;
                         }
-                        else if (SId == (int)Common.Season.Rabi && LType == (int)Common.LoanType.KCC)
+                        else if (lSeasonId == (int)Common.Season.Rabi && lLoanType == (int)Common.LoanType.KCC)
                         {
                             EndDate = Common.KCCRabiDueDate;
                         }
-                        else if (SId == (int)Common.Season.Kharif && LType == (int)Common.LoanType.Dairy)
+                        else if (lSeasonId == (int)Common.Season.Kharif && lLoanType == (int)Common.LoanType.Dairy)
                         {
                             EndDate = Common.DairyKharifDueDate;
                         }
-                        else if (SId == (int)Common.Season.Rabi && LType == (int)Common.LoanType.Dairy)
+                        else if (lSeasonId == (int)Common.Season.Rabi && lLoanType == (int)Common.LoanType.Dairy)
                         {
                             EndDate = Common.DairyRabiDueDate;
                         }
-                        else if (SId == (int)Common.Season.Kharif && LType == (int)Common.LoanType.Fishries)
+                        else if (lSeasonId == (int)Common.Season.Kharif && lLoanType == (int)Common.LoanType.Fishries)
                         {
                             EndDate = Common.FishriesKharifDueDate;
                         }
-                        else if (SId == (int)Common.Season.Rabi && LType == (int)Common.LoanType.Fishries)
+                        else if (lSeasonId == (int)Common.Season.Rabi && lLoanType == (int)Common.LoanType.Fishries)
                         {
                             EndDate = Common.FishriesRabiDueDate;
                         }
                         // The full debit amount is passed as interest, current and balance amount
-                        // alike, because no repayment reduces it. j moves on only once the row is
-                        // inserted.
-                        if (fnProductCalculation(FarmId, FarTransId, DebitDate, EligibleDate, DebitAmount, EndDate, DebitAmount, DebitAmount, SId, LType, lName, DayCount, 0, 0))
+                        // alike, because no repayment reduces it. rnLoop moves on only once the row
+                        // is inserted.
+                        if (fnProductCalculation(FarmId, FarTransId, DebitDate, EligibleDate, lDebit, EndDate, lDebit, lDebit, lSeasonId, lLoanType, lLoanName, SamarthanMulyMark, 0, 0))
                         {
-                            j = j + 1;
+                            rnLoop = rnLoop + 1;
                         }
                     }
                 }
@@ -449,15 +449,15 @@ namespace InterestSubvention
             DataSet dsDebit = new DataSet();
             DataSet dsCredit = new DataSet();
             string strSql;
-            int SId = 0, LType = 0;
-            int DayCount = 0;
-            int calDays = 0;
-            string lName = null;
+            int lSeasonId = 0, lLoanType = 0;
+            int SamarthanMulyMark = 0;
+            int typeLastDay = 0;
+            string lLoanName = null;
 
-            double DebitAmount = 0;
-            double CreditAmount = 0;
-            double CurrentInterestAmount = 0, BalanceAmount = 0, CurrentIntAmt = 0, Balamt = 0;
-            int j = 0;
+            double lDebit = 0;
+            double lCreditAmt = 0;
+            double DebitAmount = 0, Excess = 0, ProductAmount = 0, balanceAmt = 0;
+            int rnLoop = 0;
 
             try
             {
@@ -479,335 +479,335 @@ namespace InterestSubvention
                 da = new OleDbDataAdapter(command);
                 da.Fill(dsCredit);
 
-                int nDebit = dsDebit.Tables[0].Rows.Count;
-                int nCredit = dsCredit.Tables[0].Rows.Count;
+                int intDebitCount = dsDebit.Tables[0].Rows.Count;
+                int intCreditCount = dsCredit.Tables[0].Rows.Count;
 
-                int maxRows = 0;
-                maxRows = (nDebit > nCredit) ? nDebit : nCredit;
-                int DDLoan = 0;
+                int LoopCount = 0;
+                LoopCount = (intDebitCount > intCreditCount) ? intDebitCount : intCreditCount;
+                int LastFarTransId = 0;
 
-                if (nDebit > 0 && nCredit > 0)
+                if (intDebitCount > 0 && intCreditCount > 0)
                 {
 
-                    j = 0;
-                    int k = 0;
-                    int l = 0;
+                    rnLoop = 0;
+                    int rnDebit = 0;
+                    int rnCredit = 0;
+                    lDebit = 0;
+                    lCreditAmt = 0;
                     DebitAmount = 0;
-                    CreditAmount = 0;
-                    CurrentInterestAmount = 0;
-                    BalanceAmount = 0;
-                    FarTransId = Convert.ToInt32(dsDebit.Tables[0].Rows[j]["FarTransId"].ToString());
-                    EligibleDate = Convert.ToDateTime(dsDebit.Tables[0].Rows[j]["EligibleDate"].ToString());
-                    DebitDate = Convert.ToDateTime(dsDebit.Tables[0].Rows[j]["TransDate"].ToString());
-                    DebitAmount = Convert.ToDouble(dsDebit.Tables[0].Rows[j]["Debit"].ToString());
-                    SId = Convert.ToInt32(dsDebit.Tables[0].Rows[j]["SeasonId"].ToString());
-                    LType = Convert.ToInt32(dsDebit.Tables[0].Rows[j]["LoanType"].ToString());
-                    lName = Convert.ToString(dsDebit.Tables[0].Rows[j]["LoanName"].ToString());
+                    Excess = 0;
+                    FarTransId = Convert.ToInt32(dsDebit.Tables[0].Rows[rnLoop]["FarTransId"].ToString());
+                    EligibleDate = Convert.ToDateTime(dsDebit.Tables[0].Rows[rnLoop]["EligibleDate"].ToString());
+                    DebitDate = Convert.ToDateTime(dsDebit.Tables[0].Rows[rnLoop]["TransDate"].ToString());
+                    lDebit = Convert.ToDouble(dsDebit.Tables[0].Rows[rnLoop]["Debit"].ToString());
+                    lSeasonId = Convert.ToInt32(dsDebit.Tables[0].Rows[rnLoop]["SeasonId"].ToString());
+                    lLoanType = Convert.ToInt32(dsDebit.Tables[0].Rows[rnLoop]["LoanType"].ToString());
+                    lLoanName = Convert.ToString(dsDebit.Tables[0].Rows[rnLoop]["LoanName"].ToString());
 
-                    EndDate = Convert.ToDateTime(dsCredit.Tables[0].Rows[j]["EligibleDate"].ToString());
-                    CreditAmount = Convert.ToDouble(dsCredit.Tables[0].Rows[j]["Credit"].ToString());
-                    CurrentInterestAmount = DebitAmount;
-                    // j counts passes rather than rows. k and l are the debit and credit cursors.
-                    // Branches that move a cursor do j = j - 1 to offset the j + 1 made after a
-                    // successful insert.
-                    while (j < maxRows)
+                    EndDate = Convert.ToDateTime(dsCredit.Tables[0].Rows[rnLoop]["EligibleDate"].ToString());
+                    lCreditAmt = Convert.ToDouble(dsCredit.Tables[0].Rows[rnLoop]["Credit"].ToString());
+                    DebitAmount = lDebit;
+                    // rnLoop counts passes rather than rows. rnDebit and rnCredit are the debit
+                    // and credit cursors. Branches that move a cursor do rnLoop = rnLoop - 1 to
+                    // offset the rnLoop + 1 made after a successful insert.
+                    while (rnLoop < LoopCount)
                     {
-                        calDays = 5;
+                        typeLastDay = 5;
                         // The previous debit and credit cancelled out exactly, so the next
                         // disbursement and the next repayment are loaded together.
-                        if (DebitAmount == 0 && BalanceAmount == 0 && j > 0)
+                        if (lDebit == 0 && Excess == 0 && rnLoop > 0)
                         {
-                            k = k + 1;
-                            if (k < nDebit)
+                            rnDebit = rnDebit + 1;
+                            if (rnDebit < intDebitCount)
                             {
-                                FarTransId = Convert.ToInt32(dsDebit.Tables[0].Rows[k]["FarTransId"].ToString());
-                                EligibleDate = Convert.ToDateTime(dsDebit.Tables[0].Rows[k]["EligibleDate"].ToString());
-                                DebitDate = Convert.ToDateTime(dsDebit.Tables[0].Rows[k]["TransDate"].ToString());
-                                DebitAmount = Convert.ToDouble(dsDebit.Tables[0].Rows[k]["Debit"].ToString());
-                                SId = Convert.ToInt32(dsDebit.Tables[0].Rows[k]["SeasonId"].ToString());
-                                LType = Convert.ToInt32(dsDebit.Tables[0].Rows[k]["LoanType"].ToString());
-                                lName = Convert.ToString(dsDebit.Tables[0].Rows[k]["LoanName"].ToString());
+                                FarTransId = Convert.ToInt32(dsDebit.Tables[0].Rows[rnDebit]["FarTransId"].ToString());
+                                EligibleDate = Convert.ToDateTime(dsDebit.Tables[0].Rows[rnDebit]["EligibleDate"].ToString());
+                                DebitDate = Convert.ToDateTime(dsDebit.Tables[0].Rows[rnDebit]["TransDate"].ToString());
+                                lDebit = Convert.ToDouble(dsDebit.Tables[0].Rows[rnDebit]["Debit"].ToString());
+                                lSeasonId = Convert.ToInt32(dsDebit.Tables[0].Rows[rnDebit]["SeasonId"].ToString());
+                                lLoanType = Convert.ToInt32(dsDebit.Tables[0].Rows[rnDebit]["LoanType"].ToString());
+                                lLoanName = Convert.ToString(dsDebit.Tables[0].Rows[rnDebit]["LoanName"].ToString());
                             }
                             else
                                 break;
 
-                            l = l + 1;
+                            rnCredit = rnCredit + 1;
                             // When no repayment is left, the new disbursement runs in full to the
-                            // season due date with calDays 0.
-                            if (l < nCredit)
+                            // season due date with typeLastDay 0.
+                            if (rnCredit < intCreditCount)
                             {
-                                EndDate = Convert.ToDateTime(dsCredit.Tables[0].Rows[l]["EligibleDate"].ToString());
-                                CreditAmount = Convert.ToDouble(dsCredit.Tables[0].Rows[l]["Credit"].ToString());
-                                j = j - 1;
+                                EndDate = Convert.ToDateTime(dsCredit.Tables[0].Rows[rnCredit]["EligibleDate"].ToString());
+                                lCreditAmt = Convert.ToDouble(dsCredit.Tables[0].Rows[rnCredit]["Credit"].ToString());
+                                rnLoop = rnLoop - 1;
                             }
                             else
                             {
-                                CurrentIntAmt = DebitAmount;
-                                Balamt = DebitAmount;
-                                CurrentInterestAmount = DebitAmount;
+                                ProductAmount = lDebit;
+                                balanceAmt = lDebit;
+                                DebitAmount = lDebit;
                                 // Picks the period's end date from season and loan type. If no
                                 // pair matches, EndDate keeps its previous value.
-                                if (SId == (int)Common.Season.Kharif && LType == (int)Common.LoanType.KCC)
+                                if (lSeasonId == (int)Common.Season.Kharif && lLoanType == (int)Common.LoanType.KCC)
                                 {
                                     EndDate = Common.KCCKharifDueDate;
                                 }
-                                else if (SId == (int)Common.Season.Rabi && LType == (int)Common.LoanType.KCC)
+                                else if (lSeasonId == (int)Common.Season.Rabi && lLoanType == (int)Common.LoanType.KCC)
                                 {
                                     EndDate = Common.KCCRabiDueDate;
                                 }
-                                else if (SId == (int)Common.Season.Kharif && LType == (int)Common.LoanType.Dairy)
+                                else if (lSeasonId == (int)Common.Season.Kharif && lLoanType == (int)Common.LoanType.Dairy)
                                 {
                                     EndDate = Common.DairyKharifDueDate;
                                 }
-                                else if (SId == (int)Common.Season.Rabi && LType == (int)Common.LoanType.Dairy)
+                                else if (lSeasonId == (int)Common.Season.Rabi && lLoanType == (int)Common.LoanType.Dairy)
                                 {
                                     EndDate = Common.DairyRabiDueDate;
                                 }
-                                else if (SId == (int)Common.Season.Kharif && LType == (int)Common.LoanType.Fishries)
+                                else if (lSeasonId == (int)Common.Season.Kharif && lLoanType == (int)Common.LoanType.Fishries)
                                 {
                                     EndDate = Common.FishriesKharifDueDate;
                                 }
-                                else if (SId == (int)Common.Season.Rabi && LType == (int)Common.LoanType.Fishries)
+                                else if (lSeasonId == (int)Common.Season.Rabi && lLoanType == (int)Common.LoanType.Fishries)
                                 {
                                     EndDate = Common.FishriesRabiDueDate;
                                 }
-                                calDays = 0;
-                                CreditAmount = 0;
-                                DebitAmount = 0;
-                                BalanceAmount = 0;
+                                typeLastDay = 0;
+                                lCreditAmt = 0;
+                                lDebit = 0;
+                                Excess = 0;
                                 goto SkipCalcAmounts;
                             }
                         }
-                        else if (BalanceAmount > 0 && j > 0 && Balamt == 0)
+                        else if (Excess > 0 && rnLoop > 0 && balanceAmt == 0)
                         {
-                            k = k + 1;
-                            DebitAmount = 0;
-                            CreditAmount = BalanceAmount;
-                            if (k < nDebit)
+                            rnDebit = rnDebit + 1;
+                            lDebit = 0;
+                            lCreditAmt = Excess;
+                            if (rnDebit < intDebitCount)
                             {
-                                FarTransId = Convert.ToInt32(dsDebit.Tables[0].Rows[k]["FarTransId"].ToString());
-                                EligibleDate = Convert.ToDateTime(dsDebit.Tables[0].Rows[k]["EligibleDate"].ToString());
-                                DebitDate = Convert.ToDateTime(dsDebit.Tables[0].Rows[k]["TransDate"].ToString());
-                                DebitAmount = Convert.ToDouble(dsDebit.Tables[0].Rows[k]["Debit"].ToString());
-                                SId = Convert.ToInt32(dsDebit.Tables[0].Rows[k]["SeasonId"].ToString());
-                                LType = Convert.ToInt32(dsDebit.Tables[0].Rows[k]["LoanType"].ToString());
-                                lName = Convert.ToString(dsDebit.Tables[0].Rows[k]["LoanName"].ToString());
-                                j = j - 1;
+                                FarTransId = Convert.ToInt32(dsDebit.Tables[0].Rows[rnDebit]["FarTransId"].ToString());
+                                EligibleDate = Convert.ToDateTime(dsDebit.Tables[0].Rows[rnDebit]["EligibleDate"].ToString());
+                                DebitDate = Convert.ToDateTime(dsDebit.Tables[0].Rows[rnDebit]["TransDate"].ToString());
+                                lDebit = Convert.ToDouble(dsDebit.Tables[0].Rows[rnDebit]["Debit"].ToString());
+                                lSeasonId = Convert.ToInt32(dsDebit.Tables[0].Rows[rnDebit]["SeasonId"].ToString());
+                                lLoanType = Convert.ToInt32(dsDebit.Tables[0].Rows[rnDebit]["LoanType"].ToString());
+                                lLoanName = Convert.ToString(dsDebit.Tables[0].Rows[rnDebit]["LoanName"].ToString());
+                                rnLoop = rnLoop - 1;
                             }
                             else
                                 break;
                         }
-                        else if (Balamt > 0 && j > 0 && l < nCredit - 1)
+                        else if (balanceAmt > 0 && rnLoop > 0 && rnCredit < intCreditCount - 1)
                         {
-                            l = l + 1;
-                            CreditAmount = 0;
-                            DebitAmount = Balamt;
-                            EndDate = Convert.ToDateTime(dsCredit.Tables[0].Rows[l]["EligibleDate"].ToString());
-                            CreditAmount = Convert.ToDouble(dsCredit.Tables[0].Rows[l]["Credit"].ToString());
-                            j = j - 1;
+                            rnCredit = rnCredit + 1;
+                            lCreditAmt = 0;
+                            lDebit = balanceAmt;
+                            EndDate = Convert.ToDateTime(dsCredit.Tables[0].Rows[rnCredit]["EligibleDate"].ToString());
+                            lCreditAmt = Convert.ToDouble(dsCredit.Tables[0].Rows[rnCredit]["Credit"].ToString());
+                            rnLoop = rnLoop - 1;
                         }
-                        else if (Balamt > 0 && j > 0)
+                        else if (balanceAmt > 0 && rnLoop > 0)
                         {
-                            CreditAmount = 0;
-                            DebitAmount = 0;
-                            if (SId == (int)Common.Season.Kharif && LType == (int)Common.LoanType.KCC)
+                            lCreditAmt = 0;
+                            lDebit = 0;
+                            if (lSeasonId == (int)Common.Season.Kharif && lLoanType == (int)Common.LoanType.KCC)
                             {
                                 EndDate = Common.KCCKharifDueDate;
                             }
-                            else if (SId == (int)Common.Season.Rabi && LType == (int)Common.LoanType.KCC)
+                            else if (lSeasonId == (int)Common.Season.Rabi && lLoanType == (int)Common.LoanType.KCC)
                             {
                                 EndDate = Common.KCCRabiDueDate;
                             }
-                            else if (SId == (int)Common.Season.Kharif && LType == (int)Common.LoanType.Dairy)
+                            else if (lSeasonId == (int)Common.Season.Kharif && lLoanType == (int)Common.LoanType.Dairy)
                             {
                                 EndDate = Common.DairyKharifDueDate;
                             }
-                            else if (SId == (int)Common.Season.Rabi && LType == (int)Common.LoanType.Dairy)
+                            else if (lSeasonId == (int)Common.Season.Rabi && lLoanType == (int)Common.LoanType.Dairy)
                             {
                                 EndDate = Common.DairyRabiDueDate;
                             }
-                            else if (SId == (int)Common.Season.Kharif && LType == (int)Common.LoanType.Fishries)
+                            else if (lSeasonId == (int)Common.Season.Kharif && lLoanType == (int)Common.LoanType.Fishries)
                             {
                                 EndDate = Common.FishriesKharifDueDate;
                             }
-                            else if (SId == (int)Common.Season.Rabi && LType == (int)Common.LoanType.Fishries)
+                            else if (lSeasonId == (int)Common.Season.Rabi && lLoanType == (int)Common.LoanType.Fishries)
                             {
                                 EndDate = Common.FishriesRabiDueDate;
                             }
-                            calDays = 0;
-                            CurrentIntAmt = Balamt;
-                            j = j - 1;
+                            typeLastDay = 0;
+                            ProductAmount = balanceAmt;
+                            rnLoop = rnLoop - 1;
                             goto SkipCalcAmounts;
                         }
-                        // Example: debit 10000 against credit 4000 gives CurrentIntAmt 4000 and
-                        // Balamt 6000. Debit 4000 against credit 10000 gives CurrentIntAmt 4000
-                        // and BalanceAmount 6000. Equal amounts clear both sides.
-                        if (DebitAmount == CreditAmount)
+                        // Example: debit 10000 against credit 4000 gives ProductAmount 4000 and
+                        // balanceAmt 6000. Debit 4000 against credit 10000 gives ProductAmount 4000
+                        // and Excess 6000. Equal amounts clear both sides.
+                        if (lDebit == lCreditAmt)
                         {
-                            CurrentInterestAmount = DebitAmount;
-                            Balamt = DebitAmount - CreditAmount;
-                            BalanceAmount = DebitAmount - CreditAmount;
-                            CurrentIntAmt = CreditAmount;
-                            DebitAmount = 0;
-                            CreditAmount = 0;
+                            DebitAmount = lDebit;
+                            balanceAmt = lDebit - lCreditAmt;
+                            Excess = lDebit - lCreditAmt;
+                            ProductAmount = lCreditAmt;
+                            lDebit = 0;
+                            lCreditAmt = 0;
                         }
-                        else if (DebitAmount > CreditAmount)
+                        else if (lDebit > lCreditAmt)
                         {
-                            CurrentInterestAmount = DebitAmount;
-                            Balamt = DebitAmount - CreditAmount;
-                            CurrentIntAmt = CreditAmount;
-                            BalanceAmount = 0;
+                            DebitAmount = lDebit;
+                            balanceAmt = lDebit - lCreditAmt;
+                            ProductAmount = lCreditAmt;
+                            Excess = 0;
                         }
-                        else if (DebitAmount < CreditAmount)
+                        else if (lDebit < lCreditAmt)
                         {
-                            CurrentInterestAmount = DebitAmount;
-                            BalanceAmount = CreditAmount - DebitAmount;
-                            CurrentIntAmt = DebitAmount;
-                            DebitAmount = 0;
-                            Balamt = 0;
+                            DebitAmount = lDebit;
+                            Excess = lCreditAmt - lDebit;
+                            ProductAmount = lDebit;
+                            lDebit = 0;
+                            balanceAmt = 0;
                         }
 
                     SkipCalcAmounts:
-                        int Flg = fnCheckFarmerStatus(FarmId, SId);
+                        int DueStatus = fnCheckFarmerStatus(FarmId, lSeasonId);
                         // Only the first record written for a disbursement carries its amount.
                         // Later periods for the same FarTransId send 0.
-                        if (DDLoan == FarTransId)
+                        if (LastFarTransId == FarTransId)
                         {
-                            CurrentInterestAmount = 0;
+                            DebitAmount = 0;
                         }
-                        bool isTranInserted = fnProductCalculation(FarmId, FarTransId, DebitDate, EligibleDate, CurrentInterestAmount, EndDate, CurrentIntAmt, Balamt, SId, LType, lName, DayCount, calDays, Flg);
+                        bool isTranInserted = fnProductCalculation(FarmId, FarTransId, DebitDate, EligibleDate, DebitAmount, EndDate, ProductAmount, balanceAmt, lSeasonId, lLoanType, lLoanName, SamarthanMulyMark, typeLastDay, DueStatus);
                         if (isTranInserted == true)
                         {
-                            DDLoan = FarTransId;
+                            LastFarTransId = FarTransId;
                             // All debits and credits are consumed and nothing is unpaid, so the
                             // run ends here.
-                            if (k == nDebit - 1 && l == nCredit - 1 && Balamt == 0)
+                            if (rnDebit == intDebitCount - 1 && rnCredit == intCreditCount - 1 && balanceAmt == 0)
                             {
-                                j = maxRows;
+                                rnLoop = LoopCount;
                                 break;
                             }
-                            else if (k == nDebit - 1 && l == nCredit - 1 && Balamt > 0)
+                            else if (rnDebit == intDebitCount - 1 && rnCredit == intCreditCount - 1 && balanceAmt > 0)
                             {
-                                CurrentIntAmt = Balamt;
-                                if (SId == (int)Common.Season.Kharif && LType == (int)Common.LoanType.KCC)
+                                ProductAmount = balanceAmt;
+                                if (lSeasonId == (int)Common.Season.Kharif && lLoanType == (int)Common.LoanType.KCC)
                                 {
                                     EndDate = Common.KCCKharifDueDate;
                                 }
-                                else if (SId == (int)Common.Season.Rabi && LType == (int)Common.LoanType.KCC)
+                                else if (lSeasonId == (int)Common.Season.Rabi && lLoanType == (int)Common.LoanType.KCC)
                                 {
                                     EndDate = Common.KCCRabiDueDate;
                                 }
-                                else if (SId == (int)Common.Season.Kharif && LType == (int)Common.LoanType.Dairy)
+                                else if (lSeasonId == (int)Common.Season.Kharif && lLoanType == (int)Common.LoanType.Dairy)
                                 {
                                     EndDate = Common.DairyKharifDueDate;
                                 }
-                                else if (SId == (int)Common.Season.Rabi && LType == (int)Common.LoanType.Dairy)
+                                else if (lSeasonId == (int)Common.Season.Rabi && lLoanType == (int)Common.LoanType.Dairy)
                                 {
                                     EndDate = Common.DairyRabiDueDate;
                                 }
-                                else if (SId == (int)Common.Season.Kharif && LType == (int)Common.LoanType.Fishries)
+                                else if (lSeasonId == (int)Common.Season.Kharif && lLoanType == (int)Common.LoanType.Fishries)
                                 {
                                     EndDate = Common.FishriesKharifDueDate;
                                 }
-                                else if (SId == (int)Common.Season.Rabi && LType == (int)Common.LoanType.Fishries)
+                                else if (lSeasonId == (int)Common.Season.Rabi && lLoanType == (int)Common.LoanType.Fishries)
                                 {
                                     EndDate = Common.FishriesRabiDueDate;
                                 }
-                                Balamt = 0;
-                                BalanceAmount = 0;
-                                calDays = 0;
-                                CreditAmount = 0;
-                                DebitAmount = 0;
-                                if (DDLoan == FarTransId)
+                                balanceAmt = 0;
+                                Excess = 0;
+                                typeLastDay = 0;
+                                lCreditAmt = 0;
+                                lDebit = 0;
+                                if (LastFarTransId == FarTransId)
                                 {
-                                    CurrentInterestAmount = 0;
+                                    DebitAmount = 0;
                                 }
-                                Flg = fnCheckFarmerStatus(FarmId, SId);
-                                bool isTranInserted1 = fnProductCalculation(FarmId, FarTransId, DebitDate, EligibleDate, CurrentInterestAmount, EndDate, CurrentIntAmt, CurrentIntAmt, SId, LType, lName, DayCount, calDays, Flg);
+                                DueStatus = fnCheckFarmerStatus(FarmId, lSeasonId);
+                                bool isTranInserted1 = fnProductCalculation(FarmId, FarTransId, DebitDate, EligibleDate, DebitAmount, EndDate, ProductAmount, ProductAmount, lSeasonId, lLoanType, lLoanName, SamarthanMulyMark, typeLastDay, DueStatus);
                                 if (isTranInserted1 == true)
                                 {
-                                    j = maxRows;
+                                    rnLoop = LoopCount;
                                     break;
                                 }
                             }
                             else
-                                j = j + 1;
+                                rnLoop = rnLoop + 1;
                         }
                     }
                 }
-                else if (nDebit > 0 && nCredit == 0)
+                else if (intDebitCount > 0 && intCreditCount == 0)
                 {
-                    j = 0;
-                    DebitAmount = 0;
-                    FarTransId = Convert.ToInt32(dsDebit.Tables[0].Rows[j]["FarTransId"].ToString());
-                    EligibleDate = Convert.ToDateTime(dsDebit.Tables[0].Rows[j]["EligibleDate"].ToString());
-                    DebitDate = Convert.ToDateTime(dsDebit.Tables[0].Rows[j]["TransDate"].ToString());
-                    DebitAmount = Convert.ToDouble(dsDebit.Tables[0].Rows[j]["Debit"].ToString());
-                    SId = Convert.ToInt32(dsDebit.Tables[0].Rows[j]["SeasonId"].ToString());
-                    LType = Convert.ToInt32(dsDebit.Tables[0].Rows[j]["LoanType"].ToString());
-                    lName = Convert.ToString(dsDebit.Tables[0].Rows[j]["LoanName"].ToString());
-                    if (SId == (int)Common.Season.Kharif && LType == (int)Common.LoanType.KCC)
+                    rnLoop = 0;
+                    lDebit = 0;
+                    FarTransId = Convert.ToInt32(dsDebit.Tables[0].Rows[rnLoop]["FarTransId"].ToString());
+                    EligibleDate = Convert.ToDateTime(dsDebit.Tables[0].Rows[rnLoop]["EligibleDate"].ToString());
+                    DebitDate = Convert.ToDateTime(dsDebit.Tables[0].Rows[rnLoop]["TransDate"].ToString());
+                    lDebit = Convert.ToDouble(dsDebit.Tables[0].Rows[rnLoop]["Debit"].ToString());
+                    lSeasonId = Convert.ToInt32(dsDebit.Tables[0].Rows[rnLoop]["SeasonId"].ToString());
+                    lLoanType = Convert.ToInt32(dsDebit.Tables[0].Rows[rnLoop]["LoanType"].ToString());
+                    lLoanName = Convert.ToString(dsDebit.Tables[0].Rows[rnLoop]["LoanName"].ToString());
+                    if (lSeasonId == (int)Common.Season.Kharif && lLoanType == (int)Common.LoanType.KCC)
                     {
                         EndDate = Common.KCCKharifDueDate;
                     }
-                    else if (SId == (int)Common.Season.Rabi && LType == (int)Common.LoanType.KCC)
+                    else if (lSeasonId == (int)Common.Season.Rabi && lLoanType == (int)Common.LoanType.KCC)
                     {
                         EndDate = Common.KCCRabiDueDate;
                     }
-                    else if (SId == (int)Common.Season.Kharif && LType == (int)Common.LoanType.Dairy)
+                    else if (lSeasonId == (int)Common.Season.Kharif && lLoanType == (int)Common.LoanType.Dairy)
                     {
                         EndDate = Common.DairyKharifDueDate;
                     }
-                    else if (SId == (int)Common.Season.Rabi && LType == (int)Common.LoanType.Dairy)
+                    else if (lSeasonId == (int)Common.Season.Rabi && lLoanType == (int)Common.LoanType.Dairy)
                     {
                         EndDate = Common.DairyRabiDueDate;
                     }
-                    else if (SId == (int)Common.Season.Kharif && LType == (int)Common.LoanType.Fishries)
+                    else if (lSeasonId == (int)Common.Season.Kharif && lLoanType == (int)Common.LoanType.Fishries)
                     {
                         EndDate = Common.FishriesKharifDueDate;
                     }
-                    else if (SId == (int)Common.Season.Rabi && LType == (int)Common.LoanType.Fishries)
+                    else if (lSeasonId == (int)Common.Season.Rabi && lLoanType == (int)Common.LoanType.Fishries)
                     {
                         EndDate = Common.FishriesRabiDueDate;
                     }
-                    // With no credits, maxRows equals nDebit, so j is the debit row index. It
-                    // advances only after a successful insert.
-                    while (j < maxRows)
+                    // With no credits, LoopCount equals intDebitCount, so rnLoop is the debit row
+                    // index. It advances only after a successful insert.
+                    while (rnLoop < LoopCount)
                     {
-                        FarTransId = Convert.ToInt32(dsDebit.Tables[0].Rows[j]["FarTransId"].ToString());
-                        EligibleDate = Convert.ToDateTime(dsDebit.Tables[0].Rows[j]["EligibleDate"].ToString());
-                        DebitDate = Convert.ToDateTime(dsDebit.Tables[0].Rows[j]["TransDate"].ToString());
-                        DebitAmount = Convert.ToDouble(dsDebit.Tables[0].Rows[j]["Debit"].ToString());
-                        SId = Convert.ToInt16(dsDebit.Tables[0].Rows[j]["SeasonId"].ToString());
-                        LType = Convert.ToInt32(dsDebit.Tables[0].Rows[j]["LoanType"].ToString());
-                        lName = Convert.ToString(dsDebit.Tables[0].Rows[j]["LoanName"].ToString());
-                        if (SId == (int)Common.Season.Kharif && LType == (int)Common.LoanType.KCC)
+                        FarTransId = Convert.ToInt32(dsDebit.Tables[0].Rows[rnLoop]["FarTransId"].ToString());
+                        EligibleDate = Convert.ToDateTime(dsDebit.Tables[0].Rows[rnLoop]["EligibleDate"].ToString());
+                        DebitDate = Convert.ToDateTime(dsDebit.Tables[0].Rows[rnLoop]["TransDate"].ToString());
+                        lDebit = Convert.ToDouble(dsDebit.Tables[0].Rows[rnLoop]["Debit"].ToString());
+                        lSeasonId = Convert.ToInt16(dsDebit.Tables[0].Rows[rnLoop]["SeasonId"].ToString());
+                        lLoanType = Convert.ToInt32(dsDebit.Tables[0].Rows[rnLoop]["LoanType"].ToString());
+                        lLoanName = Convert.ToString(dsDebit.Tables[0].Rows[rnLoop]["LoanName"].ToString());
+                        if (lSeasonId == (int)Common.Season.Kharif && lLoanType == (int)Common.LoanType.KCC)
                         {
                             EndDate = Common.KCCKharifDueDate;
                         }
-                        else if (SId == (int)Common.Season.Rabi && LType == (int)Common.LoanType.KCC)
+                        else if (lSeasonId == (int)Common.Season.Rabi && lLoanType == (int)Common.LoanType.KCC)
                         {
                             EndDate = Common.KCCRabiDueDate;
                         }
-                        else if (SId == (int)Common.Season.Kharif && LType == (int)Common.LoanType.Dairy)
+                        else if (lSeasonId == (int)Common.Season.Kharif && lLoanType == (int)Common.LoanType.Dairy)
                         {
                             EndDate = Common.DairyKharifDueDate;
                         }
-                        else if (SId == (int)Common.Season.Rabi && LType == (int)Common.LoanType.Dairy)
+                        else if (lSeasonId == (int)Common.Season.Rabi && lLoanType == (int)Common.LoanType.Dairy)
                         {
                             EndDate = Common.DairyRabiDueDate;
                         }
-                        else if (SId == (int)Common.Season.Kharif && LType == (int)Common.LoanType.Fishries)
+                        else if (lSeasonId == (int)Common.Season.Kharif && lLoanType == (int)Common.LoanType.Fishries)
                         {
                             EndDate = Common.FishriesKharifDueDate;
                         }
-                        else if (SId == (int)Common.Season.Rabi && LType == (int)Common.LoanType.Fishries)
+                        else if (lSeasonId == (int)Common.Season.Rabi && lLoanType == (int)Common.LoanType.Fishries)
                         {
                             EndDate = Common.FishriesRabiDueDate;
                         }
-                        if (fnProductCalculation(FarmId, FarTransId, DebitDate, EligibleDate, DebitAmount, EndDate, DebitAmount, DebitAmount, SId, LType, lName, DayCount, 0, 0))
+                        if (fnProductCalculation(FarmId, FarTransId, DebitDate, EligibleDate, lDebit, EndDate, lDebit, lDebit, lSeasonId, lLoanType, lLoanName, SamarthanMulyMark, 0, 0))
                         {
-                            j = j + 1;
+                            rnLoop = rnLoop + 1;
                         }
                     }
                 }
