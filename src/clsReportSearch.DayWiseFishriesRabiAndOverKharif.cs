@@ -16,27 +16,27 @@ namespace InterestSubvention
         /// </summary>
         public void fnDayWiseCalculationMain_FishriesRabi()
         {
-            string connection = Connection.ConnectionString;
-            System.Data.OleDb.OleDbConnection objConnection = new System.Data.OleDb.OleDbConnection(connection);
+            string connectionString = Connection.ConnectionString;
+            System.Data.OleDb.OleDbConnection objConnection = new System.Data.OleDb.OleDbConnection(connectionString);
             System.Data.OleDb.OleDbCommand objCommand = new System.Data.OleDb.OleDbCommand();
-            System.Data.DataSet ds_Debit = new System.Data.DataSet();
-            System.Data.DataSet ds_Credit = new System.Data.DataSet();
+            System.Data.DataSet dsDebit = new System.Data.DataSet();
+            System.Data.DataSet dsCredit = new System.Data.DataSet();
 
             try
             {
 
-                int lnSeasonId = 0;
-                int lnLoanType = 0;
-                int lnVaucherNo = 0;
-                int lnTransDebitId = 0;
-                int lnFarmerStatus = 0;
-                string lnLoanName = null;
-                double lnDebit = 0;
-                double lnCredit = 0;
-                double lnbjCredit = 0;
-                double lnbjDebit = 0;
-                double lnCarryOverBalance = 0;
-                double lnRemainedBalance = 0;
+                int lSeasonId = 0;
+                int lLoanType = 0;
+                int SamarthanMulyMark = 0;
+                int LastFarTransId = 0;
+                int DueStatus = 0;
+                string lLoanName = null;
+                double lDebit = 0;
+                double lCreditAmt = 0;
+                double ProductAmount = 0;
+                double DebitAmount = 0;
+                double balanceAmt = 0;
+                double Excess = 0;
 
                 #region Fetch Transaction Detail
 
@@ -53,7 +53,7 @@ namespace InterestSubvention
                     objConnection.Open();
 
                 System.Data.OleDb.OleDbDataAdapter  adapt = new System.Data.OleDb.OleDbDataAdapter(objCommand);
-                adapt.Fill(ds_Debit);
+                adapt.Fill(dsDebit);
 
                 //Credit
                 sql = "SELECT * FROM [FarmerTransactionInfo] WHERE [LoanType]=8 and [SeasonId]=2 And [Credit]>0 AND [FarmId]=" + FarmId;
@@ -71,19 +71,19 @@ namespace InterestSubvention
                     objConnection.Open();
 
                 adapt = new System.Data.OleDb.OleDbDataAdapter(objCommand);
-                adapt.Fill(ds_Credit);
+                adapt.Fill(dsCredit);
 
                 #endregion
 
-                int intDebitCount = ds_Debit.Tables[0].Rows.Count;
-                int intCreditCount = ds_Credit.Tables[0].Rows.Count;
+                int intDebitCount = dsDebit.Tables[0].Rows.Count;
+                int intCreditCount = dsCredit.Tables[0].Rows.Count;
 
-                int row = 0;
+                int LoopCount = 0;
                 // The main loop runs at most as many passes as the larger of the two row counts,
                 // plus the passes undone by the rnLoop step-backs.
-                row = (intDebitCount > intCreditCount) ? intDebitCount : intCreditCount;
+                LoopCount = (intDebitCount > intCreditCount) ? intDebitCount : intCreditCount;
 
-                int Days = 0;
+                int typeLastDay = 0;
                 // Nothing is calculated when there are no drawings, even if repayments exist.
                 if (intDebitCount > 0 && intCreditCount > 0)
                 {
@@ -91,48 +91,48 @@ namespace InterestSubvention
                     int rnDebit = 0;  //For Debit Row Index
                     int rnCredit = 0;  //For Credit Row Index
 
-                    lnDebit = 0;
-                    lnCredit = 0;
-                    lnbjCredit = 0;
-                    lnCarryOverBalance = 0;
-                    lnRemainedBalance = 0;
+                    lDebit = 0;
+                    lCreditAmt = 0;
+                    ProductAmount = 0;
+                    balanceAmt = 0;
+                    Excess = 0;
 
-                    FarTransId = Convert.ToInt32(ds_Debit.Tables[0].Rows[rnDebit]["FarTransId"].ToString());
-                    EligibleDate = Convert.ToDateTime(ds_Debit.Tables[0].Rows[rnDebit]["EligibleDate"].ToString());
-                    DebitDate = Convert.ToDateTime(ds_Debit.Tables[0].Rows[rnDebit]["TransDate"].ToString());
-                    lnDebit = Convert.ToDouble(ds_Debit.Tables[0].Rows[rnDebit]["Debit"].ToString());
-                    lnSeasonId = Convert.ToInt32(ds_Debit.Tables[0].Rows[rnDebit]["SeasonId"].ToString());
-                    lnLoanType = Convert.ToInt32(ds_Debit.Tables[0].Rows[rnDebit]["LoanType"].ToString());
-                    lnLoanName = Convert.ToString(ds_Debit.Tables[0].Rows[rnDebit]["LoanName"].ToString());
+                    FarTransId = Convert.ToInt32(dsDebit.Tables[0].Rows[rnDebit]["FarTransId"].ToString());
+                    EligibleDate = Convert.ToDateTime(dsDebit.Tables[0].Rows[rnDebit]["EligibleDate"].ToString());
+                    DebitDate = Convert.ToDateTime(dsDebit.Tables[0].Rows[rnDebit]["TransDate"].ToString());
+                    lDebit = Convert.ToDouble(dsDebit.Tables[0].Rows[rnDebit]["Debit"].ToString());
+                    lSeasonId = Convert.ToInt32(dsDebit.Tables[0].Rows[rnDebit]["SeasonId"].ToString());
+                    lLoanType = Convert.ToInt32(dsDebit.Tables[0].Rows[rnDebit]["LoanType"].ToString());
+                    lLoanName = Convert.ToString(dsDebit.Tables[0].Rows[rnDebit]["LoanName"].ToString());
 
                     // The first repayment row is read here. rnDebit is still 0 at this point, so
                     // this is row 0 of the repayment set, matched with the first drawing.
-                    EndDate = Convert.ToDateTime(ds_Credit.Tables[0].Rows[rnDebit]["EligibleDate"].ToString());
-                    lnCredit = Convert.ToDouble(ds_Credit.Tables[0].Rows[rnDebit]["Credit"].ToString());
-                    lnbjDebit = lnDebit;
-                    while (rnLoop < row)
+                    EndDate = Convert.ToDateTime(dsCredit.Tables[0].Rows[rnDebit]["EligibleDate"].ToString());
+                    lCreditAmt = Convert.ToDouble(dsCredit.Tables[0].Rows[rnDebit]["Credit"].ToString());
+                    DebitAmount = lDebit;
+                    while (rnLoop < LoopCount)
                     {
                         // Periods that end at a repayment pass 5, and periods that end at a due
                         // date pass 0.
-                        Days = 5;
-                        bool blnSkipBalance = false;
+                        typeLastDay = 5;
+                        bool IsDueDateEntry = false;
                         // Both sides of the last pair were used up, so the next drawing and the
                         // next repayment are loaded together. This branch is never taken on the
                         // first pass, because rnLoop is 0 then and the first pair was already
                         // loaded before the loop.
-                        if (lnDebit == 0 && lnRemainedBalance == 0 && rnLoop > 0)
+                        if (lDebit == 0 && Excess == 0 && rnLoop > 0)
                         {
 
                             rnDebit = rnDebit + 1;
                             if (rnDebit < intDebitCount)
                             {
-                                FarTransId = Convert.ToInt32(ds_Debit.Tables[0].Rows[rnDebit]["FarTransId"].ToString());
-                                EligibleDate = Convert.ToDateTime(ds_Debit.Tables[0].Rows[rnDebit]["EligibleDate"].ToString());
-                                DebitDate = Convert.ToDateTime(ds_Debit.Tables[0].Rows[rnDebit]["TransDate"].ToString());
-                                lnDebit = Convert.ToDouble(ds_Debit.Tables[0].Rows[rnDebit]["Debit"].ToString());
-                                lnSeasonId = Convert.ToInt32(ds_Debit.Tables[0].Rows[rnDebit]["SeasonId"].ToString());
-                                lnLoanType = Convert.ToInt32(ds_Debit.Tables[0].Rows[rnDebit]["LoanType"].ToString());
-                                lnLoanName = Convert.ToString(ds_Debit.Tables[0].Rows[rnDebit]["LoanName"].ToString());
+                                FarTransId = Convert.ToInt32(dsDebit.Tables[0].Rows[rnDebit]["FarTransId"].ToString());
+                                EligibleDate = Convert.ToDateTime(dsDebit.Tables[0].Rows[rnDebit]["EligibleDate"].ToString());
+                                DebitDate = Convert.ToDateTime(dsDebit.Tables[0].Rows[rnDebit]["TransDate"].ToString());
+                                lDebit = Convert.ToDouble(dsDebit.Tables[0].Rows[rnDebit]["Debit"].ToString());
+                                lSeasonId = Convert.ToInt32(dsDebit.Tables[0].Rows[rnDebit]["SeasonId"].ToString());
+                                lLoanType = Convert.ToInt32(dsDebit.Tables[0].Rows[rnDebit]["LoanType"].ToString());
+                                lLoanName = Convert.ToString(dsDebit.Tables[0].Rows[rnDebit]["LoanName"].ToString());
                             }
                             else
                             {
@@ -142,69 +142,69 @@ namespace InterestSubvention
                             rnCredit = rnCredit + 1;
                             if (rnCredit < intCreditCount)
                             {
-                                EndDate = Convert.ToDateTime(ds_Credit.Tables[0].Rows[rnCredit]["EligibleDate"].ToString());
-                                lnCredit = Convert.ToDouble(ds_Credit.Tables[0].Rows[rnCredit]["Credit"].ToString());
+                                EndDate = Convert.ToDateTime(dsCredit.Tables[0].Rows[rnCredit]["EligibleDate"].ToString());
+                                lCreditAmt = Convert.ToDouble(dsCredit.Tables[0].Rows[rnCredit]["Credit"].ToString());
                                 // rnLoop is stepped back so the increment after a successful
                                 // calculation cancels it. This keeps the loop running while pairs
                                 // remain. The loop then ends through a break, not through reaching
-                                // row.
+                                // LoopCount.
                                 rnLoop = rnLoop - 1;
                             }
                             else
                             {
-                                lnbjCredit = lnDebit;
-                                lnCarryOverBalance = lnDebit;
-                                lnbjDebit = lnDebit;
+                                ProductAmount = lDebit;
+                                balanceAmt = lDebit;
+                                DebitAmount = lDebit;
 
                                 // The due date depends on season id (1 or 2) and loan type (1 to
                                 // 3). For any other pair, EndDate keeps its earlier value.
-                                if (lnSeasonId == 1 && lnLoanType == 1)
+                                if (lSeasonId == 1 && lLoanType == 1)
                                 {
                                     EndDate = Common.KCCKharifDueDate;
                                 }
-                                else if (lnSeasonId == 2 && lnLoanType == 1)
+                                else if (lSeasonId == 2 && lLoanType == 1)
                                 {
                                     EndDate = Common.KCCRabiDueDate;
                                 }
-                                else if (lnSeasonId == 1 && lnLoanType == 2)
+                                else if (lSeasonId == 1 && lLoanType == 2)
                                 {
                                     EndDate = Common.DairyKharifDueDate;
                                 }
-                                else if (lnSeasonId == 2 && lnLoanType == 2)
+                                else if (lSeasonId == 2 && lLoanType == 2)
                                 {
                                     EndDate = Common.DairyRabiDueDate;
                                 }
-                                else if (lnSeasonId == 1 && lnLoanType == 3)
+                                else if (lSeasonId == 1 && lLoanType == 3)
                                 {
                                     EndDate = Common.FishriesKharifDueDate;
                                 }
-                                else if (lnSeasonId == 2 && lnLoanType == 3)
+                                else if (lSeasonId == 2 && lLoanType == 3)
                                 {
                                     EndDate = Common.FishriesRabiDueDate;
                                 }
 
-                                Days = 0;
-                                lnCredit = 0;
-                                lnDebit = 0;
-                                lnRemainedBalance = 0;
-                                blnSkipBalance = true;
+                                typeLastDay = 0;
+                                lCreditAmt = 0;
+                                lDebit = 0;
+                                Excess = 0;
+                                IsDueDateEntry = true;
                             }
                         }
-                        else if (lnRemainedBalance > 0 && rnLoop > 0 && lnCarryOverBalance == 0)
+                        else if (Excess > 0 && rnLoop > 0 && balanceAmt == 0)
                         {
                             rnDebit = rnDebit + 1;
-                            lnDebit = 0;
-                            lnCredit = lnRemainedBalance;
+                            lDebit = 0;
+                            lCreditAmt = Excess;
 
                             if (rnDebit < intDebitCount)
                             {
-                                FarTransId = Convert.ToInt32(ds_Debit.Tables[0].Rows[rnDebit]["FarTransId"].ToString());
-                                EligibleDate = Convert.ToDateTime(ds_Debit.Tables[0].Rows[rnDebit]["EligibleDate"].ToString());
-                                DebitDate = Convert.ToDateTime(ds_Debit.Tables[0].Rows[rnDebit]["TransDate"].ToString());
-                                lnDebit = Convert.ToDouble(ds_Debit.Tables[0].Rows[rnDebit]["Debit"].ToString());
-                                lnSeasonId = Convert.ToInt32(ds_Debit.Tables[0].Rows[rnDebit]["SeasonId"].ToString());
-                                lnLoanType = Convert.ToInt32(ds_Debit.Tables[0].Rows[rnDebit]["LoanType"].ToString());
-                                lnLoanName = Convert.ToString(ds_Debit.Tables[0].Rows[rnDebit]["LoanName"].ToString());
+                                FarTransId = Convert.ToInt32(dsDebit.Tables[0].Rows[rnDebit]["FarTransId"].ToString());
+                                EligibleDate = Convert.ToDateTime(dsDebit.Tables[0].Rows[rnDebit]["EligibleDate"].ToString());
+                                DebitDate = Convert.ToDateTime(dsDebit.Tables[0].Rows[rnDebit]["TransDate"].ToString());
+                                lDebit = Convert.ToDouble(dsDebit.Tables[0].Rows[rnDebit]["Debit"].ToString());
+                                lSeasonId = Convert.ToInt32(dsDebit.Tables[0].Rows[rnDebit]["SeasonId"].ToString());
+                                lLoanType = Convert.ToInt32(dsDebit.Tables[0].Rows[rnDebit]["LoanType"].ToString());
+                                lLoanName = Convert.ToString(dsDebit.Tables[0].Rows[rnDebit]["LoanName"].ToString());
                                 rnLoop = rnLoop - 1;
                             }
                             else
@@ -212,154 +212,154 @@ namespace InterestSubvention
                                 break;
                             }
                         }
-                        else if (lnCarryOverBalance > 0 && rnLoop > 0 && rnCredit < intCreditCount - 1)
+                        else if (balanceAmt > 0 && rnLoop > 0 && rnCredit < intCreditCount - 1)
                         {
                             rnCredit = rnCredit + 1;
-                            lnCredit = 0;
-                            lnDebit = lnCarryOverBalance;
-                            EndDate = Convert.ToDateTime(ds_Credit.Tables[0].Rows[rnCredit]["EligibleDate"].ToString());
-                            lnCredit = Convert.ToDouble(ds_Credit.Tables[0].Rows[rnCredit]["Credit"].ToString());
+                            lCreditAmt = 0;
+                            lDebit = balanceAmt;
+                            EndDate = Convert.ToDateTime(dsCredit.Tables[0].Rows[rnCredit]["EligibleDate"].ToString());
+                            lCreditAmt = Convert.ToDouble(dsCredit.Tables[0].Rows[rnCredit]["Credit"].ToString());
                             rnLoop = rnLoop - 1;
                         }
-                        else if (lnCarryOverBalance > 0 && rnLoop > 0)
+                        else if (balanceAmt > 0 && rnLoop > 0)
                         {
-                            lnCredit = 0;
-                            lnDebit = 0;
+                            lCreditAmt = 0;
+                            lDebit = 0;
 
-                            if (lnSeasonId == 1 && lnLoanType == 1)
+                            if (lSeasonId == 1 && lLoanType == 1)
                             {
                                 EndDate = Common.KCCKharifDueDate;
                             }
-                            else if (lnSeasonId == 2 && lnLoanType == 1)
+                            else if (lSeasonId == 2 && lLoanType == 1)
                             {
                                 EndDate = Common.KCCRabiDueDate;
                             }
-                            else if (lnSeasonId == 1 && lnLoanType == 2)
+                            else if (lSeasonId == 1 && lLoanType == 2)
                             {
                                 EndDate = Common.DairyKharifDueDate;
                             }
-                            else if (lnSeasonId == 2 && lnLoanType == 2)
+                            else if (lSeasonId == 2 && lLoanType == 2)
                             {
                                 EndDate = Common.DairyRabiDueDate;
                             }
-                            else if (lnSeasonId == 1 && lnLoanType == 3)
+                            else if (lSeasonId == 1 && lLoanType == 3)
                             {
                                 EndDate = Common.FishriesKharifDueDate;
                             }
-                            else if (lnSeasonId == 2 && lnLoanType == 3)
+                            else if (lSeasonId == 2 && lLoanType == 3)
                             {
                                 EndDate = Common.FishriesRabiDueDate;
                             }
 
-                            Days = 0;
-                            lnbjCredit = lnCarryOverBalance;
+                            typeLastDay = 0;
+                            ProductAmount = balanceAmt;
                             rnLoop = rnLoop - 1;
-                            blnSkipBalance = true;
+                            IsDueDateEntry = true;
                         }
 
 
-                        if (!blnSkipBalance)
+                        if (!IsDueDateEntry)
                         {
                             // This settles the current drawing against the current repayment.
                             // Equal amounts, for example 5000 against 5000, close both sides. Both
                             // balances become 0, so the next pass loads a new drawing and a new
                             // repayment.
-                            if (lnDebit == lnCredit)
+                            if (lDebit == lCreditAmt)
                             {
-                                lnbjDebit = lnDebit;
-                                lnCarryOverBalance = lnDebit - lnCredit;
-                                lnRemainedBalance = lnDebit - lnCredit;
-                                lnbjCredit = lnCredit;
-                                lnDebit = 0;
-                                lnCredit = 0;
+                                DebitAmount = lDebit;
+                                balanceAmt = lDebit - lCreditAmt;
+                                Excess = lDebit - lCreditAmt;
+                                ProductAmount = lCreditAmt;
+                                lDebit = 0;
+                                lCreditAmt = 0;
                             }
-                            else if (lnDebit > lnCredit)
+                            else if (lDebit > lCreditAmt)
                             {
-                                lnbjDebit = lnDebit;
-                                lnCarryOverBalance = lnDebit - lnCredit;
-                                lnbjCredit = lnCredit;
-                                lnRemainedBalance = 0;
+                                DebitAmount = lDebit;
+                                balanceAmt = lDebit - lCreditAmt;
+                                ProductAmount = lCreditAmt;
+                                Excess = 0;
                             }
-                            else if (lnDebit < lnCredit)
+                            else if (lDebit < lCreditAmt)
                             {
-                                lnbjDebit = lnDebit;
-                                lnRemainedBalance = lnCredit - lnDebit;
-                                lnbjCredit = lnDebit;
-                                lnDebit = 0;
-                                lnCarryOverBalance = 0;
+                                DebitAmount = lDebit;
+                                Excess = lCreditAmt - lDebit;
+                                ProductAmount = lDebit;
+                                lDebit = 0;
+                                balanceAmt = 0;
                             }
                         }
 
                         // The farmer status is looked up again for every period, using the season
                         // of the current drawing.
-                        lnFarmerStatus = fnCheckFarmerStatus(FarmId, lnSeasonId);
+                        DueStatus = fnCheckFarmerStatus(FarmId, lSeasonId);
                         // The same drawing can span several periods when it is repaid in parts.
                         // Its amount is sent only with the first period; later periods for the
                         // same FarTransId send a debit of 0.
-                        if (lnTransDebitId == FarTransId)
+                        if (LastFarTransId == FarTransId)
                         {
-                            lnbjDebit = 0;
+                            DebitAmount = 0;
 
                         }
 
-                        if (fnProductCalculation(FarmId, FarTransId, DebitDate, EligibleDate, lnbjDebit, EndDate, lnbjCredit, lnCarryOverBalance, lnSeasonId, lnLoanType, lnLoanName, lnVaucherNo, Days, lnFarmerStatus))
+                        if (fnProductCalculation(FarmId, FarTransId, DebitDate, EligibleDate, DebitAmount, EndDate, ProductAmount, balanceAmt, lSeasonId, lLoanType, lLoanName, SamarthanMulyMark, typeLastDay, DueStatus))
                         {
                             // This id is recorded only after a successful calculation, so a later
                             // period for the same drawing sends its debit as 0.
-                            lnTransDebitId = FarTransId;
+                            LastFarTransId = FarTransId;
                             // The last drawing and the last repayment are both settled, so the
                             // loop ends.
-                            if (rnDebit == intDebitCount - 1 && rnCredit == intCreditCount - 1 && lnCarryOverBalance == 0)
+                            if (rnDebit == intDebitCount - 1 && rnCredit == intCreditCount - 1 && balanceAmt == 0)
                             {
-                                rnLoop = row;
+                                rnLoop = LoopCount;
                                 break;
                             }
-                            else if (rnDebit == intDebitCount - 1 && rnCredit == intCreditCount - 1 && lnCarryOverBalance > 0)
+                            else if (rnDebit == intDebitCount - 1 && rnCredit == intCreditCount - 1 && balanceAmt > 0)
                             {
 
-                                lnbjCredit = lnCarryOverBalance;
-                                if (lnSeasonId == 1 && lnLoanType == 1)
+                                ProductAmount = balanceAmt;
+                                if (lSeasonId == 1 && lLoanType == 1)
                                 {
                                     EndDate = Common.KCCKharifDueDate;
                                 }
-                                else if (lnSeasonId == 2 && lnLoanType == 1)
+                                else if (lSeasonId == 2 && lLoanType == 1)
                                 {
                                     EndDate = Common.KCCRabiDueDate;
                                 }
-                                else if (lnSeasonId == 1 && lnLoanType == 2)
+                                else if (lSeasonId == 1 && lLoanType == 2)
                                 {
                                     EndDate = Common.DairyKharifDueDate;
                                 }
-                                else if (lnSeasonId == 2 && lnLoanType == 2)
+                                else if (lSeasonId == 2 && lLoanType == 2)
                                 {
                                     EndDate = Common.DairyRabiDueDate;
                                 }
-                                else if (lnSeasonId == 1 && lnLoanType == 3)
+                                else if (lSeasonId == 1 && lLoanType == 3)
                                 {
                                     EndDate = Common.FishriesKharifDueDate;
                                 }
-                                else if (lnSeasonId == 2 && lnLoanType == 3)
+                                else if (lSeasonId == 2 && lLoanType == 3)
                                 {
                                     EndDate = Common.FishriesRabiDueDate;
                                 }
-                                lnCarryOverBalance = 0;
-                                lnRemainedBalance = 0;
-                                Days = 0;
-                                lnCredit = 0;
-                                lnDebit = 0;
+                                balanceAmt = 0;
+                                Excess = 0;
+                                typeLastDay = 0;
+                                lCreditAmt = 0;
+                                lDebit = 0;
 
-                                if (lnTransDebitId == FarTransId)
+                                if (LastFarTransId == FarTransId)
                                 {
-                                    lnbjDebit = 0;
+                                    DebitAmount = 0;
                                 }
-                                lnFarmerStatus = fnCheckFarmerStatus(FarmId, lnSeasonId);
+                                DueStatus = fnCheckFarmerStatus(FarmId, lSeasonId);
 
-                                // Here lnbjCredit is passed for both the credit and the carry-over
+                                // Here ProductAmount is passed for both the credit and the carry-over
                                 // amount, because the whole remaining balance is being closed at
                                 // the due date.
-                                if (fnProductCalculation(FarmId, FarTransId, DebitDate, EligibleDate, lnbjDebit, EndDate, lnbjCredit, lnbjCredit, lnSeasonId, lnLoanType, lnLoanName, lnVaucherNo, Days, lnFarmerStatus))
+                                if (fnProductCalculation(FarmId, FarTransId, DebitDate, EligibleDate, DebitAmount, EndDate, ProductAmount, ProductAmount, lSeasonId, lLoanType, lLoanName, SamarthanMulyMark, typeLastDay, DueStatus))
                                 {
-                                    rnLoop = row;
+                                    rnLoop = LoopCount;
                                     break;
                                 }
                             }
@@ -374,82 +374,82 @@ namespace InterestSubvention
                 {
                     int rnDebit = 0;  //For Debit Row Index
 
-                    lnDebit = 0;
+                    lDebit = 0;
 
-                    FarTransId = Convert.ToInt32(ds_Debit.Tables[0].Rows[rnDebit]["FarTransId"].ToString());
-                    EligibleDate = Convert.ToDateTime(ds_Debit.Tables[0].Rows[rnDebit]["EligibleDate"].ToString());
-                    DebitDate = Convert.ToDateTime(ds_Debit.Tables[0].Rows[rnDebit]["TransDate"].ToString());
-                    lnDebit = Convert.ToDouble(ds_Debit.Tables[0].Rows[rnDebit]["Debit"].ToString());
+                    FarTransId = Convert.ToInt32(dsDebit.Tables[0].Rows[rnDebit]["FarTransId"].ToString());
+                    EligibleDate = Convert.ToDateTime(dsDebit.Tables[0].Rows[rnDebit]["EligibleDate"].ToString());
+                    DebitDate = Convert.ToDateTime(dsDebit.Tables[0].Rows[rnDebit]["TransDate"].ToString());
+                    lDebit = Convert.ToDouble(dsDebit.Tables[0].Rows[rnDebit]["Debit"].ToString());
 
-                    lnSeasonId = Convert.ToInt32(ds_Debit.Tables[0].Rows[rnDebit]["SeasonId"].ToString());
-                    lnLoanType = Convert.ToInt32(ds_Debit.Tables[0].Rows[rnDebit]["LoanType"].ToString());
-                    lnLoanName = Convert.ToString(ds_Debit.Tables[0].Rows[rnDebit]["LoanName"].ToString());
+                    lSeasonId = Convert.ToInt32(dsDebit.Tables[0].Rows[rnDebit]["SeasonId"].ToString());
+                    lLoanType = Convert.ToInt32(dsDebit.Tables[0].Rows[rnDebit]["LoanType"].ToString());
+                    lLoanName = Convert.ToString(dsDebit.Tables[0].Rows[rnDebit]["LoanName"].ToString());
 
-                    if (lnSeasonId == 1 && lnLoanType == 1)
+                    if (lSeasonId == 1 && lLoanType == 1)
                     {
                         EndDate = Common.KCCKharifDueDate;
                     }
-                    else if (lnSeasonId == 2 && lnLoanType == 1)
+                    else if (lSeasonId == 2 && lLoanType == 1)
                     {
                         EndDate = Common.KCCRabiDueDate;
                     }
-                    else if (lnSeasonId == 1 && lnLoanType == 2)
+                    else if (lSeasonId == 1 && lLoanType == 2)
                     {
                         EndDate = Common.DairyKharifDueDate;
                     }
-                    else if (lnSeasonId == 2 && lnLoanType == 2)
+                    else if (lSeasonId == 2 && lLoanType == 2)
                     {
                         EndDate = Common.DairyRabiDueDate;
                     }
-                    else if (lnSeasonId == 1 && lnLoanType == 3)
+                    else if (lSeasonId == 1 && lLoanType == 3)
                     {
                         EndDate = Common.FishriesKharifDueDate;
                     }
-                    else if (lnSeasonId == 2 && lnLoanType == 3)
+                    else if (lSeasonId == 2 && lLoanType == 3)
                     {
                         EndDate = Common.FishriesRabiDueDate;
                     }
 
-                    // Here row equals intDebitCount. rnDebit moves forward only when the
+                    // Here LoopCount equals intDebitCount. rnDebit moves forward only when the
                     // calculation returns true, so a false result repeats the same row.
-                    while (rnDebit < row)
+                    while (rnDebit < LoopCount)
                     {
-                        FarTransId = Convert.ToInt32(ds_Debit.Tables[0].Rows[rnDebit]["FarTransId"].ToString());
-                        EligibleDate = Convert.ToDateTime(ds_Debit.Tables[0].Rows[rnDebit]["EligibleDate"].ToString());
-                        DebitDate = Convert.ToDateTime(ds_Debit.Tables[0].Rows[rnDebit]["TransDate"].ToString());
-                        lnDebit = Convert.ToDouble(ds_Debit.Tables[0].Rows[rnDebit]["Debit"].ToString());
+                        FarTransId = Convert.ToInt32(dsDebit.Tables[0].Rows[rnDebit]["FarTransId"].ToString());
+                        EligibleDate = Convert.ToDateTime(dsDebit.Tables[0].Rows[rnDebit]["EligibleDate"].ToString());
+                        DebitDate = Convert.ToDateTime(dsDebit.Tables[0].Rows[rnDebit]["TransDate"].ToString());
+                        lDebit = Convert.ToDouble(dsDebit.Tables[0].Rows[rnDebit]["Debit"].ToString());
                         // SeasonId is parsed as a 16-bit value and then widened to int. A value
                         // outside that range throws an exception.
-                        lnSeasonId = Convert.ToInt16(ds_Debit.Tables[0].Rows[rnDebit]["SeasonId"].ToString());
-                        lnLoanType = Convert.ToInt32(ds_Debit.Tables[0].Rows[rnDebit]["LoanType"].ToString());
-                        lnLoanName = Convert.ToString(ds_Debit.Tables[0].Rows[rnDebit]["LoanName"].ToString());
+                        lSeasonId = Convert.ToInt16(dsDebit.Tables[0].Rows[rnDebit]["SeasonId"].ToString());
+                        lLoanType = Convert.ToInt32(dsDebit.Tables[0].Rows[rnDebit]["LoanType"].ToString());
+                        lLoanName = Convert.ToString(dsDebit.Tables[0].Rows[rnDebit]["LoanName"].ToString());
 
-                        if (lnSeasonId == 1 && lnLoanType == 1)
+                        if (lSeasonId == 1 && lLoanType == 1)
                         {
                             EndDate = Common.KCCKharifDueDate;
                         }
-                        else if (lnSeasonId == 2 && lnLoanType == 1)
+                        else if (lSeasonId == 2 && lLoanType == 1)
                         {
                             EndDate = Common.KCCRabiDueDate;
                         }
-                        else if (lnSeasonId == 1 && lnLoanType == 2)
+                        else if (lSeasonId == 1 && lLoanType == 2)
                         {
                             EndDate = Common.DairyKharifDueDate;
                         }
-                        else if (lnSeasonId == 2 && lnLoanType == 2)
+                        else if (lSeasonId == 2 && lLoanType == 2)
                         {
                             EndDate = Common.DairyRabiDueDate;
                         }
-                        else if (lnSeasonId == 1 && lnLoanType == 3)
+                        else if (lSeasonId == 1 && lLoanType == 3)
                         {
                             EndDate = Common.FishriesKharifDueDate;
                         }
-                        else if (lnSeasonId == 2 && lnLoanType == 3)
+                        else if (lSeasonId == 2 && lLoanType == 3)
                         {
                             EndDate = Common.FishriesRabiDueDate;
                         }
 
-                        if (fnProductCalculation(FarmId, FarTransId, DebitDate, EligibleDate, lnDebit, EndDate, lnDebit, lnDebit, lnSeasonId, lnLoanType, lnLoanName, lnVaucherNo, 0, 0))
+                        if (fnProductCalculation(FarmId, FarTransId, DebitDate, EligibleDate, lDebit, EndDate, lDebit, lDebit, lSeasonId, lLoanType, lLoanName, SamarthanMulyMark, 0, 0))
                         {
                             rnDebit++;
                         }
@@ -471,8 +471,8 @@ namespace InterestSubvention
                     objConnection.Close();
                 objConnection.Dispose();
                 objCommand = null;
-                ds_Debit = null;
-                ds_Credit = null;
+                dsDebit = null;
+                dsCredit = null;
 
             }
 
@@ -490,27 +490,27 @@ namespace InterestSubvention
         /// </summary>
         public void fnDayWiseCalculationMain_OverKharif()
         {
-            string connection = Connection.ConnectionString;
-            System.Data.OleDb.OleDbConnection objConnection = new System.Data.OleDb.OleDbConnection(connection);
+            string connectionString = Connection.ConnectionString;
+            System.Data.OleDb.OleDbConnection objConnection = new System.Data.OleDb.OleDbConnection(connectionString);
             System.Data.OleDb.OleDbCommand objCommand = new System.Data.OleDb.OleDbCommand();
-            System.Data.DataSet ds_Debit = new System.Data.DataSet();
-            System.Data.DataSet ds_Credit = new System.Data.DataSet();
+            System.Data.DataSet dsDebit = new System.Data.DataSet();
+            System.Data.DataSet dsCredit = new System.Data.DataSet();
 
             try
             {
 
-                int lnSeasonId = 0;
-                int lnLoanType = 0;
-                int lnVaucherNo = 0;
-                int lnTransDebitId = 0;
-                int lnFarmerStatus = 0;
-                string lnLoanName = null;
-                double lnDebit = 0;
-                double lnCredit = 0;
-                double lnbjCredit = 0;
-                double lnbjDebit = 0;
-                double lnCarryOverBalance = 0;
-                double lnRemainedBalance = 0;
+                int lSeasonId = 0;
+                int lLoanType = 0;
+                int SamarthanMulyMark = 0;
+                int LastFarTransId = 0;
+                int DueStatus = 0;
+                string lLoanName = null;
+                double lDebit = 0;
+                double lCreditAmt = 0;
+                double ProductAmount = 0;
+                double DebitAmount = 0;
+                double balanceAmt = 0;
+                double Excess = 0;
 
                 #region Fetch Transaction Detail
 
@@ -527,7 +527,7 @@ namespace InterestSubvention
                     objConnection.Open();
 
                 System.Data.OleDb.OleDbDataAdapter adapt = new System.Data.OleDb.OleDbDataAdapter(objCommand);
-                adapt.Fill(ds_Debit);
+                adapt.Fill(dsDebit);
 
                 //Credit
                 sql = "SELECT * FROM [FarmerTransactionInfo] WHERE [LoanType]=9 and [SeasonId]=1 and [Credit]>0 AND [FarmId]=" + FarmId;
@@ -545,17 +545,17 @@ namespace InterestSubvention
                     objConnection.Open();
 
                 adapt = new System.Data.OleDb.OleDbDataAdapter(objCommand);
-                adapt.Fill(ds_Credit);
+                adapt.Fill(dsCredit);
 
                 #endregion
 
-                int intDebitCount = ds_Debit.Tables[0].Rows.Count;
-                int intCreditCount = ds_Credit.Tables[0].Rows.Count;
+                int intDebitCount = dsDebit.Tables[0].Rows.Count;
+                int intCreditCount = dsCredit.Tables[0].Rows.Count;
 
-                int row = 0;
-                row = (intDebitCount > intCreditCount) ? intDebitCount : intCreditCount;
+                int LoopCount = 0;
+                LoopCount = (intDebitCount > intCreditCount) ? intDebitCount : intCreditCount;
 
-                int Days = 0;
+                int typeLastDay = 0;
                 // Nothing is calculated when there are no drawings, even if repayments exist.
                 if (intDebitCount > 0 && intCreditCount > 0)
                 {
@@ -563,45 +563,45 @@ namespace InterestSubvention
                     int rnDebit = 0;  //For Debit Row Index
                     int rnCredit = 0;  //For Credit Row Index
 
-                    lnDebit = 0;
-                    lnCredit = 0;
-                    lnbjCredit = 0;
-                    lnCarryOverBalance = 0;
-                    lnRemainedBalance = 0;
+                    lDebit = 0;
+                    lCreditAmt = 0;
+                    ProductAmount = 0;
+                    balanceAmt = 0;
+                    Excess = 0;
 
-                    FarTransId = Convert.ToInt32(ds_Debit.Tables[0].Rows[rnDebit]["FarTransId"].ToString());
-                    EligibleDate = Convert.ToDateTime(ds_Debit.Tables[0].Rows[rnDebit]["EligibleDate"].ToString());
-                    DebitDate = Convert.ToDateTime(ds_Debit.Tables[0].Rows[rnDebit]["TransDate"].ToString());
-                    lnDebit = Convert.ToDouble(ds_Debit.Tables[0].Rows[rnDebit]["Debit"].ToString());
-                    lnSeasonId = Convert.ToInt32(ds_Debit.Tables[0].Rows[rnDebit]["SeasonId"].ToString());
-                    lnLoanType = Convert.ToInt32(ds_Debit.Tables[0].Rows[rnDebit]["LoanType"].ToString());
-                    lnLoanName = Convert.ToString(ds_Debit.Tables[0].Rows[rnDebit]["LoanName"].ToString());
+                    FarTransId = Convert.ToInt32(dsDebit.Tables[0].Rows[rnDebit]["FarTransId"].ToString());
+                    EligibleDate = Convert.ToDateTime(dsDebit.Tables[0].Rows[rnDebit]["EligibleDate"].ToString());
+                    DebitDate = Convert.ToDateTime(dsDebit.Tables[0].Rows[rnDebit]["TransDate"].ToString());
+                    lDebit = Convert.ToDouble(dsDebit.Tables[0].Rows[rnDebit]["Debit"].ToString());
+                    lSeasonId = Convert.ToInt32(dsDebit.Tables[0].Rows[rnDebit]["SeasonId"].ToString());
+                    lLoanType = Convert.ToInt32(dsDebit.Tables[0].Rows[rnDebit]["LoanType"].ToString());
+                    lLoanName = Convert.ToString(dsDebit.Tables[0].Rows[rnDebit]["LoanName"].ToString());
 
                     // The first repayment row is read here. rnDebit is still 0 at this point, so
                     // this is row 0 of the repayment set, matched with the first drawing.
-                    EndDate = Convert.ToDateTime(ds_Credit.Tables[0].Rows[rnDebit]["EligibleDate"].ToString());
+                    EndDate = Convert.ToDateTime(dsCredit.Tables[0].Rows[rnDebit]["EligibleDate"].ToString());
 
-                    lnCredit = Convert.ToDouble(ds_Credit.Tables[0].Rows[rnDebit]["Credit"].ToString());
-                    lnbjDebit = lnDebit;
-                    while (rnLoop < row)
+                    lCreditAmt = Convert.ToDouble(dsCredit.Tables[0].Rows[rnDebit]["Credit"].ToString());
+                    DebitAmount = lDebit;
+                    while (rnLoop < LoopCount)
                     {
                         // Periods that end at a repayment pass 5, and periods that end at a due
                         // date pass 0.
-                        Days =5;
-                        bool blnSkipBalance = false;
+                        typeLastDay =5;
+                        bool IsDueDateEntry = false;
 
-                        if (lnDebit == 0 && lnRemainedBalance == 0 && rnLoop > 0)
+                        if (lDebit == 0 && Excess == 0 && rnLoop > 0)
                         {
                             rnDebit = rnDebit + 1;
                             if (rnDebit < intDebitCount)
                             {
-                                FarTransId = Convert.ToInt32(ds_Debit.Tables[0].Rows[rnDebit]["FarTransId"].ToString());
-                                EligibleDate = Convert.ToDateTime(ds_Debit.Tables[0].Rows[rnDebit]["EligibleDate"].ToString());
-                                DebitDate = Convert.ToDateTime(ds_Debit.Tables[0].Rows[rnDebit]["TransDate"].ToString());
-                                lnDebit = Convert.ToDouble(ds_Debit.Tables[0].Rows[rnDebit]["Debit"].ToString());
-                                lnSeasonId = Convert.ToInt32(ds_Debit.Tables[0].Rows[rnDebit]["SeasonId"].ToString());
-                                lnLoanType = Convert.ToInt32(ds_Debit.Tables[0].Rows[rnDebit]["LoanType"].ToString());
-                                lnLoanName = Convert.ToString(ds_Debit.Tables[0].Rows[rnDebit]["LoanName"].ToString());
+                                FarTransId = Convert.ToInt32(dsDebit.Tables[0].Rows[rnDebit]["FarTransId"].ToString());
+                                EligibleDate = Convert.ToDateTime(dsDebit.Tables[0].Rows[rnDebit]["EligibleDate"].ToString());
+                                DebitDate = Convert.ToDateTime(dsDebit.Tables[0].Rows[rnDebit]["TransDate"].ToString());
+                                lDebit = Convert.ToDouble(dsDebit.Tables[0].Rows[rnDebit]["Debit"].ToString());
+                                lSeasonId = Convert.ToInt32(dsDebit.Tables[0].Rows[rnDebit]["SeasonId"].ToString());
+                                lLoanType = Convert.ToInt32(dsDebit.Tables[0].Rows[rnDebit]["LoanType"].ToString());
+                                lLoanName = Convert.ToString(dsDebit.Tables[0].Rows[rnDebit]["LoanName"].ToString());
                             }
                             else
                             {
@@ -611,66 +611,66 @@ namespace InterestSubvention
                             rnCredit = rnCredit + 1;
                             if (rnCredit < intCreditCount)
                             {
-                                EndDate = Convert.ToDateTime(ds_Credit.Tables[0].Rows[rnCredit]["EligibleDate"].ToString());
-                                lnCredit = Convert.ToDouble(ds_Credit.Tables[0].Rows[rnCredit]["Credit"].ToString());
+                                EndDate = Convert.ToDateTime(dsCredit.Tables[0].Rows[rnCredit]["EligibleDate"].ToString());
+                                lCreditAmt = Convert.ToDouble(dsCredit.Tables[0].Rows[rnCredit]["Credit"].ToString());
                                 rnLoop = rnLoop - 1;
                             }
                             else
                             {
-                                lnbjCredit = lnDebit;
-                                lnCarryOverBalance = lnDebit;
-                                lnbjDebit = lnDebit;
+                                ProductAmount = lDebit;
+                                balanceAmt = lDebit;
+                                DebitAmount = lDebit;
 
                                 // Loan type 7 rows pick their due date by LoanName as well as
                                 // season. A name outside the six pairs tested leaves EndDate at
                                 // its earlier value.
-                                if (lnSeasonId == 1 && lnLoanType == 7 && lnLoanName == "KCCNonEligible")
+                                if (lSeasonId == 1 && lLoanType == 7 && lLoanName == "KCCNonEligible")
                                 {
                                     EndDate = Common.KCCKharifDueDate;
                                 }
-                                else if (lnSeasonId == 2 && lnLoanType == 7 && lnLoanName == "KCCNonEligible")
+                                else if (lSeasonId == 2 && lLoanType == 7 && lLoanName == "KCCNonEligible")
                                 {
                                     EndDate = Common.KCCRabiDueDate;
                                 }
-                                else if (lnSeasonId == 1 && lnLoanType == 7 && lnLoanName == "DairyNonEligible")
+                                else if (lSeasonId == 1 && lLoanType == 7 && lLoanName == "DairyNonEligible")
                                 {
                                     EndDate = Common.DairyKharifDueDate;
                                 }
-                                else if (lnSeasonId == 2 && lnLoanType == 7 && lnLoanName == "DairyNonEligible")
+                                else if (lSeasonId == 2 && lLoanType == 7 && lLoanName == "DairyNonEligible")
                                 {
                                     EndDate = Common.DairyRabiDueDate;
                                 }
-                                else if (lnSeasonId == 1 && lnLoanType == 7 && lnLoanName == "FishriesNonEligible")
+                                else if (lSeasonId == 1 && lLoanType == 7 && lLoanName == "FishriesNonEligible")
                                 {
                                     EndDate = Common.FishriesKharifDueDate;
                                 }
-                                else if (lnSeasonId == 2 && lnLoanType == 7 && lnLoanName == "FishriesNonEligible")
+                                else if (lSeasonId == 2 && lLoanType == 7 && lLoanName == "FishriesNonEligible")
                                 {
                                     EndDate = Common.FishriesRabiDueDate;
                                 }
 
-                                Days = 0;
-                                lnCredit = 0;
-                                lnDebit = 0;
-                                lnRemainedBalance = 0;
-                                blnSkipBalance = true;
+                                typeLastDay = 0;
+                                lCreditAmt = 0;
+                                lDebit = 0;
+                                Excess = 0;
+                                IsDueDateEntry = true;
                             }
                         }
-                        else if (lnRemainedBalance > 0 && rnLoop > 0 && lnCarryOverBalance == 0)
+                        else if (Excess > 0 && rnLoop > 0 && balanceAmt == 0)
                         {
                             rnDebit = rnDebit + 1;
-                            lnDebit = 0;
-                            lnCredit = lnRemainedBalance;
+                            lDebit = 0;
+                            lCreditAmt = Excess;
 
                             if (rnDebit < intDebitCount)
                             {
-                                FarTransId = Convert.ToInt32(ds_Debit.Tables[0].Rows[rnDebit]["FarTransId"].ToString());
-                                EligibleDate = Convert.ToDateTime(ds_Debit.Tables[0].Rows[rnDebit]["EligibleDate"].ToString());
-                                DebitDate = Convert.ToDateTime(ds_Debit.Tables[0].Rows[rnDebit]["TransDate"].ToString());
-                                lnDebit = Convert.ToDouble(ds_Debit.Tables[0].Rows[rnDebit]["Debit"].ToString());
-                                lnSeasonId = Convert.ToInt32(ds_Debit.Tables[0].Rows[rnDebit]["SeasonId"].ToString());
-                                lnLoanType = Convert.ToInt32(ds_Debit.Tables[0].Rows[rnDebit]["LoanType"].ToString());
-                                lnLoanName = Convert.ToString(ds_Debit.Tables[0].Rows[rnDebit]["LoanName"].ToString());
+                                FarTransId = Convert.ToInt32(dsDebit.Tables[0].Rows[rnDebit]["FarTransId"].ToString());
+                                EligibleDate = Convert.ToDateTime(dsDebit.Tables[0].Rows[rnDebit]["EligibleDate"].ToString());
+                                DebitDate = Convert.ToDateTime(dsDebit.Tables[0].Rows[rnDebit]["TransDate"].ToString());
+                                lDebit = Convert.ToDouble(dsDebit.Tables[0].Rows[rnDebit]["Debit"].ToString());
+                                lSeasonId = Convert.ToInt32(dsDebit.Tables[0].Rows[rnDebit]["SeasonId"].ToString());
+                                lLoanType = Convert.ToInt32(dsDebit.Tables[0].Rows[rnDebit]["LoanType"].ToString());
+                                lLoanName = Convert.ToString(dsDebit.Tables[0].Rows[rnDebit]["LoanName"].ToString());
                                 rnLoop = rnLoop - 1;
                             }
                             else
@@ -678,140 +678,140 @@ namespace InterestSubvention
                                 break;
                             }
                         }
-                        else if (lnCarryOverBalance > 0 && rnLoop > 0 && rnCredit < intCreditCount - 1)
+                        else if (balanceAmt > 0 && rnLoop > 0 && rnCredit < intCreditCount - 1)
                         {
                             rnCredit = rnCredit + 1;
-                            lnCredit = 0;
-                            lnDebit = lnCarryOverBalance;
-                            EndDate = Convert.ToDateTime(ds_Credit.Tables[0].Rows[rnCredit]["EligibleDate"].ToString());
-                            lnCredit = Convert.ToDouble(ds_Credit.Tables[0].Rows[rnCredit]["Credit"].ToString());
+                            lCreditAmt = 0;
+                            lDebit = balanceAmt;
+                            EndDate = Convert.ToDateTime(dsCredit.Tables[0].Rows[rnCredit]["EligibleDate"].ToString());
+                            lCreditAmt = Convert.ToDouble(dsCredit.Tables[0].Rows[rnCredit]["Credit"].ToString());
                             rnLoop = rnLoop - 1;
                         }
-                        else if (lnCarryOverBalance > 0 && rnLoop > 0)
+                        else if (balanceAmt > 0 && rnLoop > 0)
                         {
-                            lnCredit = 0;
-                            lnDebit = 0;
+                            lCreditAmt = 0;
+                            lDebit = 0;
 
-                            if (lnSeasonId == 1 && lnLoanType == 7 && lnLoanName == "KCCNonEligible")
+                            if (lSeasonId == 1 && lLoanType == 7 && lLoanName == "KCCNonEligible")
                             {
                                 EndDate = Common.KCCKharifDueDate;
                             }
-                            else if (lnSeasonId == 2 && lnLoanType == 7 && lnLoanName == "KCCNonEligible")
+                            else if (lSeasonId == 2 && lLoanType == 7 && lLoanName == "KCCNonEligible")
                             {
                                 EndDate = Common.KCCRabiDueDate;
                             }
-                            else if (lnSeasonId == 1 && lnLoanType == 7 && lnLoanName == "DairyNonEligible")
+                            else if (lSeasonId == 1 && lLoanType == 7 && lLoanName == "DairyNonEligible")
                             {
                                 EndDate = Common.DairyKharifDueDate;
                             }
-                            else if (lnSeasonId == 2 && lnLoanType == 7 && lnLoanName == "DairyNonEligible")
+                            else if (lSeasonId == 2 && lLoanType == 7 && lLoanName == "DairyNonEligible")
                             {
                                 EndDate = Common.DairyRabiDueDate;
                             }
-                            else if (lnSeasonId == 1 && lnLoanType == 7 && lnLoanName == "FishriesNonEligible")
+                            else if (lSeasonId == 1 && lLoanType == 7 && lLoanName == "FishriesNonEligible")
                             {
                                 EndDate = Common.FishriesKharifDueDate;
                             }
-                            else if (lnSeasonId == 2 && lnLoanType == 7 && lnLoanName == "FishriesNonEligible")
+                            else if (lSeasonId == 2 && lLoanType == 7 && lLoanName == "FishriesNonEligible")
                             {
                                 EndDate = Common.FishriesRabiDueDate;
                             }
 
-                            Days =0;
-                            lnbjCredit = lnCarryOverBalance;
+                            typeLastDay =0;
+                            ProductAmount = balanceAmt;
                             rnLoop = rnLoop - 1;
-                            blnSkipBalance = true;
+                            IsDueDateEntry = true;
                         }
 
 
-                        if (!blnSkipBalance)
+                        if (!IsDueDateEntry)
                         {
-                            if (lnDebit == lnCredit)
+                            if (lDebit == lCreditAmt)
                             {
-                                lnbjDebit = lnDebit;
-                                lnCarryOverBalance = lnDebit - lnCredit;
-                                lnRemainedBalance = lnDebit - lnCredit;
-                                lnbjCredit = lnCredit;
-                                lnDebit = 0;
-                                lnCredit = 0;
+                                DebitAmount = lDebit;
+                                balanceAmt = lDebit - lCreditAmt;
+                                Excess = lDebit - lCreditAmt;
+                                ProductAmount = lCreditAmt;
+                                lDebit = 0;
+                                lCreditAmt = 0;
                             }
-                            else if (lnDebit > lnCredit)
+                            else if (lDebit > lCreditAmt)
                             {
-                                lnbjDebit = lnDebit;
-                                lnCarryOverBalance = lnDebit - lnCredit;
-                                lnbjCredit = lnCredit;
-                                lnRemainedBalance = 0;
+                                DebitAmount = lDebit;
+                                balanceAmt = lDebit - lCreditAmt;
+                                ProductAmount = lCreditAmt;
+                                Excess = 0;
                             }
-                            else if (lnDebit < lnCredit)
+                            else if (lDebit < lCreditAmt)
                             {
-                                lnbjDebit = lnDebit;
-                                lnRemainedBalance = lnCredit - lnDebit;
-                                lnbjCredit = lnDebit;
-                                lnDebit = 0;
-                                lnCarryOverBalance = 0;
+                                DebitAmount = lDebit;
+                                Excess = lCreditAmt - lDebit;
+                                ProductAmount = lDebit;
+                                lDebit = 0;
+                                balanceAmt = 0;
                             }
                         }
 
                         // The farmer status is looked up again for every period, using the season
                         // of the current drawing.
-                        lnFarmerStatus = fnCheckFarmerStatus(FarmId, lnSeasonId);
-                        if (lnTransDebitId == FarTransId)
+                        DueStatus = fnCheckFarmerStatus(FarmId, lSeasonId);
+                        if (LastFarTransId == FarTransId)
                         {
-                            lnbjDebit = 0;
+                            DebitAmount = 0;
 
                         }
 
-                        if (fnProductCalculation(FarmId, FarTransId, DebitDate, EligibleDate, lnbjDebit, EndDate, lnbjCredit, lnCarryOverBalance, lnSeasonId, lnLoanType, lnLoanName, lnVaucherNo, Days, lnFarmerStatus))
+                        if (fnProductCalculation(FarmId, FarTransId, DebitDate, EligibleDate, DebitAmount, EndDate, ProductAmount, balanceAmt, lSeasonId, lLoanType, lLoanName, SamarthanMulyMark, typeLastDay, DueStatus))
                         {
-                            lnTransDebitId = FarTransId;
-                            if (rnDebit == intDebitCount - 1 && rnCredit == intCreditCount - 1 && lnCarryOverBalance == 0)
+                            LastFarTransId = FarTransId;
+                            if (rnDebit == intDebitCount - 1 && rnCredit == intCreditCount - 1 && balanceAmt == 0)
                             {
-                                rnLoop = row;
+                                rnLoop = LoopCount;
                                 break;
                             }
-                            else if (rnDebit == intDebitCount - 1 && rnCredit == intCreditCount - 1 && lnCarryOverBalance > 0)
+                            else if (rnDebit == intDebitCount - 1 && rnCredit == intCreditCount - 1 && balanceAmt > 0)
                             {
 
-                                lnbjCredit = lnCarryOverBalance;
-                                if (lnSeasonId == 1 && lnLoanType == 7 && lnLoanName == "KCCNonEligible")
+                                ProductAmount = balanceAmt;
+                                if (lSeasonId == 1 && lLoanType == 7 && lLoanName == "KCCNonEligible")
                                 {
                                     EndDate = Common.KCCKharifDueDate;
                                 }
-                                else if (lnSeasonId == 2 && lnLoanType == 7 && lnLoanName == "KCCNonEligible")
+                                else if (lSeasonId == 2 && lLoanType == 7 && lLoanName == "KCCNonEligible")
                                 {
                                     EndDate = Common.KCCRabiDueDate;
                                 }
-                                else if (lnSeasonId == 1 && lnLoanType == 7 && lnLoanName == "DairyNonEligible")
+                                else if (lSeasonId == 1 && lLoanType == 7 && lLoanName == "DairyNonEligible")
                                 {
                                     EndDate = Common.DairyKharifDueDate;
                                 }
-                                else if (lnSeasonId == 2 && lnLoanType == 7 && lnLoanName == "DairyNonEligible")
+                                else if (lSeasonId == 2 && lLoanType == 7 && lLoanName == "DairyNonEligible")
                                 {
                                     EndDate = Common.DairyRabiDueDate;
                                 }
-                                else if (lnSeasonId == 1 && lnLoanType == 7 && lnLoanName == "FishriesNonEligible")
+                                else if (lSeasonId == 1 && lLoanType == 7 && lLoanName == "FishriesNonEligible")
                                 {
                                     EndDate = Common.FishriesKharifDueDate;
                                 }
-                                else if (lnSeasonId == 2 && lnLoanType == 7 && lnLoanName == "FishriesNonEligible")
+                                else if (lSeasonId == 2 && lLoanType == 7 && lLoanName == "FishriesNonEligible")
                                 {
                                     EndDate = Common.FishriesRabiDueDate;
                                 }
-                                lnCarryOverBalance = 0;
-                                lnRemainedBalance = 0;
-                                Days = 0;
-                                lnCredit = 0;
-                                lnDebit = 0;
+                                balanceAmt = 0;
+                                Excess = 0;
+                                typeLastDay = 0;
+                                lCreditAmt = 0;
+                                lDebit = 0;
 
-                                if (lnTransDebitId == FarTransId)
+                                if (LastFarTransId == FarTransId)
                                 {
-                                    lnbjDebit = 0;
+                                    DebitAmount = 0;
                                 }
-                                lnFarmerStatus = fnCheckFarmerStatus(FarmId, lnSeasonId);
+                                DueStatus = fnCheckFarmerStatus(FarmId, lSeasonId);
 
-                                if (fnProductCalculation(FarmId, FarTransId, DebitDate, EligibleDate, lnbjDebit, EndDate, lnbjCredit, lnbjCredit, lnSeasonId, lnLoanType, lnLoanName, lnVaucherNo, Days, lnFarmerStatus))
+                                if (fnProductCalculation(FarmId, FarTransId, DebitDate, EligibleDate, DebitAmount, EndDate, ProductAmount, ProductAmount, lSeasonId, lLoanType, lLoanName, SamarthanMulyMark, typeLastDay, DueStatus))
                                 {
-                                    rnLoop = row;
+                                    rnLoop = LoopCount;
                                     break;
                                 }
                             }
@@ -826,84 +826,84 @@ namespace InterestSubvention
                 {
                     int rnDebit = 0;  //For Debit Row Index
 
-                    lnDebit = 0;
+                    lDebit = 0;
 
-                    FarTransId = Convert.ToInt32(ds_Debit.Tables[0].Rows[rnDebit]["FarTransId"].ToString());
-                    EligibleDate = Convert.ToDateTime(ds_Debit.Tables[0].Rows[rnDebit]["EligibleDate"].ToString());
-                    DebitDate = Convert.ToDateTime(ds_Debit.Tables[0].Rows[rnDebit]["TransDate"].ToString());
-                    lnDebit = Convert.ToDouble(ds_Debit.Tables[0].Rows[rnDebit]["Debit"].ToString());
+                    FarTransId = Convert.ToInt32(dsDebit.Tables[0].Rows[rnDebit]["FarTransId"].ToString());
+                    EligibleDate = Convert.ToDateTime(dsDebit.Tables[0].Rows[rnDebit]["EligibleDate"].ToString());
+                    DebitDate = Convert.ToDateTime(dsDebit.Tables[0].Rows[rnDebit]["TransDate"].ToString());
+                    lDebit = Convert.ToDouble(dsDebit.Tables[0].Rows[rnDebit]["Debit"].ToString());
 
-                    lnSeasonId = Convert.ToInt32(ds_Debit.Tables[0].Rows[rnDebit]["SeasonId"].ToString());
-                    lnLoanType = Convert.ToInt32(ds_Debit.Tables[0].Rows[rnDebit]["LoanType"].ToString());
-                    lnLoanName = Convert.ToString(ds_Debit.Tables[0].Rows[rnDebit]["LoanName"].ToString());
+                    lSeasonId = Convert.ToInt32(dsDebit.Tables[0].Rows[rnDebit]["SeasonId"].ToString());
+                    lLoanType = Convert.ToInt32(dsDebit.Tables[0].Rows[rnDebit]["LoanType"].ToString());
+                    lLoanName = Convert.ToString(dsDebit.Tables[0].Rows[rnDebit]["LoanName"].ToString());
 
-                    if (lnSeasonId == 1 && lnLoanType == 7 && lnLoanName == "KCCNonEligible")
+                    if (lSeasonId == 1 && lLoanType == 7 && lLoanName == "KCCNonEligible")
                     {
                         EndDate = Common.KCCKharifDueDate;
                     }
-                    else if (lnSeasonId == 2 && lnLoanType == 7 && lnLoanName == "KCCNonEligible")
+                    else if (lSeasonId == 2 && lLoanType == 7 && lLoanName == "KCCNonEligible")
                     {
                         EndDate = Common.KCCRabiDueDate;
                     }
-                    else if (lnSeasonId == 1 && lnLoanType == 7 && lnLoanName == "DairyNonEligible")
+                    else if (lSeasonId == 1 && lLoanType == 7 && lLoanName == "DairyNonEligible")
                     {
                         EndDate = Common.DairyKharifDueDate;
                     }
-                    else if (lnSeasonId == 2 && lnLoanType == 7 && lnLoanName == "DairyNonEligible")
+                    else if (lSeasonId == 2 && lLoanType == 7 && lLoanName == "DairyNonEligible")
                     {
                         EndDate = Common.DairyRabiDueDate;
                     }
-                    else if (lnSeasonId == 1 && lnLoanType == 7 && lnLoanName == "FishriesNonEligible")
+                    else if (lSeasonId == 1 && lLoanType == 7 && lLoanName == "FishriesNonEligible")
                     {
                         EndDate = Common.FishriesKharifDueDate;
                     }
-                    else if (lnSeasonId == 2 && lnLoanType == 7 && lnLoanName == "FishriesNonEligible")
+                    else if (lSeasonId == 2 && lLoanType == 7 && lLoanName == "FishriesNonEligible")
                     {
                         EndDate = Common.FishriesRabiDueDate;
                     }
 
 
-                    // Here row equals intDebitCount. rnDebit moves forward only when the
+                    // Here LoopCount equals intDebitCount. rnDebit moves forward only when the
                     // calculation returns true, so a false result repeats the same row.
-                    while (rnDebit < row)
+                    while (rnDebit < LoopCount)
                     {
-                        FarTransId = Convert.ToInt32(ds_Debit.Tables[0].Rows[rnDebit]["FarTransId"].ToString());
-                        EligibleDate = Convert.ToDateTime(ds_Debit.Tables[0].Rows[rnDebit]["EligibleDate"].ToString());
-                        DebitDate = Convert.ToDateTime(ds_Debit.Tables[0].Rows[rnDebit]["TransDate"].ToString());
-                        lnDebit = Convert.ToDouble(ds_Debit.Tables[0].Rows[rnDebit]["Debit"].ToString());
+                        FarTransId = Convert.ToInt32(dsDebit.Tables[0].Rows[rnDebit]["FarTransId"].ToString());
+                        EligibleDate = Convert.ToDateTime(dsDebit.Tables[0].Rows[rnDebit]["EligibleDate"].ToString());
+                        DebitDate = Convert.ToDateTime(dsDebit.Tables[0].Rows[rnDebit]["TransDate"].ToString());
+                        lDebit = Convert.ToDouble(dsDebit.Tables[0].Rows[rnDebit]["Debit"].ToString());
                         // SeasonId is parsed as a 16-bit value and then widened to int. A value
                         // outside that range throws an exception.
-                        lnSeasonId = Convert.ToInt16(ds_Debit.Tables[0].Rows[rnDebit]["SeasonId"].ToString());
+                        lSeasonId = Convert.ToInt16(dsDebit.Tables[0].Rows[rnDebit]["SeasonId"].ToString());
 
-                        lnLoanType = Convert.ToInt32(ds_Debit.Tables[0].Rows[rnDebit]["LoanType"].ToString());
-                        lnLoanName = Convert.ToString(ds_Debit.Tables[0].Rows[rnDebit]["LoanName"].ToString());
+                        lLoanType = Convert.ToInt32(dsDebit.Tables[0].Rows[rnDebit]["LoanType"].ToString());
+                        lLoanName = Convert.ToString(dsDebit.Tables[0].Rows[rnDebit]["LoanName"].ToString());
 
-                        if (lnSeasonId == 1 && lnLoanType == 7 && lnLoanName == "KCCNonEligible")
+                        if (lSeasonId == 1 && lLoanType == 7 && lLoanName == "KCCNonEligible")
                         {
                             EndDate = Common.KCCKharifDueDate;
                         }
-                        else if (lnSeasonId == 2 && lnLoanType == 7 && lnLoanName == "KCCNonEligible")
+                        else if (lSeasonId == 2 && lLoanType == 7 && lLoanName == "KCCNonEligible")
                         {
                             EndDate = Common.KCCRabiDueDate;
                         }
-                        else if (lnSeasonId == 1 && lnLoanType == 7 && lnLoanName == "DairyNonEligible")
+                        else if (lSeasonId == 1 && lLoanType == 7 && lLoanName == "DairyNonEligible")
                         {
                             EndDate = Common.DairyKharifDueDate;
                         }
-                        else if (lnSeasonId == 2 && lnLoanType == 7 && lnLoanName == "DairyNonEligible")
+                        else if (lSeasonId == 2 && lLoanType == 7 && lLoanName == "DairyNonEligible")
                         {
                             EndDate = Common.DairyRabiDueDate;
                         }
-                        else if (lnSeasonId == 1 && lnLoanType == 7 && lnLoanName == "FishriesNonEligible")
+                        else if (lSeasonId == 1 && lLoanType == 7 && lLoanName == "FishriesNonEligible")
                         {
                             EndDate = Common.FishriesKharifDueDate;
                         }
-                        else if (lnSeasonId == 2 && lnLoanType == 7 && lnLoanName == "FishriesNonEligible")
+                        else if (lSeasonId == 2 && lLoanType == 7 && lLoanName == "FishriesNonEligible")
                         {
                             EndDate = Common.FishriesRabiDueDate;
                         }
 
-                        if (fnProductCalculation(FarmId, FarTransId, DebitDate, EligibleDate, lnDebit, EndDate, lnDebit, lnDebit, lnSeasonId, lnLoanType, lnLoanName, lnVaucherNo, 0, 0))
+                        if (fnProductCalculation(FarmId, FarTransId, DebitDate, EligibleDate, lDebit, EndDate, lDebit, lDebit, lSeasonId, lLoanType, lLoanName, SamarthanMulyMark, 0, 0))
                         {
                             rnDebit++;
                         }
@@ -926,8 +926,8 @@ namespace InterestSubvention
                     objConnection.Close();
                 objConnection.Dispose();
                 objCommand = null;
-                ds_Debit = null;
-                ds_Credit = null;
+                dsDebit = null;
+                dsCredit = null;
 
             }
 
