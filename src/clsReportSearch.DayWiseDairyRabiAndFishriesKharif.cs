@@ -76,7 +76,7 @@ namespace InterestSubvention
                     lDebit = Convert.ToDouble(dsDebit.Tables[0].Rows[rnLoop]["Debit"].ToString());
                     lSeasonId = Convert.ToInt32(dsDebit.Tables[0].Rows[rnLoop]["SeasonId"].ToString());
                     lLoanType = Convert.ToInt32(dsDebit.Tables[0].Rows[rnLoop]["LoanType"].ToString());
-                    lLoanName = Convert.ToString(dsDebit.Tables[0].Rows[rnLoop]["LoanName"].ToString());
+                    lLoanName = dsDebit.Tables[0].Rows[rnLoop]["LoanName"].ToString();
 
                     EndDate = Convert.ToDateTime(dsCredit.Tables[0].Rows[rnLoop]["EligibleDate"].ToString());
                     lCreditAmt = Convert.ToDouble(dsCredit.Tables[0].Rows[rnLoop]["Credit"].ToString());
@@ -105,7 +105,7 @@ namespace InterestSubvention
                                 lDebit = Convert.ToDouble(dsDebit.Tables[0].Rows[rnDebit]["Debit"].ToString());
                                 lSeasonId = Convert.ToInt32(dsDebit.Tables[0].Rows[rnDebit]["SeasonId"].ToString());
                                 lLoanType = Convert.ToInt32(dsDebit.Tables[0].Rows[rnDebit]["LoanType"].ToString());
-                                lLoanName = Convert.ToString(dsDebit.Tables[0].Rows[rnDebit]["LoanName"].ToString());
+                                lLoanName = dsDebit.Tables[0].Rows[rnDebit]["LoanName"].ToString();
                             }
                             else
                                 break;
@@ -178,7 +178,7 @@ namespace InterestSubvention
                                 lDebit = Convert.ToDouble(dsDebit.Tables[0].Rows[rnDebit]["Debit"].ToString());
                                 lSeasonId = Convert.ToInt32(dsDebit.Tables[0].Rows[rnDebit]["SeasonId"].ToString());
                                 lLoanType = Convert.ToInt32(dsDebit.Tables[0].Rows[rnDebit]["LoanType"].ToString());
-                                lLoanName = Convert.ToString(dsDebit.Tables[0].Rows[rnDebit]["LoanName"].ToString());
+                                lLoanName = dsDebit.Tables[0].Rows[rnDebit]["LoanName"].ToString();
                                 rnLoop = rnLoop - 1;
                             }
                             else
@@ -345,7 +345,7 @@ namespace InterestSubvention
                     lDebit = Convert.ToDouble(dsDebit.Tables[0].Rows[rnLoop]["Debit"].ToString());
                     lSeasonId = Convert.ToInt32(dsDebit.Tables[0].Rows[rnLoop]["SeasonId"].ToString());
                     lLoanType = Convert.ToInt32(dsDebit.Tables[0].Rows[rnLoop]["LoanType"].ToString());
-                    lLoanName = Convert.ToString(dsDebit.Tables[0].Rows[rnLoop]["LoanName"].ToString());
+                    lLoanName = dsDebit.Tables[0].Rows[rnLoop]["LoanName"].ToString();
                     // Sets the due date from the first row. The loop below recomputes it for every
                     // row anyway.
                     if (lSeasonId == (int)Common.Season.Kharif && lLoanType == (int)Common.LoanType.KCC)
@@ -382,7 +382,7 @@ namespace InterestSubvention
                         lDebit = Convert.ToDouble(dsDebit.Tables[0].Rows[rnLoop]["Debit"].ToString());
                         lSeasonId = Convert.ToInt16(dsDebit.Tables[0].Rows[rnLoop]["SeasonId"].ToString());
                         lLoanType = Convert.ToInt32(dsDebit.Tables[0].Rows[rnLoop]["LoanType"].ToString());
-                        lLoanName = Convert.ToString(dsDebit.Tables[0].Rows[rnLoop]["LoanName"].ToString());
+                        lLoanName = dsDebit.Tables[0].Rows[rnLoop]["LoanName"].ToString();
                         if (lSeasonId == (int)Common.Season.Kharif && lLoanType == (int)Common.LoanType.KCC)
                         {
                             EndDate = Common.KCCKharifDueDate;
@@ -502,7 +502,7 @@ namespace InterestSubvention
                     lDebit = Convert.ToDouble(dsDebit.Tables[0].Rows[rnLoop]["Debit"].ToString());
                     lSeasonId = Convert.ToInt32(dsDebit.Tables[0].Rows[rnLoop]["SeasonId"].ToString());
                     lLoanType = Convert.ToInt32(dsDebit.Tables[0].Rows[rnLoop]["LoanType"].ToString());
-                    lLoanName = Convert.ToString(dsDebit.Tables[0].Rows[rnLoop]["LoanName"].ToString());
+                    lLoanName = dsDebit.Tables[0].Rows[rnLoop]["LoanName"].ToString();
 
                     EndDate = Convert.ToDateTime(dsCredit.Tables[0].Rows[rnLoop]["EligibleDate"].ToString());
                     lCreditAmt = Convert.ToDouble(dsCredit.Tables[0].Rows[rnLoop]["Credit"].ToString());
@@ -526,7 +526,7 @@ namespace InterestSubvention
                                 lDebit = Convert.ToDouble(dsDebit.Tables[0].Rows[rnDebit]["Debit"].ToString());
                                 lSeasonId = Convert.ToInt32(dsDebit.Tables[0].Rows[rnDebit]["SeasonId"].ToString());
                                 lLoanType = Convert.ToInt32(dsDebit.Tables[0].Rows[rnDebit]["LoanType"].ToString());
-                                lLoanName = Convert.ToString(dsDebit.Tables[0].Rows[rnDebit]["LoanName"].ToString());
+                                lLoanName = dsDebit.Tables[0].Rows[rnDebit]["LoanName"].ToString();
                             }
                             else
                                 break;
@@ -591,7 +591,7 @@ namespace InterestSubvention
                                 lDebit = Convert.ToDouble(dsDebit.Tables[0].Rows[rnDebit]["Debit"].ToString());
                                 lSeasonId = Convert.ToInt32(dsDebit.Tables[0].Rows[rnDebit]["SeasonId"].ToString());
                                 lLoanType = Convert.ToInt32(dsDebit.Tables[0].Rows[rnDebit]["LoanType"].ToString());
-                                lLoanName = Convert.ToString(dsDebit.Tables[0].Rows[rnDebit]["LoanName"].ToString());
+                                lLoanName = dsDebit.Tables[0].Rows[rnDebit]["LoanName"].ToString();
                                 rnLoop = rnLoop - 1;
                             }
                             else
@@ -745,7 +745,7 @@ namespace InterestSubvention
                     lDebit = Convert.ToDouble(dsDebit.Tables[0].Rows[rnLoop]["Debit"].ToString());
                     lSeasonId = Convert.ToInt32(dsDebit.Tables[0].Rows[rnLoop]["SeasonId"].ToString());
                     lLoanType = Convert.ToInt32(dsDebit.Tables[0].Rows[rnLoop]["LoanType"].ToString());
-                    lLoanName = Convert.ToString(dsDebit.Tables[0].Rows[rnLoop]["LoanName"].ToString());
+                    lLoanName = dsDebit.Tables[0].Rows[rnLoop]["LoanName"].ToString();
                     if (lSeasonId == (int)Common.Season.Kharif && lLoanType == (int)Common.LoanType.KCC)
                     {
                         EndDate = Common.KCCKharifDueDate;
@@ -780,7 +780,7 @@ namespace InterestSubvention
                         lDebit = Convert.ToDouble(dsDebit.Tables[0].Rows[rnLoop]["Debit"].ToString());
                         lSeasonId = Convert.ToInt16(dsDebit.Tables[0].Rows[rnLoop]["SeasonId"].ToString());
                         lLoanType = Convert.ToInt32(dsDebit.Tables[0].Rows[rnLoop]["LoanType"].ToString());
-                        lLoanName = Convert.ToString(dsDebit.Tables[0].Rows[rnLoop]["LoanName"].ToString());
+                        lLoanName = dsDebit.Tables[0].Rows[rnLoop]["LoanName"].ToString();
                         if (lSeasonId == (int)Common.Season.Kharif && lLoanType == (int)Common.LoanType.KCC)
                         {
                             EndDate = Common.KCCKharifDueDate;

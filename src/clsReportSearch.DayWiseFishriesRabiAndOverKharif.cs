@@ -103,7 +103,7 @@ namespace InterestSubvention
                     lDebit = Convert.ToDouble(dsDebit.Tables[0].Rows[rnDebit]["Debit"].ToString());
                     lSeasonId = Convert.ToInt32(dsDebit.Tables[0].Rows[rnDebit]["SeasonId"].ToString());
                     lLoanType = Convert.ToInt32(dsDebit.Tables[0].Rows[rnDebit]["LoanType"].ToString());
-                    lLoanName = Convert.ToString(dsDebit.Tables[0].Rows[rnDebit]["LoanName"].ToString());
+                    lLoanName = dsDebit.Tables[0].Rows[rnDebit]["LoanName"].ToString();
 
                     // The first repayment row is read here. rnDebit is still 0 at this point, so
                     // this is row 0 of the repayment set, matched with the first drawing.
@@ -132,7 +132,7 @@ namespace InterestSubvention
                                 lDebit = Convert.ToDouble(dsDebit.Tables[0].Rows[rnDebit]["Debit"].ToString());
                                 lSeasonId = Convert.ToInt32(dsDebit.Tables[0].Rows[rnDebit]["SeasonId"].ToString());
                                 lLoanType = Convert.ToInt32(dsDebit.Tables[0].Rows[rnDebit]["LoanType"].ToString());
-                                lLoanName = Convert.ToString(dsDebit.Tables[0].Rows[rnDebit]["LoanName"].ToString());
+                                lLoanName = dsDebit.Tables[0].Rows[rnDebit]["LoanName"].ToString();
                             }
                             else
                             {
@@ -158,27 +158,27 @@ namespace InterestSubvention
 
                                 // The due date depends on season id (1 or 2) and loan type (1 to
                                 // 3). For any other pair, EndDate keeps its earlier value.
-                                if (lSeasonId == 1 && lLoanType == 1)
+                                if (lSeasonId == (int)Common.Season.Kharif && lLoanType == (int)Common.LoanType.KCC)
                                 {
                                     EndDate = Common.KCCKharifDueDate;
                                 }
-                                else if (lSeasonId == 2 && lLoanType == 1)
+                                else if (lSeasonId == (int)Common.Season.Rabi && lLoanType == (int)Common.LoanType.KCC)
                                 {
                                     EndDate = Common.KCCRabiDueDate;
                                 }
-                                else if (lSeasonId == 1 && lLoanType == 2)
+                                else if (lSeasonId == (int)Common.Season.Kharif && lLoanType == (int)Common.LoanType.Dairy)
                                 {
                                     EndDate = Common.DairyKharifDueDate;
                                 }
-                                else if (lSeasonId == 2 && lLoanType == 2)
+                                else if (lSeasonId == (int)Common.Season.Rabi && lLoanType == (int)Common.LoanType.Dairy)
                                 {
                                     EndDate = Common.DairyRabiDueDate;
                                 }
-                                else if (lSeasonId == 1 && lLoanType == 3)
+                                else if (lSeasonId == (int)Common.Season.Kharif && lLoanType == (int)Common.LoanType.Fishries)
                                 {
                                     EndDate = Common.FishriesKharifDueDate;
                                 }
-                                else if (lSeasonId == 2 && lLoanType == 3)
+                                else if (lSeasonId == (int)Common.Season.Rabi && lLoanType == (int)Common.LoanType.Fishries)
                                 {
                                     EndDate = Common.FishriesRabiDueDate;
                                 }
@@ -204,7 +204,7 @@ namespace InterestSubvention
                                 lDebit = Convert.ToDouble(dsDebit.Tables[0].Rows[rnDebit]["Debit"].ToString());
                                 lSeasonId = Convert.ToInt32(dsDebit.Tables[0].Rows[rnDebit]["SeasonId"].ToString());
                                 lLoanType = Convert.ToInt32(dsDebit.Tables[0].Rows[rnDebit]["LoanType"].ToString());
-                                lLoanName = Convert.ToString(dsDebit.Tables[0].Rows[rnDebit]["LoanName"].ToString());
+                                lLoanName = dsDebit.Tables[0].Rows[rnDebit]["LoanName"].ToString();
                                 rnLoop = rnLoop - 1;
                             }
                             else
@@ -226,27 +226,27 @@ namespace InterestSubvention
                             lCreditAmt = 0;
                             lDebit = 0;
 
-                            if (lSeasonId == 1 && lLoanType == 1)
+                            if (lSeasonId == (int)Common.Season.Kharif && lLoanType == (int)Common.LoanType.KCC)
                             {
                                 EndDate = Common.KCCKharifDueDate;
                             }
-                            else if (lSeasonId == 2 && lLoanType == 1)
+                            else if (lSeasonId == (int)Common.Season.Rabi && lLoanType == (int)Common.LoanType.KCC)
                             {
                                 EndDate = Common.KCCRabiDueDate;
                             }
-                            else if (lSeasonId == 1 && lLoanType == 2)
+                            else if (lSeasonId == (int)Common.Season.Kharif && lLoanType == (int)Common.LoanType.Dairy)
                             {
                                 EndDate = Common.DairyKharifDueDate;
                             }
-                            else if (lSeasonId == 2 && lLoanType == 2)
+                            else if (lSeasonId == (int)Common.Season.Rabi && lLoanType == (int)Common.LoanType.Dairy)
                             {
                                 EndDate = Common.DairyRabiDueDate;
                             }
-                            else if (lSeasonId == 1 && lLoanType == 3)
+                            else if (lSeasonId == (int)Common.Season.Kharif && lLoanType == (int)Common.LoanType.Fishries)
                             {
                                 EndDate = Common.FishriesKharifDueDate;
                             }
-                            else if (lSeasonId == 2 && lLoanType == 3)
+                            else if (lSeasonId == (int)Common.Season.Rabi && lLoanType == (int)Common.LoanType.Fishries)
                             {
                                 EndDate = Common.FishriesRabiDueDate;
                             }
@@ -318,27 +318,27 @@ namespace InterestSubvention
                             {
 
                                 ProductAmount = balanceAmt;
-                                if (lSeasonId == 1 && lLoanType == 1)
+                                if (lSeasonId == (int)Common.Season.Kharif && lLoanType == (int)Common.LoanType.KCC)
                                 {
                                     EndDate = Common.KCCKharifDueDate;
                                 }
-                                else if (lSeasonId == 2 && lLoanType == 1)
+                                else if (lSeasonId == (int)Common.Season.Rabi && lLoanType == (int)Common.LoanType.KCC)
                                 {
                                     EndDate = Common.KCCRabiDueDate;
                                 }
-                                else if (lSeasonId == 1 && lLoanType == 2)
+                                else if (lSeasonId == (int)Common.Season.Kharif && lLoanType == (int)Common.LoanType.Dairy)
                                 {
                                     EndDate = Common.DairyKharifDueDate;
                                 }
-                                else if (lSeasonId == 2 && lLoanType == 2)
+                                else if (lSeasonId == (int)Common.Season.Rabi && lLoanType == (int)Common.LoanType.Dairy)
                                 {
                                     EndDate = Common.DairyRabiDueDate;
                                 }
-                                else if (lSeasonId == 1 && lLoanType == 3)
+                                else if (lSeasonId == (int)Common.Season.Kharif && lLoanType == (int)Common.LoanType.Fishries)
                                 {
                                     EndDate = Common.FishriesKharifDueDate;
                                 }
-                                else if (lSeasonId == 2 && lLoanType == 3)
+                                else if (lSeasonId == (int)Common.Season.Rabi && lLoanType == (int)Common.LoanType.Fishries)
                                 {
                                     EndDate = Common.FishriesRabiDueDate;
                                 }
@@ -383,29 +383,29 @@ namespace InterestSubvention
 
                     lSeasonId = Convert.ToInt32(dsDebit.Tables[0].Rows[rnDebit]["SeasonId"].ToString());
                     lLoanType = Convert.ToInt32(dsDebit.Tables[0].Rows[rnDebit]["LoanType"].ToString());
-                    lLoanName = Convert.ToString(dsDebit.Tables[0].Rows[rnDebit]["LoanName"].ToString());
+                    lLoanName = dsDebit.Tables[0].Rows[rnDebit]["LoanName"].ToString();
 
-                    if (lSeasonId == 1 && lLoanType == 1)
+                    if (lSeasonId == (int)Common.Season.Kharif && lLoanType == (int)Common.LoanType.KCC)
                     {
                         EndDate = Common.KCCKharifDueDate;
                     }
-                    else if (lSeasonId == 2 && lLoanType == 1)
+                    else if (lSeasonId == (int)Common.Season.Rabi && lLoanType == (int)Common.LoanType.KCC)
                     {
                         EndDate = Common.KCCRabiDueDate;
                     }
-                    else if (lSeasonId == 1 && lLoanType == 2)
+                    else if (lSeasonId == (int)Common.Season.Kharif && lLoanType == (int)Common.LoanType.Dairy)
                     {
                         EndDate = Common.DairyKharifDueDate;
                     }
-                    else if (lSeasonId == 2 && lLoanType == 2)
+                    else if (lSeasonId == (int)Common.Season.Rabi && lLoanType == (int)Common.LoanType.Dairy)
                     {
                         EndDate = Common.DairyRabiDueDate;
                     }
-                    else if (lSeasonId == 1 && lLoanType == 3)
+                    else if (lSeasonId == (int)Common.Season.Kharif && lLoanType == (int)Common.LoanType.Fishries)
                     {
                         EndDate = Common.FishriesKharifDueDate;
                     }
-                    else if (lSeasonId == 2 && lLoanType == 3)
+                    else if (lSeasonId == (int)Common.Season.Rabi && lLoanType == (int)Common.LoanType.Fishries)
                     {
                         EndDate = Common.FishriesRabiDueDate;
                     }
@@ -422,29 +422,29 @@ namespace InterestSubvention
                         // outside that range throws an exception.
                         lSeasonId = Convert.ToInt16(dsDebit.Tables[0].Rows[rnDebit]["SeasonId"].ToString());
                         lLoanType = Convert.ToInt32(dsDebit.Tables[0].Rows[rnDebit]["LoanType"].ToString());
-                        lLoanName = Convert.ToString(dsDebit.Tables[0].Rows[rnDebit]["LoanName"].ToString());
+                        lLoanName = dsDebit.Tables[0].Rows[rnDebit]["LoanName"].ToString();
 
-                        if (lSeasonId == 1 && lLoanType == 1)
+                        if (lSeasonId == (int)Common.Season.Kharif && lLoanType == (int)Common.LoanType.KCC)
                         {
                             EndDate = Common.KCCKharifDueDate;
                         }
-                        else if (lSeasonId == 2 && lLoanType == 1)
+                        else if (lSeasonId == (int)Common.Season.Rabi && lLoanType == (int)Common.LoanType.KCC)
                         {
                             EndDate = Common.KCCRabiDueDate;
                         }
-                        else if (lSeasonId == 1 && lLoanType == 2)
+                        else if (lSeasonId == (int)Common.Season.Kharif && lLoanType == (int)Common.LoanType.Dairy)
                         {
                             EndDate = Common.DairyKharifDueDate;
                         }
-                        else if (lSeasonId == 2 && lLoanType == 2)
+                        else if (lSeasonId == (int)Common.Season.Rabi && lLoanType == (int)Common.LoanType.Dairy)
                         {
                             EndDate = Common.DairyRabiDueDate;
                         }
-                        else if (lSeasonId == 1 && lLoanType == 3)
+                        else if (lSeasonId == (int)Common.Season.Kharif && lLoanType == (int)Common.LoanType.Fishries)
                         {
                             EndDate = Common.FishriesKharifDueDate;
                         }
-                        else if (lSeasonId == 2 && lLoanType == 3)
+                        else if (lSeasonId == (int)Common.Season.Rabi && lLoanType == (int)Common.LoanType.Fishries)
                         {
                             EndDate = Common.FishriesRabiDueDate;
                         }
@@ -575,7 +575,7 @@ namespace InterestSubvention
                     lDebit = Convert.ToDouble(dsDebit.Tables[0].Rows[rnDebit]["Debit"].ToString());
                     lSeasonId = Convert.ToInt32(dsDebit.Tables[0].Rows[rnDebit]["SeasonId"].ToString());
                     lLoanType = Convert.ToInt32(dsDebit.Tables[0].Rows[rnDebit]["LoanType"].ToString());
-                    lLoanName = Convert.ToString(dsDebit.Tables[0].Rows[rnDebit]["LoanName"].ToString());
+                    lLoanName = dsDebit.Tables[0].Rows[rnDebit]["LoanName"].ToString();
 
                     // The first repayment row is read here. rnDebit is still 0 at this point, so
                     // this is row 0 of the repayment set, matched with the first drawing.
@@ -601,7 +601,7 @@ namespace InterestSubvention
                                 lDebit = Convert.ToDouble(dsDebit.Tables[0].Rows[rnDebit]["Debit"].ToString());
                                 lSeasonId = Convert.ToInt32(dsDebit.Tables[0].Rows[rnDebit]["SeasonId"].ToString());
                                 lLoanType = Convert.ToInt32(dsDebit.Tables[0].Rows[rnDebit]["LoanType"].ToString());
-                                lLoanName = Convert.ToString(dsDebit.Tables[0].Rows[rnDebit]["LoanName"].ToString());
+                                lLoanName = dsDebit.Tables[0].Rows[rnDebit]["LoanName"].ToString();
                             }
                             else
                             {
@@ -624,27 +624,27 @@ namespace InterestSubvention
                                 // Loan type 7 rows pick their due date by LoanName as well as
                                 // season. A name outside the six pairs tested leaves EndDate at
                                 // its earlier value.
-                                if (lSeasonId == 1 && lLoanType == 7 && lLoanName == "KCCNonEligible")
+                                if (lSeasonId == (int)Common.Season.Kharif && lLoanType == 7 && lLoanName == "KCCNonEligible")
                                 {
                                     EndDate = Common.KCCKharifDueDate;
                                 }
-                                else if (lSeasonId == 2 && lLoanType == 7 && lLoanName == "KCCNonEligible")
+                                else if (lSeasonId == (int)Common.Season.Rabi && lLoanType == 7 && lLoanName == "KCCNonEligible")
                                 {
                                     EndDate = Common.KCCRabiDueDate;
                                 }
-                                else if (lSeasonId == 1 && lLoanType == 7 && lLoanName == "DairyNonEligible")
+                                else if (lSeasonId == (int)Common.Season.Kharif && lLoanType == 7 && lLoanName == "DairyNonEligible")
                                 {
                                     EndDate = Common.DairyKharifDueDate;
                                 }
-                                else if (lSeasonId == 2 && lLoanType == 7 && lLoanName == "DairyNonEligible")
+                                else if (lSeasonId == (int)Common.Season.Rabi && lLoanType == 7 && lLoanName == "DairyNonEligible")
                                 {
                                     EndDate = Common.DairyRabiDueDate;
                                 }
-                                else if (lSeasonId == 1 && lLoanType == 7 && lLoanName == "FishriesNonEligible")
+                                else if (lSeasonId == (int)Common.Season.Kharif && lLoanType == 7 && lLoanName == "FishriesNonEligible")
                                 {
                                     EndDate = Common.FishriesKharifDueDate;
                                 }
-                                else if (lSeasonId == 2 && lLoanType == 7 && lLoanName == "FishriesNonEligible")
+                                else if (lSeasonId == (int)Common.Season.Rabi && lLoanType == 7 && lLoanName == "FishriesNonEligible")
                                 {
                                     EndDate = Common.FishriesRabiDueDate;
                                 }
@@ -670,7 +670,7 @@ namespace InterestSubvention
                                 lDebit = Convert.ToDouble(dsDebit.Tables[0].Rows[rnDebit]["Debit"].ToString());
                                 lSeasonId = Convert.ToInt32(dsDebit.Tables[0].Rows[rnDebit]["SeasonId"].ToString());
                                 lLoanType = Convert.ToInt32(dsDebit.Tables[0].Rows[rnDebit]["LoanType"].ToString());
-                                lLoanName = Convert.ToString(dsDebit.Tables[0].Rows[rnDebit]["LoanName"].ToString());
+                                lLoanName = dsDebit.Tables[0].Rows[rnDebit]["LoanName"].ToString();
                                 rnLoop = rnLoop - 1;
                             }
                             else
@@ -692,27 +692,27 @@ namespace InterestSubvention
                             lCreditAmt = 0;
                             lDebit = 0;
 
-                            if (lSeasonId == 1 && lLoanType == 7 && lLoanName == "KCCNonEligible")
+                            if (lSeasonId == (int)Common.Season.Kharif && lLoanType == 7 && lLoanName == "KCCNonEligible")
                             {
                                 EndDate = Common.KCCKharifDueDate;
                             }
-                            else if (lSeasonId == 2 && lLoanType == 7 && lLoanName == "KCCNonEligible")
+                            else if (lSeasonId == (int)Common.Season.Rabi && lLoanType == 7 && lLoanName == "KCCNonEligible")
                             {
                                 EndDate = Common.KCCRabiDueDate;
                             }
-                            else if (lSeasonId == 1 && lLoanType == 7 && lLoanName == "DairyNonEligible")
+                            else if (lSeasonId == (int)Common.Season.Kharif && lLoanType == 7 && lLoanName == "DairyNonEligible")
                             {
                                 EndDate = Common.DairyKharifDueDate;
                             }
-                            else if (lSeasonId == 2 && lLoanType == 7 && lLoanName == "DairyNonEligible")
+                            else if (lSeasonId == (int)Common.Season.Rabi && lLoanType == 7 && lLoanName == "DairyNonEligible")
                             {
                                 EndDate = Common.DairyRabiDueDate;
                             }
-                            else if (lSeasonId == 1 && lLoanType == 7 && lLoanName == "FishriesNonEligible")
+                            else if (lSeasonId == (int)Common.Season.Kharif && lLoanType == 7 && lLoanName == "FishriesNonEligible")
                             {
                                 EndDate = Common.FishriesKharifDueDate;
                             }
-                            else if (lSeasonId == 2 && lLoanType == 7 && lLoanName == "FishriesNonEligible")
+                            else if (lSeasonId == (int)Common.Season.Rabi && lLoanType == 7 && lLoanName == "FishriesNonEligible")
                             {
                                 EndDate = Common.FishriesRabiDueDate;
                             }
@@ -773,27 +773,27 @@ namespace InterestSubvention
                             {
 
                                 ProductAmount = balanceAmt;
-                                if (lSeasonId == 1 && lLoanType == 7 && lLoanName == "KCCNonEligible")
+                                if (lSeasonId == (int)Common.Season.Kharif && lLoanType == 7 && lLoanName == "KCCNonEligible")
                                 {
                                     EndDate = Common.KCCKharifDueDate;
                                 }
-                                else if (lSeasonId == 2 && lLoanType == 7 && lLoanName == "KCCNonEligible")
+                                else if (lSeasonId == (int)Common.Season.Rabi && lLoanType == 7 && lLoanName == "KCCNonEligible")
                                 {
                                     EndDate = Common.KCCRabiDueDate;
                                 }
-                                else if (lSeasonId == 1 && lLoanType == 7 && lLoanName == "DairyNonEligible")
+                                else if (lSeasonId == (int)Common.Season.Kharif && lLoanType == 7 && lLoanName == "DairyNonEligible")
                                 {
                                     EndDate = Common.DairyKharifDueDate;
                                 }
-                                else if (lSeasonId == 2 && lLoanType == 7 && lLoanName == "DairyNonEligible")
+                                else if (lSeasonId == (int)Common.Season.Rabi && lLoanType == 7 && lLoanName == "DairyNonEligible")
                                 {
                                     EndDate = Common.DairyRabiDueDate;
                                 }
-                                else if (lSeasonId == 1 && lLoanType == 7 && lLoanName == "FishriesNonEligible")
+                                else if (lSeasonId == (int)Common.Season.Kharif && lLoanType == 7 && lLoanName == "FishriesNonEligible")
                                 {
                                     EndDate = Common.FishriesKharifDueDate;
                                 }
-                                else if (lSeasonId == 2 && lLoanType == 7 && lLoanName == "FishriesNonEligible")
+                                else if (lSeasonId == (int)Common.Season.Rabi && lLoanType == 7 && lLoanName == "FishriesNonEligible")
                                 {
                                     EndDate = Common.FishriesRabiDueDate;
                                 }
@@ -835,29 +835,29 @@ namespace InterestSubvention
 
                     lSeasonId = Convert.ToInt32(dsDebit.Tables[0].Rows[rnDebit]["SeasonId"].ToString());
                     lLoanType = Convert.ToInt32(dsDebit.Tables[0].Rows[rnDebit]["LoanType"].ToString());
-                    lLoanName = Convert.ToString(dsDebit.Tables[0].Rows[rnDebit]["LoanName"].ToString());
+                    lLoanName = dsDebit.Tables[0].Rows[rnDebit]["LoanName"].ToString();
 
-                    if (lSeasonId == 1 && lLoanType == 7 && lLoanName == "KCCNonEligible")
+                    if (lSeasonId == (int)Common.Season.Kharif && lLoanType == 7 && lLoanName == "KCCNonEligible")
                     {
                         EndDate = Common.KCCKharifDueDate;
                     }
-                    else if (lSeasonId == 2 && lLoanType == 7 && lLoanName == "KCCNonEligible")
+                    else if (lSeasonId == (int)Common.Season.Rabi && lLoanType == 7 && lLoanName == "KCCNonEligible")
                     {
                         EndDate = Common.KCCRabiDueDate;
                     }
-                    else if (lSeasonId == 1 && lLoanType == 7 && lLoanName == "DairyNonEligible")
+                    else if (lSeasonId == (int)Common.Season.Kharif && lLoanType == 7 && lLoanName == "DairyNonEligible")
                     {
                         EndDate = Common.DairyKharifDueDate;
                     }
-                    else if (lSeasonId == 2 && lLoanType == 7 && lLoanName == "DairyNonEligible")
+                    else if (lSeasonId == (int)Common.Season.Rabi && lLoanType == 7 && lLoanName == "DairyNonEligible")
                     {
                         EndDate = Common.DairyRabiDueDate;
                     }
-                    else if (lSeasonId == 1 && lLoanType == 7 && lLoanName == "FishriesNonEligible")
+                    else if (lSeasonId == (int)Common.Season.Kharif && lLoanType == 7 && lLoanName == "FishriesNonEligible")
                     {
                         EndDate = Common.FishriesKharifDueDate;
                     }
-                    else if (lSeasonId == 2 && lLoanType == 7 && lLoanName == "FishriesNonEligible")
+                    else if (lSeasonId == (int)Common.Season.Rabi && lLoanType == 7 && lLoanName == "FishriesNonEligible")
                     {
                         EndDate = Common.FishriesRabiDueDate;
                     }
@@ -876,29 +876,29 @@ namespace InterestSubvention
                         lSeasonId = Convert.ToInt16(dsDebit.Tables[0].Rows[rnDebit]["SeasonId"].ToString());
 
                         lLoanType = Convert.ToInt32(dsDebit.Tables[0].Rows[rnDebit]["LoanType"].ToString());
-                        lLoanName = Convert.ToString(dsDebit.Tables[0].Rows[rnDebit]["LoanName"].ToString());
+                        lLoanName = dsDebit.Tables[0].Rows[rnDebit]["LoanName"].ToString();
 
-                        if (lSeasonId == 1 && lLoanType == 7 && lLoanName == "KCCNonEligible")
+                        if (lSeasonId == (int)Common.Season.Kharif && lLoanType == 7 && lLoanName == "KCCNonEligible")
                         {
                             EndDate = Common.KCCKharifDueDate;
                         }
-                        else if (lSeasonId == 2 && lLoanType == 7 && lLoanName == "KCCNonEligible")
+                        else if (lSeasonId == (int)Common.Season.Rabi && lLoanType == 7 && lLoanName == "KCCNonEligible")
                         {
                             EndDate = Common.KCCRabiDueDate;
                         }
-                        else if (lSeasonId == 1 && lLoanType == 7 && lLoanName == "DairyNonEligible")
+                        else if (lSeasonId == (int)Common.Season.Kharif && lLoanType == 7 && lLoanName == "DairyNonEligible")
                         {
                             EndDate = Common.DairyKharifDueDate;
                         }
-                        else if (lSeasonId == 2 && lLoanType == 7 && lLoanName == "DairyNonEligible")
+                        else if (lSeasonId == (int)Common.Season.Rabi && lLoanType == 7 && lLoanName == "DairyNonEligible")
                         {
                             EndDate = Common.DairyRabiDueDate;
                         }
-                        else if (lSeasonId == 1 && lLoanType == 7 && lLoanName == "FishriesNonEligible")
+                        else if (lSeasonId == (int)Common.Season.Kharif && lLoanType == 7 && lLoanName == "FishriesNonEligible")
                         {
                             EndDate = Common.FishriesKharifDueDate;
                         }
-                        else if (lSeasonId == 2 && lLoanType == 7 && lLoanName == "FishriesNonEligible")
+                        else if (lSeasonId == (int)Common.Season.Rabi && lLoanType == 7 && lLoanName == "FishriesNonEligible")
                         {
                             EndDate = Common.FishriesRabiDueDate;
                         }

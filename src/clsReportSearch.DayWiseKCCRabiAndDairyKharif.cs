@@ -98,7 +98,7 @@ namespace InterestSubvention
                     lDebit = Convert.ToDouble(dsDebit.Tables[0].Rows[rnLoop]["Debit"].ToString());
                     lSeasonId = Convert.ToInt32(dsDebit.Tables[0].Rows[rnLoop]["SeasonId"].ToString());
                     lLoanType = Convert.ToInt32(dsDebit.Tables[0].Rows[rnLoop]["LoanType"].ToString());
-                    lLoanName = Convert.ToString(dsDebit.Tables[0].Rows[rnLoop]["LoanName"].ToString());
+                    lLoanName = dsDebit.Tables[0].Rows[rnLoop]["LoanName"].ToString();
                     EndDate = Convert.ToDateTime(dsCredit.Tables[0].Rows[rnLoop]["EligibleDate"].ToString());
                     lCreditAmt = Convert.ToDouble(dsCredit.Tables[0].Rows[rnLoop]["Credit"].ToString());
 
@@ -135,7 +135,7 @@ namespace InterestSubvention
                                 lDebit = Convert.ToDouble(dsDebit.Tables[0].Rows[rnDebit]["Debit"].ToString());
                                 lSeasonId = Convert.ToInt32(dsDebit.Tables[0].Rows[rnDebit]["SeasonId"].ToString());
                                 lLoanType = Convert.ToInt32(dsDebit.Tables[0].Rows[rnDebit]["LoanType"].ToString());
-                                lLoanName = Convert.ToString(dsDebit.Tables[0].Rows[rnDebit]["LoanName"].ToString());
+                                lLoanName = dsDebit.Tables[0].Rows[rnDebit]["LoanName"].ToString();
 
 
 
@@ -165,28 +165,28 @@ namespace InterestSubvention
                                 // The due date is chosen by season and loan type: 1 or 2 for
                                 // season and 1 to 3 for loan type. Any other pair leaves EndDate
                                 // unchanged from the last repayment read.
-                                if (lSeasonId == 1 && lLoanType == 1)
+                                if (lSeasonId == (int)Common.Season.Kharif && lLoanType == (int)Common.LoanType.KCC)
                                 {
 
                                     EndDate = Common.KCCKharifDueDate;
                                 }
-                                else if (lSeasonId == 2 && lLoanType == 1)
+                                else if (lSeasonId == (int)Common.Season.Rabi && lLoanType == (int)Common.LoanType.KCC)
                                 {
                                     EndDate = Common.KCCRabiDueDate;
                                 }
-                                else if (lSeasonId == 1 && lLoanType == 2)
+                                else if (lSeasonId == (int)Common.Season.Kharif && lLoanType == (int)Common.LoanType.Dairy)
                                 {
                                     EndDate = Common.DairyKharifDueDate;
                                 }
-                                else if (lSeasonId == 2 && lLoanType == 2)
+                                else if (lSeasonId == (int)Common.Season.Rabi && lLoanType == (int)Common.LoanType.Dairy)
                                 {
                                     EndDate =Common.DairyRabiDueDate;
                                 }
-                                else if (lSeasonId == 1 && lLoanType == 3)
+                                else if (lSeasonId == (int)Common.Season.Kharif && lLoanType == (int)Common.LoanType.Fishries)
                                 {
                                     EndDate = Common.FishriesKharifDueDate;
                                 }
-                                else if (lSeasonId == 2 && lLoanType == 3)
+                                else if (lSeasonId == (int)Common.Season.Rabi && lLoanType == (int)Common.LoanType.Fishries)
                                 {
                                     EndDate = Common.FishriesRabiDueDate;
                                 }
@@ -217,7 +217,7 @@ namespace InterestSubvention
                                 lDebit = Convert.ToDouble(dsDebit.Tables[0].Rows[rnDebit]["Debit"].ToString());
                                 lSeasonId = Convert.ToInt32(dsDebit.Tables[0].Rows[rnDebit]["SeasonId"].ToString());
                                 lLoanType = Convert.ToInt32(dsDebit.Tables[0].Rows[rnDebit]["LoanType"].ToString());
-                                lLoanName = Convert.ToString(dsDebit.Tables[0].Rows[rnDebit]["LoanName"].ToString());
+                                lLoanName = dsDebit.Tables[0].Rows[rnDebit]["LoanName"].ToString();
                                 rnLoop = rnLoop - 1;
                             }
                             else
@@ -245,27 +245,27 @@ namespace InterestSubvention
                             lCreditAmt = 0;
                             lDebit = 0;
 
-                            if (lSeasonId == 1 && lLoanType == 1)
+                            if (lSeasonId == (int)Common.Season.Kharif && lLoanType == (int)Common.LoanType.KCC)
                             {
                                 EndDate = Common.KCCKharifDueDate;
                             }
-                            else if (lSeasonId == 2 && lLoanType == 1)
+                            else if (lSeasonId == (int)Common.Season.Rabi && lLoanType == (int)Common.LoanType.KCC)
                             {
                                 EndDate =Common.KCCRabiDueDate;
                             }
-                            else if (lSeasonId == 1 && lLoanType == 2)
+                            else if (lSeasonId == (int)Common.Season.Kharif && lLoanType == (int)Common.LoanType.Dairy)
                             {
                                 EndDate = Common.DairyKharifDueDate;
                             }
-                            else if (lSeasonId == 2 && lLoanType == 2)
+                            else if (lSeasonId == (int)Common.Season.Rabi && lLoanType == (int)Common.LoanType.Dairy)
                             {
                                 EndDate =Common.DairyRabiDueDate;
                             }
-                            else if (lSeasonId == 1 && lLoanType == 3)
+                            else if (lSeasonId == (int)Common.Season.Kharif && lLoanType == (int)Common.LoanType.Fishries)
                             {
                                 EndDate =Common.FishriesKharifDueDate;
                             }
-                            else if (lSeasonId == 2 && lLoanType == 3)
+                            else if (lSeasonId == (int)Common.Season.Rabi && lLoanType == (int)Common.LoanType.Fishries)
                             {
                                 EndDate =Common.FishriesRabiDueDate;
                             }
@@ -360,28 +360,28 @@ namespace InterestSubvention
                                 // for this final due-date portion.
                                 ProductAmount = balanceAmt;
 
-                                if (lSeasonId == 1 && lLoanType == 1)
+                                if (lSeasonId == (int)Common.Season.Kharif && lLoanType == (int)Common.LoanType.KCC)
                                 {
 
                                     EndDate = Common.KCCKharifDueDate;
                                 }
-                                else if (lSeasonId == 2 && lLoanType == 1)
+                                else if (lSeasonId == (int)Common.Season.Rabi && lLoanType == (int)Common.LoanType.KCC)
                                 {
                                     EndDate = Common.KCCRabiDueDate;
                                 }
-                                else if (lSeasonId == 1 && lLoanType == 2)
+                                else if (lSeasonId == (int)Common.Season.Kharif && lLoanType == (int)Common.LoanType.Dairy)
                                 {
                                     EndDate = Common.DairyKharifDueDate;
                                 }
-                                else if (lSeasonId == 2 && lLoanType == 2)
+                                else if (lSeasonId == (int)Common.Season.Rabi && lLoanType == (int)Common.LoanType.Dairy)
                                 {
                                     EndDate = Common.DairyRabiDueDate;
                                 }
-                                else if (lSeasonId == 1 && lLoanType == 3)
+                                else if (lSeasonId == (int)Common.Season.Kharif && lLoanType == (int)Common.LoanType.Fishries)
                                 {
                                     EndDate = Common.FishriesKharifDueDate;
                                 }
-                                else if (lSeasonId == 2 && lLoanType == 3)
+                                else if (lSeasonId == (int)Common.Season.Rabi && lLoanType == (int)Common.LoanType.Fishries)
                                 {
                                     EndDate = Common.FishriesRabiDueDate;
                                 }
@@ -427,29 +427,29 @@ namespace InterestSubvention
                     lDebit = Convert.ToDouble(dsDebit.Tables[0].Rows[rnDebit]["Debit"].ToString());
                     lSeasonId = Convert.ToInt32(dsDebit.Tables[0].Rows[rnDebit]["SeasonId"].ToString());
                     lLoanType = Convert.ToInt32(dsDebit.Tables[0].Rows[rnDebit]["LoanType"].ToString());
-                    lLoanName = Convert.ToString(dsDebit.Tables[0].Rows[rnDebit]["LoanName"].ToString());
-                    if (lSeasonId == 1 && lLoanType == 1)
+                    lLoanName = dsDebit.Tables[0].Rows[rnDebit]["LoanName"].ToString();
+                    if (lSeasonId == (int)Common.Season.Kharif && lLoanType == (int)Common.LoanType.KCC)
                     {
 
                         EndDate = Common.KCCKharifDueDate;
                     }
-                    else if (lSeasonId == 2 && lLoanType == 1)
+                    else if (lSeasonId == (int)Common.Season.Rabi && lLoanType == (int)Common.LoanType.KCC)
                     {
                         EndDate =Common.KCCRabiDueDate;
                     }
-                    else if (lSeasonId == 1 && lLoanType == 2)
+                    else if (lSeasonId == (int)Common.Season.Kharif && lLoanType == (int)Common.LoanType.Dairy)
                     {
                         EndDate = Common.DairyKharifDueDate;
                     }
-                    else if (lSeasonId == 2 && lLoanType == 2)
+                    else if (lSeasonId == (int)Common.Season.Rabi && lLoanType == (int)Common.LoanType.Dairy)
                     {
                         EndDate = Common.DairyRabiDueDate;
                     }
-                    else if (lSeasonId == 1 && lLoanType == 3)
+                    else if (lSeasonId == (int)Common.Season.Kharif && lLoanType == (int)Common.LoanType.Fishries)
                     {
                         EndDate = Common.FishriesKharifDueDate;
                     }
-                    else if (lSeasonId == 2 && lLoanType == 3)
+                    else if (lSeasonId == (int)Common.Season.Rabi && lLoanType == (int)Common.LoanType.Fishries)
                     {
                         EndDate = Common.FishriesRabiDueDate;
                     }
@@ -466,30 +466,30 @@ namespace InterestSubvention
                         lDebit = Convert.ToDouble(dsDebit.Tables[0].Rows[rnDebit]["Debit"].ToString());
                         lSeasonId = Convert.ToInt16(dsDebit.Tables[0].Rows[rnDebit]["SeasonId"].ToString());
                         lLoanType = Convert.ToInt32(dsDebit.Tables[0].Rows[rnDebit]["LoanType"].ToString());
-                        lLoanName = Convert.ToString(dsDebit.Tables[0].Rows[rnDebit]["LoanName"].ToString());
+                        lLoanName = dsDebit.Tables[0].Rows[rnDebit]["LoanName"].ToString();
 
-                        if (lSeasonId == 1 && lLoanType == 1)
+                        if (lSeasonId == (int)Common.Season.Kharif && lLoanType == (int)Common.LoanType.KCC)
                         {
 
                             EndDate = Common.KCCKharifDueDate;
                         }
-                        else if (lSeasonId == 2 && lLoanType == 1)
+                        else if (lSeasonId == (int)Common.Season.Rabi && lLoanType == (int)Common.LoanType.KCC)
                         {
                             EndDate =Common.KCCRabiDueDate;
                         }
-                        else if (lSeasonId == 1 && lLoanType == 2)
+                        else if (lSeasonId == (int)Common.Season.Kharif && lLoanType == (int)Common.LoanType.Dairy)
                         {
                             EndDate =Common.DairyKharifDueDate;
                         }
-                        else if (lSeasonId == 2 && lLoanType == 2)
+                        else if (lSeasonId == (int)Common.Season.Rabi && lLoanType == (int)Common.LoanType.Dairy)
                         {
                             EndDate = Common.DairyRabiDueDate;
                         }
-                        else if (lSeasonId == 1 && lLoanType == 3)
+                        else if (lSeasonId == (int)Common.Season.Kharif && lLoanType == (int)Common.LoanType.Fishries)
                         {
                             EndDate =Common.FishriesKharifDueDate;
                         }
-                        else if (lSeasonId == 2 && lLoanType == 3)
+                        else if (lSeasonId == (int)Common.Season.Rabi && lLoanType == (int)Common.LoanType.Fishries)
                         {
                             EndDate = Common.FishriesRabiDueDate;
                         }
@@ -612,7 +612,7 @@ namespace InterestSubvention
                     lDebit = Convert.ToDouble(dsDebit.Tables[0].Rows[rnLoop]["Debit"].ToString());
                     lSeasonId = Convert.ToInt32(dsDebit.Tables[0].Rows[rnLoop]["SeasonId"].ToString());
                     lLoanType = Convert.ToInt32(dsDebit.Tables[0].Rows[rnLoop]["LoanType"].ToString());
-                    lLoanName = Convert.ToString(dsDebit.Tables[0].Rows[rnLoop]["LoanName"].ToString());
+                    lLoanName = dsDebit.Tables[0].Rows[rnLoop]["LoanName"].ToString();
                     EndDate = Convert.ToDateTime(dsCredit.Tables[0].Rows[rnLoop]["EligibleDate"].ToString());
                     lCreditAmt = Convert.ToDouble(dsCredit.Tables[0].Rows[rnLoop]["Credit"].ToString());
 
@@ -642,7 +642,7 @@ namespace InterestSubvention
                                 lDebit = Convert.ToDouble(dsDebit.Tables[0].Rows[rnDebit]["Debit"].ToString());
                                 lSeasonId = Convert.ToInt32(dsDebit.Tables[0].Rows[rnDebit]["SeasonId"].ToString());
                                 lLoanType = Convert.ToInt32(dsDebit.Tables[0].Rows[rnDebit]["LoanType"].ToString());
-                                lLoanName = Convert.ToString(dsDebit.Tables[0].Rows[rnDebit]["LoanName"].ToString());
+                                lLoanName = dsDebit.Tables[0].Rows[rnDebit]["LoanName"].ToString();
 
 
 
@@ -669,28 +669,28 @@ namespace InterestSubvention
                                 balanceAmt = lDebit;
 
                                 DebitAmount = lDebit;
-                                if (lSeasonId == 1 && lLoanType == 1)
+                                if (lSeasonId == (int)Common.Season.Kharif && lLoanType == (int)Common.LoanType.KCC)
                                 {
 
                                     EndDate = Common.KCCKharifDueDate;
                                 }
-                                else if (lSeasonId == 2 && lLoanType == 1)
+                                else if (lSeasonId == (int)Common.Season.Rabi && lLoanType == (int)Common.LoanType.KCC)
                                 {
                                     EndDate = Common.KCCRabiDueDate;
                                 }
-                                else if (lSeasonId == 1 && lLoanType == 2)
+                                else if (lSeasonId == (int)Common.Season.Kharif && lLoanType == (int)Common.LoanType.Dairy)
                                 {
                                     EndDate = Common.DairyKharifDueDate;
                                 }
-                                else if (lSeasonId == 2 && lLoanType == 2)
+                                else if (lSeasonId == (int)Common.Season.Rabi && lLoanType == (int)Common.LoanType.Dairy)
                                 {
                                     EndDate = Common.DairyRabiDueDate;
                                 }
-                                else if (lSeasonId == 1 && lLoanType == 3)
+                                else if (lSeasonId == (int)Common.Season.Kharif && lLoanType == (int)Common.LoanType.Fishries)
                                 {
                                     EndDate = Common.FishriesKharifDueDate;
                                 }
-                                else if (lSeasonId == 2 && lLoanType == 3)
+                                else if (lSeasonId == (int)Common.Season.Rabi && lLoanType == (int)Common.LoanType.Fishries)
                                 {
                                     EndDate = Common.FishriesRabiDueDate;
                                 }
@@ -719,7 +719,7 @@ namespace InterestSubvention
                                 lDebit = Convert.ToDouble(dsDebit.Tables[0].Rows[rnDebit]["Debit"].ToString());
                                 lSeasonId = Convert.ToInt32(dsDebit.Tables[0].Rows[rnDebit]["SeasonId"].ToString());
                                 lLoanType = Convert.ToInt32(dsDebit.Tables[0].Rows[rnDebit]["LoanType"].ToString());
-                                lLoanName = Convert.ToString(dsDebit.Tables[0].Rows[rnDebit]["LoanName"].ToString());
+                                lLoanName = dsDebit.Tables[0].Rows[rnDebit]["LoanName"].ToString();
                                 rnLoop = rnLoop - 1;
                             }
                             else
@@ -747,27 +747,27 @@ namespace InterestSubvention
                             lCreditAmt = 0;
                             lDebit = 0;
 
-                            if (lSeasonId == 1 && lLoanType == 1)
+                            if (lSeasonId == (int)Common.Season.Kharif && lLoanType == (int)Common.LoanType.KCC)
                             {
                                 EndDate = Common.KCCKharifDueDate;
                             }
-                            else if (lSeasonId == 2 && lLoanType == 1)
+                            else if (lSeasonId == (int)Common.Season.Rabi && lLoanType == (int)Common.LoanType.KCC)
                             {
                                 EndDate =Common.KCCRabiDueDate;
                             }
-                            else if (lSeasonId == 1 && lLoanType == 2)
+                            else if (lSeasonId == (int)Common.Season.Kharif && lLoanType == (int)Common.LoanType.Dairy)
                             {
                                 EndDate = Common.DairyKharifDueDate;
                             }
-                            else if (lSeasonId == 2 && lLoanType == 2)
+                            else if (lSeasonId == (int)Common.Season.Rabi && lLoanType == (int)Common.LoanType.Dairy)
                             {
                                 EndDate = Common.DairyRabiDueDate;
                             }
-                            else if (lSeasonId == 1 && lLoanType == 3)
+                            else if (lSeasonId == (int)Common.Season.Kharif && lLoanType == (int)Common.LoanType.Fishries)
                             {
                                 EndDate = Common.FishriesKharifDueDate;
                             }
-                            else if (lSeasonId == 2 && lLoanType == 3)
+                            else if (lSeasonId == (int)Common.Season.Rabi && lLoanType == (int)Common.LoanType.Fishries)
                             {
                                 EndDate = Common.FishriesRabiDueDate;
                             }
@@ -847,28 +847,28 @@ namespace InterestSubvention
 
                                 ProductAmount = balanceAmt;
 
-                                if (lSeasonId == 1 && lLoanType == 1)
+                                if (lSeasonId == (int)Common.Season.Kharif && lLoanType == (int)Common.LoanType.KCC)
                                 {
 
                                     EndDate = Common.KCCKharifDueDate;
                                 }
-                                else if (lSeasonId == 2 && lLoanType == 1)
+                                else if (lSeasonId == (int)Common.Season.Rabi && lLoanType == (int)Common.LoanType.KCC)
                                 {
                                     EndDate = Common.KCCRabiDueDate;
                                 }
-                                else if (lSeasonId == 1 && lLoanType == 2)
+                                else if (lSeasonId == (int)Common.Season.Kharif && lLoanType == (int)Common.LoanType.Dairy)
                                 {
                                     EndDate = Common.DairyKharifDueDate;
                                 }
-                                else if (lSeasonId == 2 && lLoanType == 2)
+                                else if (lSeasonId == (int)Common.Season.Rabi && lLoanType == (int)Common.LoanType.Dairy)
                                 {
                                     EndDate = Common.DairyRabiDueDate;
                                 }
-                                else if (lSeasonId == 1 && lLoanType == 3)
+                                else if (lSeasonId == (int)Common.Season.Kharif && lLoanType == (int)Common.LoanType.Fishries)
                                 {
                                     EndDate = Common.FishriesKharifDueDate;
                                 }
-                                else if (lSeasonId == 2 && lLoanType == 3)
+                                else if (lSeasonId == (int)Common.Season.Rabi && lLoanType == (int)Common.LoanType.Fishries)
                                 {
                                     EndDate = Common.FishriesRabiDueDate;
                                 }
@@ -911,29 +911,29 @@ namespace InterestSubvention
                     lDebit = Convert.ToDouble(dsDebit.Tables[0].Rows[rnDebit]["Debit"].ToString());
                     lSeasonId = Convert.ToInt32(dsDebit.Tables[0].Rows[rnDebit]["SeasonId"].ToString());
                     lLoanType = Convert.ToInt32(dsDebit.Tables[0].Rows[rnDebit]["LoanType"].ToString());
-                    lLoanName = Convert.ToString(dsDebit.Tables[0].Rows[rnDebit]["LoanName"].ToString());
-                    if (lSeasonId == 1 && lLoanType == 1)
+                    lLoanName = dsDebit.Tables[0].Rows[rnDebit]["LoanName"].ToString();
+                    if (lSeasonId == (int)Common.Season.Kharif && lLoanType == (int)Common.LoanType.KCC)
                     {
 
                         EndDate = Common.KCCKharifDueDate;
                     }
-                    else if (lSeasonId == 2 && lLoanType == 1)
+                    else if (lSeasonId == (int)Common.Season.Rabi && lLoanType == (int)Common.LoanType.KCC)
                     {
                         EndDate = Common.KCCRabiDueDate;
                     }
-                    else if (lSeasonId == 1 && lLoanType == 2)
+                    else if (lSeasonId == (int)Common.Season.Kharif && lLoanType == (int)Common.LoanType.Dairy)
                     {
                         EndDate = Common.DairyKharifDueDate;
                     }
-                    else if (lSeasonId == 2 && lLoanType == 2)
+                    else if (lSeasonId == (int)Common.Season.Rabi && lLoanType == (int)Common.LoanType.Dairy)
                     {
                         EndDate = Common.DairyRabiDueDate;
                     }
-                    else if (lSeasonId == 1 && lLoanType == 3)
+                    else if (lSeasonId == (int)Common.Season.Kharif && lLoanType == (int)Common.LoanType.Fishries)
                     {
                         EndDate = Common.FishriesKharifDueDate;
                     }
-                    else if (lSeasonId == 2 && lLoanType == 3)
+                    else if (lSeasonId == (int)Common.Season.Rabi && lLoanType == (int)Common.LoanType.Fishries)
                     {
                         EndDate = Common.FishriesRabiDueDate;
                     }
@@ -948,30 +948,30 @@ namespace InterestSubvention
                         lDebit = Convert.ToDouble(dsDebit.Tables[0].Rows[rnDebit]["Debit"].ToString());
                         lSeasonId = Convert.ToInt16(dsDebit.Tables[0].Rows[rnDebit]["SeasonId"].ToString());
                         lLoanType = Convert.ToInt32(dsDebit.Tables[0].Rows[rnDebit]["LoanType"].ToString());
-                        lLoanName = Convert.ToString(dsDebit.Tables[0].Rows[rnDebit]["LoanName"].ToString());
+                        lLoanName = dsDebit.Tables[0].Rows[rnDebit]["LoanName"].ToString();
 
-                        if (lSeasonId == 1 && lLoanType == 1)
+                        if (lSeasonId == (int)Common.Season.Kharif && lLoanType == (int)Common.LoanType.KCC)
                         {
 
                             EndDate = Common.KCCKharifDueDate;
                         }
-                        else if (lSeasonId == 2 && lLoanType == 1)
+                        else if (lSeasonId == (int)Common.Season.Rabi && lLoanType == (int)Common.LoanType.KCC)
                         {
                             EndDate = Common.KCCRabiDueDate;
                         }
-                        else if (lSeasonId == 1 && lLoanType == 2)
+                        else if (lSeasonId == (int)Common.Season.Kharif && lLoanType == (int)Common.LoanType.Dairy)
                         {
                             EndDate = Common.DairyKharifDueDate;
                         }
-                        else if (lSeasonId == 2 && lLoanType == 2)
+                        else if (lSeasonId == (int)Common.Season.Rabi && lLoanType == (int)Common.LoanType.Dairy)
                         {
                             EndDate = Common.DairyRabiDueDate;
                         }
-                        else if (lSeasonId == 1 && lLoanType == 3)
+                        else if (lSeasonId == (int)Common.Season.Kharif && lLoanType == (int)Common.LoanType.Fishries)
                         {
                             EndDate = Common.FishriesKharifDueDate;
                         }
-                        else if (lSeasonId == 2 && lLoanType == 3)
+                        else if (lSeasonId == (int)Common.Season.Rabi && lLoanType == (int)Common.LoanType.Fishries)
                         {
                             EndDate = Common.FishriesRabiDueDate;
                         }

@@ -431,7 +431,7 @@ namespace InterestSubvention
                     lDebit = Convert.ToDouble(dsDebit.Tables[0].Rows[rnLoop]["Debit"].ToString());
                     lSeasonId = Convert.ToInt32(dsDebit.Tables[0].Rows[rnLoop]["SeasonId"].ToString());
                     lLoanType = Convert.ToInt32(dsDebit.Tables[0].Rows[rnLoop]["LoanType"].ToString());
-                    lLoanName = Convert.ToString(dsDebit.Tables[0].Rows[rnLoop]["LoanName"].ToString());
+                    lLoanName = dsDebit.Tables[0].Rows[rnLoop]["LoanName"].ToString();
                     SamarthanMulyMark = Convert.ToInt32(dsDebit.Tables[0].Rows[rnLoop]["SamarthanMulyMark"].ToString());
 
                     EndDate = Convert.ToDateTime(dsCredit.Tables[0].Rows[rnCredit]["EligibleDate"].ToString());
@@ -468,7 +468,7 @@ namespace InterestSubvention
 
                                 lSeasonId = Convert.ToInt32(dsDebit.Tables[0].Rows[rnDebit]["SeasonId"].ToString());
                                 lLoanType = Convert.ToInt32(dsDebit.Tables[0].Rows[rnDebit]["LoanType"].ToString());
-                                lLoanName = Convert.ToString(dsDebit.Tables[0].Rows[rnDebit]["LoanName"].ToString());
+                                lLoanName = dsDebit.Tables[0].Rows[rnDebit]["LoanName"].ToString();
                                 SamarthanMulyMark = Convert.ToInt32(dsDebit.Tables[0].Rows[rnDebit]["SamarthanMulyMark"].ToString());
                             }
                             else
@@ -496,7 +496,7 @@ namespace InterestSubvention
                                 // Any other pair leaves EndDate as it was. The same table is
                                 // repeated in every due-date branch below, so they must be kept in
                                 // step.
-                                if (lSeasonId == 1 && lLoanType == 1)
+                                if (lSeasonId == (int)Common.Season.Kharif && lLoanType == (int)Common.LoanType.KCC)
                                 {
                                     if (SamarthanMulyMark == 1)
                                     {
@@ -507,23 +507,23 @@ namespace InterestSubvention
                                         EndDate = Common.KCCKharifDueDate;
                                     }
                                 }
-                                else if (lSeasonId == 2 && lLoanType == 1)
+                                else if (lSeasonId == (int)Common.Season.Rabi && lLoanType == (int)Common.LoanType.KCC)
                                 {
                                     EndDate = Common.KCCRabiDueDate;
                                 }
-                                else if (lSeasonId == 1 && lLoanType == 2)
+                                else if (lSeasonId == (int)Common.Season.Kharif && lLoanType == (int)Common.LoanType.Dairy)
                                 {
                                     EndDate = Common.DairyKharifDueDate;
                                 }
-                                else if (lSeasonId == 2 && lLoanType == 2)
+                                else if (lSeasonId == (int)Common.Season.Rabi && lLoanType == (int)Common.LoanType.Dairy)
                                 {
                                     EndDate = Common.DairyRabiDueDate;
                                 }
-                                else if (lSeasonId == 1 && lLoanType == 3)
+                                else if (lSeasonId == (int)Common.Season.Kharif && lLoanType == (int)Common.LoanType.Fishries)
                                 {
                                     EndDate = Common.FishriesKharifDueDate;
                                 }
-                                else if (lSeasonId == 2 && lLoanType == 3)
+                                else if (lSeasonId == (int)Common.Season.Rabi && lLoanType == (int)Common.LoanType.Fishries)
                                 {
                                     EndDate = Common.FishriesRabiDueDate;
                                 }
@@ -549,7 +549,7 @@ namespace InterestSubvention
 
                                 lSeasonId = Convert.ToInt32(dsDebit.Tables[0].Rows[rnDebit]["SeasonId"].ToString());
                                 lLoanType = Convert.ToInt32(dsDebit.Tables[0].Rows[rnDebit]["LoanType"].ToString());
-                                lLoanName = Convert.ToString(dsDebit.Tables[0].Rows[rnDebit]["LoanName"].ToString());
+                                lLoanName = dsDebit.Tables[0].Rows[rnDebit]["LoanName"].ToString();
                                 SamarthanMulyMark = Convert.ToInt32(dsDebit.Tables[0].Rows[rnDebit]["SamarthanMulyMark"].ToString());
                                 rnLoop = rnLoop - 1;
                             }
@@ -572,7 +572,7 @@ namespace InterestSubvention
                             lCreditAmt = 0;
                             lDebit = 0;
 
-                            if (lSeasonId == 1 && lLoanType == 1)
+                            if (lSeasonId == (int)Common.Season.Kharif && lLoanType == (int)Common.LoanType.KCC)
                             {
                                 if (SamarthanMulyMark == 1)
                                 {
@@ -583,23 +583,23 @@ namespace InterestSubvention
                                     EndDate = Common.KCCKharifDueDate;
                                 }
                             }
-                            else if (lSeasonId == 2 && lLoanType == 1)
+                            else if (lSeasonId == (int)Common.Season.Rabi && lLoanType == (int)Common.LoanType.KCC)
                             {
                                 EndDate = Common.KCCRabiDueDate;
                             }
-                            else if (lSeasonId == 1 && lLoanType == 2)
+                            else if (lSeasonId == (int)Common.Season.Kharif && lLoanType == (int)Common.LoanType.Dairy)
                             {
                                 EndDate = Common.DairyKharifDueDate;
                             }
-                            else if (lSeasonId == 2 && lLoanType == 2)
+                            else if (lSeasonId == (int)Common.Season.Rabi && lLoanType == (int)Common.LoanType.Dairy)
                             {
                                 EndDate = Common.DairyRabiDueDate;
                             }
-                            else if (lSeasonId == 1 && lLoanType == 3)
+                            else if (lSeasonId == (int)Common.Season.Kharif && lLoanType == (int)Common.LoanType.Fishries)
                             {
                                 EndDate = Common.FishriesKharifDueDate;
                             }
-                            else if (lSeasonId == 2 && lLoanType == 3)
+                            else if (lSeasonId == (int)Common.Season.Rabi && lLoanType == (int)Common.LoanType.Fishries)
                             {
                                 EndDate = Common.FishriesRabiDueDate;
                             }
@@ -676,7 +676,7 @@ namespace InterestSubvention
                             if (rnDebit == intDebitCount - 1 && rnCredit == intCreditCount - 1 && balanceAmt > 0)
                             {
                                 ProductAmount = balanceAmt;
-                                if (lSeasonId == 1 && lLoanType == 1)
+                                if (lSeasonId == (int)Common.Season.Kharif && lLoanType == (int)Common.LoanType.KCC)
                                 {
                                     if (SamarthanMulyMark == 1)
                                     {
@@ -687,23 +687,23 @@ namespace InterestSubvention
                                         EndDate = Common.KCCKharifDueDate;
                                     }
                                 }
-                                else if (lSeasonId == 2 && lLoanType == 1)
+                                else if (lSeasonId == (int)Common.Season.Rabi && lLoanType == (int)Common.LoanType.KCC)
                                 {
                                     EndDate = Common.KCCRabiDueDate;
                                 }
-                                else if (lSeasonId == 1 && lLoanType == 2)
+                                else if (lSeasonId == (int)Common.Season.Kharif && lLoanType == (int)Common.LoanType.Dairy)
                                 {
                                     EndDate = Common.DairyKharifDueDate;
                                 }
-                                else if (lSeasonId == 2 && lLoanType == 2)
+                                else if (lSeasonId == (int)Common.Season.Rabi && lLoanType == (int)Common.LoanType.Dairy)
                                 {
                                     EndDate = Common.DairyRabiDueDate;
                                 }
-                                else if (lSeasonId == 1 && lLoanType == 3)
+                                else if (lSeasonId == (int)Common.Season.Kharif && lLoanType == (int)Common.LoanType.Fishries)
                                 {
                                     EndDate = Common.FishriesKharifDueDate;
                                 }
-                                else if (lSeasonId == 2 && lLoanType == 3)
+                                else if (lSeasonId == (int)Common.Season.Rabi && lLoanType == (int)Common.LoanType.Fishries)
                                 {
                                     EndDate = Common.FishriesRabiDueDate;
                                 }
@@ -745,10 +745,10 @@ namespace InterestSubvention
                     lDebit = Convert.ToDouble(dsDebit.Tables[0].Rows[rnLoop]["Debit"].ToString());
                     lSeasonId = Convert.ToInt32(dsDebit.Tables[0].Rows[rnLoop]["SeasonId"].ToString());
                     lLoanType = Convert.ToInt32(dsDebit.Tables[0].Rows[rnLoop]["LoanType"].ToString());
-                    lLoanName = Convert.ToString(dsDebit.Tables[0].Rows[rnLoop]["LoanName"].ToString());
+                    lLoanName = dsDebit.Tables[0].Rows[rnLoop]["LoanName"].ToString();
                     SamarthanMulyMark = Convert.ToInt32(dsDebit.Tables[0].Rows[rnLoop]["SamarthanMulyMark"].ToString());
 
-                    if (lSeasonId == 1 && lLoanType == 1)
+                    if (lSeasonId == (int)Common.Season.Kharif && lLoanType == (int)Common.LoanType.KCC)
                     {
                         if (SamarthanMulyMark == 1)
                         {
@@ -759,24 +759,24 @@ namespace InterestSubvention
                             EndDate = Common.KCCKharifDueDate;
                         }
                     }
-                    else if (lSeasonId == 2 && lLoanType == 1)
+                    else if (lSeasonId == (int)Common.Season.Rabi && lLoanType == (int)Common.LoanType.KCC)
                     {
                         EndDate = Common.KCCRabiDueDate;
                     }
-                    else if (lSeasonId == 1 && lLoanType == 2)
+                    else if (lSeasonId == (int)Common.Season.Kharif && lLoanType == (int)Common.LoanType.Dairy)
                     {
                         EndDate = Common.DairyKharifDueDate;
                     }
-                    else if (lSeasonId == 2 && lLoanType == 2)
+                    else if (lSeasonId == (int)Common.Season.Rabi && lLoanType == (int)Common.LoanType.Dairy)
                     {
                         EndDate = Common.DairyRabiDueDate;
                     }
-                    else if (lSeasonId == 1 && lLoanType == 3)
+                    else if (lSeasonId == (int)Common.Season.Kharif && lLoanType == (int)Common.LoanType.Fishries)
                     {
                         EndDate = Common.FishriesKharifDueDate;
 
                     }
-                    else if (lSeasonId == 2 && lLoanType == 3)
+                    else if (lSeasonId == (int)Common.Season.Rabi && lLoanType == (int)Common.LoanType.Fishries)
                     {
                         EndDate = Common.FishriesRabiDueDate;
                     }
@@ -792,10 +792,10 @@ namespace InterestSubvention
 
                         lSeasonId = Convert.ToInt16(dsDebit.Tables[0].Rows[rnLoop]["SeasonId"].ToString());
                         lLoanType = Convert.ToInt32(dsDebit.Tables[0].Rows[rnLoop]["LoanType"].ToString());
-                        lLoanName = Convert.ToString(dsDebit.Tables[0].Rows[rnLoop]["LoanName"].ToString());
+                        lLoanName = dsDebit.Tables[0].Rows[rnLoop]["LoanName"].ToString();
                         SamarthanMulyMark = Convert.ToInt32(dsDebit.Tables[0].Rows[rnLoop]["SamarthanMulyMark"].ToString());
 
-                        if (lSeasonId == 1 && lLoanType == 1)
+                        if (lSeasonId == (int)Common.Season.Kharif && lLoanType == (int)Common.LoanType.KCC)
                         {
                             if (SamarthanMulyMark == 1)
                             {
@@ -806,24 +806,24 @@ namespace InterestSubvention
                                 EndDate = Common.KCCKharifDueDate;
                             }
                         }
-                        else if (lSeasonId == 2 && lLoanType == 1)
+                        else if (lSeasonId == (int)Common.Season.Rabi && lLoanType == (int)Common.LoanType.KCC)
                         {
                             EndDate = Common.KCCRabiDueDate;
                         }
-                        else if (lSeasonId == 1 && lLoanType == 2)
+                        else if (lSeasonId == (int)Common.Season.Kharif && lLoanType == (int)Common.LoanType.Dairy)
                         {
                             EndDate = Common.DairyKharifDueDate;
                         }
-                        else if (lSeasonId == 2 && lLoanType == 2)
+                        else if (lSeasonId == (int)Common.Season.Rabi && lLoanType == (int)Common.LoanType.Dairy)
                         {
                             EndDate = Common.DairyRabiDueDate;
                         }
-                        else if (lSeasonId == 1 && lLoanType == 3)
+                        else if (lSeasonId == (int)Common.Season.Kharif && lLoanType == (int)Common.LoanType.Fishries)
                         {
                             EndDate = Common.FishriesKharifDueDate;
 
                         }
-                        else if (lSeasonId == 2 && lLoanType == 3)
+                        else if (lSeasonId == (int)Common.Season.Rabi && lLoanType == (int)Common.LoanType.Fishries)
                         {
                             EndDate = Common.FishriesRabiDueDate;
                         }
