@@ -90,7 +90,7 @@ namespace InterestSubvention
                 string query = "";
                 // Only SeasonId 2 selects the Rabi check. Any other value, including 0 and values
                 // above 2, falls through to the Kharif check for season 1.
-                if (SeasonId == 2)
+                if (SeasonId == (int)Common.Season.Rabi)
                 {
                     // Lists season-2 transactions dated before the Rabi season start. The date is
                     // placed inside # delimiters as an Access date literal, so

@@ -45,7 +45,7 @@ namespace InterestSubvention
                 // 1 May gives 30.
                 Total_Days = Convert.ToInt32(EndDate.Subtract(StartDate).TotalDays);
                 string DtEnd = "2022/03/28";
-                if (SeasId == 2)
+                if (SeasId == (int)Common.Season.Rabi)
                     DtEnd = "2022/06/15";
                 DateTime LSTDay = Convert.ToDateTime(DtEnd);
                 // Only when the balance runs to the season's last day and typeLastDay is 0 is that
@@ -103,8 +103,8 @@ namespace InterestSubvention
 
                 // Collects the six-percent GOI part with every additional-day part; the second
                 // total holds the GOI two- and three-percent parts.
-                testAt = Convert.ToDouble(sixPer + sixPer1 + twoPer1 + threePer1);
-                testAt1 = Convert.ToDouble(twoPer + threePer);
+                testAt = sixPer + sixPer1 + twoPer1 + threePer1;
+                testAt1 = twoPer + threePer;
 
                 sql = "INSERT INTO [MainCalculatinInfo] ([FarmId],[FarTransId],[DebitDate],[DebitAmount],[ProdDate],[ProductAmount],[BalaceAmount],[TotalDays],[TotalProduct],[DaysGOI],[ProductGOI],[AdditionalDays],[AdditionalDaysProduct],[SeasonId],";
                 sql += "[SixPer],[TwoPer],[ThreePer],[SixPerAdd],[TwoPerAdd],[ThreePerAdd],[TestAmount1],[TestAmount2],[Remark])";
@@ -290,11 +290,11 @@ namespace InterestSubvention
         /// <summary>The due date the day-wise routines cut a loan at (a LoanType 7 loan by its name).</summary>
         private DateTime fnDueDate(int LoanType, string LoanName, int SeasonId, int SamarthanMulyMark)
         {
-            if (LoanType == 2 || LoanName == "DairyNonEligible")
-                return SeasonId == 1 ? Common.DairyKharifDueDate : Common.DairyRabiDueDate;
-            if (LoanType == 3 || LoanName == "FishriesNonEligible")
-                return SeasonId == 1 ? Common.FishriesKharifDueDate : Common.FishriesRabiDueDate;
-            if (SeasonId == 2)
+            if (LoanType == (int)Common.LoanType.Dairy || LoanName == "DairyNonEligible")
+                return SeasonId == (int)Common.Season.Kharif ? Common.DairyKharifDueDate : Common.DairyRabiDueDate;
+            if (LoanType == (int)Common.LoanType.Fishries || LoanName == "FishriesNonEligible")
+                return SeasonId == (int)Common.Season.Kharif ? Common.FishriesKharifDueDate : Common.FishriesRabiDueDate;
+            if (SeasonId == (int)Common.Season.Rabi)
                 return Common.KCCRabiDueDate;
             return SamarthanMulyMark == 1 ? Common.KCCKharifSamarthanmulyDueDate : Common.KCCKharifDueDate;
         }
