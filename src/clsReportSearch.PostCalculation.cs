@@ -77,45 +77,45 @@ namespace InterestSubvention
 
 			try
 			{
-				OleDbCommand cmdSlNo0DebitAmt_1;
-				OleDbCommand cmdSlNo0DebitAmt_2;
-				OleDbCommand cmdSlNo0DebitAmt_3;
-				OleDbCommand cmdSlNo0DebitAmt_4;
-				OleDbCommand cmdSlNo0DebitAmt_5;
+				OleDbCommand cmdDeleteKCCKharif;
+				OleDbCommand cmdDeleteKCCRabi;
+				OleDbCommand cmdDeleteDairyKharif;
+				OleDbCommand cmdDeleteDairyRabi;
+				OleDbCommand cmdDeleteFishriesKharif;
 				// Rows whose ProductAmount is NULL are set to 0 first, because the deletes below
 				// match ProductAmount=0 and a NULL would never equal 0, so those rows would
 				// survive.
-				OleDbCommand cmdSlNo0DebitAmt = new OleDbCommand("update  MainCalculatinInfo set ProductAmount=0 Where ProductAmount IS NULL", conn);
+				OleDbCommand cmdNullProductAmountTo0 = new OleDbCommand("update  MainCalculatinInfo set ProductAmount=0 Where ProductAmount IS NULL", conn);
 
 				// For each group of rows sharing FarTransId and TotalDays that has more than one
 				// row after the due date, only the row with the highest NTransID is removed, and
 				// only if both DebitAmount and ProductAmount are zero. A group of one row is never
 				// touched.
-				cmdSlNo0DebitAmt_1 = new OleDbCommand("delete from MainCalculatinInfo where DebitAmount=0 and ProductAmount=0 and NTransID in (select  MAX(NTransID) from MainCalculatinInfo where SeasonId=1 and LoanType=1 and ProdDate>#" + Common.KCCKharifDueDate + "# Group by FarTransId,TotalDays Having Count(*)>1)", conn);
-				cmdSlNo0DebitAmt_2 = new OleDbCommand("delete from MainCalculatinInfo where DebitAmount=0 and ProductAmount=0 and NTransID in (select  MAX(NTransID) from MainCalculatinInfo where SeasonId=2 and LoanType=1 and ProdDate>#" + Common.KCCRabiDueDate + "# Group by FarTransId,TotalDays Having Count(*)>1)", conn);
-				cmdSlNo0DebitAmt_3 = new OleDbCommand("delete from MainCalculatinInfo where DebitAmount=0 and ProductAmount=0 and NTransID in (select  MAX(NTransID) from MainCalculatinInfo where SeasonId=1 and LoanType=2 and ProdDate>#" + Common.DairyKharifDueDate + "# Group by FarTransId,TotalDays Having Count(*)>1)", conn);
-				cmdSlNo0DebitAmt_4 = new OleDbCommand("delete from MainCalculatinInfo where DebitAmount=0 and ProductAmount=0 and NTransID in (select  MAX(NTransID) from MainCalculatinInfo where SeasonId=2 and LoanType=2 and ProdDate>#" + Common.DairyRabiDueDate + "# Group by FarTransId,TotalDays Having Count(*)>1)", conn);
-				cmdSlNo0DebitAmt_5 = new OleDbCommand("delete from MainCalculatinInfo where DebitAmount=0 and ProductAmount=0 and NTransID in (select  MAX(NTransID) from MainCalculatinInfo where SeasonId=1 and LoanType=3 and ProdDate>#" + Common.FishriesKharifDueDate + "# Group by FarTransId,TotalDays Having Count(*)>1)", conn);
-				OleDbCommand cmdSlNo0DebitAmt_6 = new OleDbCommand("delete from MainCalculatinInfo where DebitAmount=0 and ProductAmount=0 and NTransID in (select  MAX(NTransID) from MainCalculatinInfo where SeasonId=2 and LoanType=3 and ProdDate>#" + Common.FishriesRabiDueDate + "# Group by FarTransId,TotalDays Having Count(*)>1)", conn);
+				cmdDeleteKCCKharif = new OleDbCommand("delete from MainCalculatinInfo where DebitAmount=0 and ProductAmount=0 and NTransID in (select  MAX(NTransID) from MainCalculatinInfo where SeasonId=1 and LoanType=1 and ProdDate>#" + Common.KCCKharifDueDate + "# Group by FarTransId,TotalDays Having Count(*)>1)", conn);
+				cmdDeleteKCCRabi = new OleDbCommand("delete from MainCalculatinInfo where DebitAmount=0 and ProductAmount=0 and NTransID in (select  MAX(NTransID) from MainCalculatinInfo where SeasonId=2 and LoanType=1 and ProdDate>#" + Common.KCCRabiDueDate + "# Group by FarTransId,TotalDays Having Count(*)>1)", conn);
+				cmdDeleteDairyKharif = new OleDbCommand("delete from MainCalculatinInfo where DebitAmount=0 and ProductAmount=0 and NTransID in (select  MAX(NTransID) from MainCalculatinInfo where SeasonId=1 and LoanType=2 and ProdDate>#" + Common.DairyKharifDueDate + "# Group by FarTransId,TotalDays Having Count(*)>1)", conn);
+				cmdDeleteDairyRabi = new OleDbCommand("delete from MainCalculatinInfo where DebitAmount=0 and ProductAmount=0 and NTransID in (select  MAX(NTransID) from MainCalculatinInfo where SeasonId=2 and LoanType=2 and ProdDate>#" + Common.DairyRabiDueDate + "# Group by FarTransId,TotalDays Having Count(*)>1)", conn);
+				cmdDeleteFishriesKharif = new OleDbCommand("delete from MainCalculatinInfo where DebitAmount=0 and ProductAmount=0 and NTransID in (select  MAX(NTransID) from MainCalculatinInfo where SeasonId=1 and LoanType=3 and ProdDate>#" + Common.FishriesKharifDueDate + "# Group by FarTransId,TotalDays Having Count(*)>1)", conn);
+				OleDbCommand cmdDeleteFishriesRabi = new OleDbCommand("delete from MainCalculatinInfo where DebitAmount=0 and ProductAmount=0 and NTransID in (select  MAX(NTransID) from MainCalculatinInfo where SeasonId=2 and LoanType=3 and ProdDate>#" + Common.FishriesRabiDueDate + "# Group by FarTransId,TotalDays Having Count(*)>1)", conn);
 
-				cmdSlNo0DebitAmt_1.CommandType = CommandType.Text;
-				cmdSlNo0DebitAmt_2.CommandType = CommandType.Text;
-				cmdSlNo0DebitAmt_3.CommandType = CommandType.Text;
-				cmdSlNo0DebitAmt_4.CommandType = CommandType.Text;
-				cmdSlNo0DebitAmt.CommandType = CommandType.Text;
-				cmdSlNo0DebitAmt_5.CommandType = CommandType.Text;
-				cmdSlNo0DebitAmt_6.CommandType = CommandType.Text;
+				cmdDeleteKCCKharif.CommandType = CommandType.Text;
+				cmdDeleteKCCRabi.CommandType = CommandType.Text;
+				cmdDeleteDairyKharif.CommandType = CommandType.Text;
+				cmdDeleteDairyRabi.CommandType = CommandType.Text;
+				cmdNullProductAmountTo0.CommandType = CommandType.Text;
+				cmdDeleteFishriesKharif.CommandType = CommandType.Text;
+				cmdDeleteFishriesRabi.CommandType = CommandType.Text;
 
 				if (conn.State == ConnectionState.Closed) conn.Open();
 				// The NULL-to-zero update has to run before the six deletes. Their predicates
 				// depend on ProductAmount already being 0.
-				cmdSlNo0DebitAmt.ExecuteNonQuery();
-				cmdSlNo0DebitAmt_1.ExecuteNonQuery();
-				cmdSlNo0DebitAmt_2.ExecuteNonQuery();
-				cmdSlNo0DebitAmt_3.ExecuteNonQuery();
-				cmdSlNo0DebitAmt_4.ExecuteNonQuery();
-				cmdSlNo0DebitAmt_5.ExecuteNonQuery();
-				cmdSlNo0DebitAmt_6.ExecuteNonQuery();
+				cmdNullProductAmountTo0.ExecuteNonQuery();
+				cmdDeleteKCCKharif.ExecuteNonQuery();
+				cmdDeleteKCCRabi.ExecuteNonQuery();
+				cmdDeleteDairyKharif.ExecuteNonQuery();
+				cmdDeleteDairyRabi.ExecuteNonQuery();
+				cmdDeleteFishriesKharif.ExecuteNonQuery();
+				cmdDeleteFishriesRabi.ExecuteNonQuery();
 			}
 			catch (Exception ex)
 			{
@@ -135,53 +135,53 @@ namespace InterestSubvention
 
 			try
 			{
-				OleDbCommand cmdSlNo44;
+				OleDbCommand cmdKCCKharif;
 				OleDbCommand cmdSamarthanMuly;
-				OleDbCommand cmdSlNo68_1;
-				OleDbCommand cmdSlNo88_1;
-				OleDbCommand cmdSlNo89_1;
-				OleDbCommand cmdSlNo90_1;
-				OleDbCommand cmdSlNo91_2;
-				OleDbCommand cmdSlNo92_2;
+				OleDbCommand cmdKCCRabi;
+				OleDbCommand cmdDairyKharif;
+				OleDbCommand cmdDairyRabi;
+				OleDbCommand cmdFishriesKharif;
+				OleDbCommand cmdFishriesRabi;
+				OleDbCommand cmd365Days;
 				// A row dated after the Kharif KCC due date is pulled back to that due date and
 				// treated as overdue. When AdditionalDays is NULL the credit is folded into the
 				// balance; otherwise the balance is kept as it is. The credit is then zeroed, and
 				// product and interest are recomputed on that balance.
-				cmdSlNo44 = new OleDbCommand("update MainCalculatinInfo set ProdDate=#" + Common.KCCKharifDueDate + "#,BalaceAmount=switch(AdditionalDays IS NULL,ProductAmount+BalaceAmount,AdditionalDays IS NOT NULL,BalaceAmount),ProductAmount=0,TotalProduct=TotalDays*switch(AdditionalDays IS NULL,ProductAmount+BalaceAmount,AdditionalDays IS NOT NULL,BalaceAmount),DaysGOI=TotalDays ,ProductGOI=TotalDays*switch(AdditionalDays IS NULL,ProductAmount+BalaceAmount,AdditionalDays IS NOT NULL,BalaceAmount),TwoPer=TotalDays*switch(AdditionalDays IS NULL,ProductAmount+BalaceAmount,AdditionalDays IS NOT NULL,BalaceAmount)*1.50/36500,TwoPerAdd=TotalDays*switch(AdditionalDays IS NULL,ProductAmount+BalaceAmount,AdditionalDays IS NOT NULL,BalaceAmount)*1.50/36500 , Remark='OverDues' where SeasonId=1 and LoanType=1 and ProdDate> #" + Common.KCCKharifDueDate + "# and NTransID=NTransID and SamarthanMulyMark=0", conn);
+				cmdKCCKharif = new OleDbCommand("update MainCalculatinInfo set ProdDate=#" + Common.KCCKharifDueDate + "#,BalaceAmount=switch(AdditionalDays IS NULL,ProductAmount+BalaceAmount,AdditionalDays IS NOT NULL,BalaceAmount),ProductAmount=0,TotalProduct=TotalDays*switch(AdditionalDays IS NULL,ProductAmount+BalaceAmount,AdditionalDays IS NOT NULL,BalaceAmount),DaysGOI=TotalDays ,ProductGOI=TotalDays*switch(AdditionalDays IS NULL,ProductAmount+BalaceAmount,AdditionalDays IS NOT NULL,BalaceAmount),TwoPer=TotalDays*switch(AdditionalDays IS NULL,ProductAmount+BalaceAmount,AdditionalDays IS NOT NULL,BalaceAmount)*1.50/36500,TwoPerAdd=TotalDays*switch(AdditionalDays IS NULL,ProductAmount+BalaceAmount,AdditionalDays IS NOT NULL,BalaceAmount)*1.50/36500 , Remark='OverDues' where SeasonId=1 and LoanType=1 and ProdDate> #" + Common.KCCKharifDueDate + "# and NTransID=NTransID and SamarthanMulyMark=0", conn);
 				// KCC Kharif rows flagged SamarthanMulyMark=1 use their own due date. The earlier
 				// command handles only mark 0, so each row is changed by at most one of these two
 				// statements.
 				cmdSamarthanMuly = new OleDbCommand("update MainCalculatinInfo set ProdDate=#" + Common.KCCKharifSamarthanmulyDueDate + "#,BalaceAmount=switch(AdditionalDays IS NULL,ProductAmount+BalaceAmount,AdditionalDays IS NOT NULL,BalaceAmount),ProductAmount=0,TotalProduct=TotalDays*switch(AdditionalDays IS NULL,ProductAmount+BalaceAmount,AdditionalDays IS NOT NULL,BalaceAmount),DaysGOI=TotalDays ,ProductGOI=TotalDays*switch(AdditionalDays IS NULL,ProductAmount+BalaceAmount,AdditionalDays IS NOT NULL,BalaceAmount),TwoPer=TotalDays*switch(AdditionalDays IS NULL,ProductAmount+BalaceAmount,AdditionalDays IS NOT NULL,BalaceAmount)*1.50/36500,TwoPerAdd=TotalDays*switch(AdditionalDays IS NULL,ProductAmount+BalaceAmount,AdditionalDays IS NOT NULL,BalaceAmount)*1.50/36500 , Remark='OverDues' where SeasonId=1 and LoanType=1 and ProdDate> #" + Common.KCCKharifSamarthanmulyDueDate + "# and NTransID=NTransID and SamarthanMulyMark=1", conn);
-				cmdSlNo68_1 = new OleDbCommand("update MainCalculatinInfo set ProdDate=#" + Common.KCCRabiDueDate + "#,BalaceAmount=switch(AdditionalDays IS NULL,ProductAmount+BalaceAmount,AdditionalDays IS NOT NULL,BalaceAmount),ProductAmount=0,TotalProduct=TotalDays*switch(AdditionalDays IS NULL,ProductAmount+BalaceAmount,AdditionalDays IS NOT NULL,BalaceAmount),DaysGOI=TotalDays ,ProductGOI=TotalDays*switch(AdditionalDays IS NULL,ProductAmount+BalaceAmount,AdditionalDays IS NOT NULL,BalaceAmount),TwoPer=TotalDays*switch(AdditionalDays IS NULL,ProductAmount+BalaceAmount,AdditionalDays IS NOT NULL,BalaceAmount)*1.50/36500,TwoPerAdd=TotalDays*switch(AdditionalDays IS NULL,ProductAmount+BalaceAmount,AdditionalDays IS NOT NULL,BalaceAmount)*1.50/36500 , Remark='OverDues' where SeasonId=2 and LoanType=1 and ProdDate> #" + Common.KCCRabiDueDate + "# and NTransID=NTransID", conn);
-				cmdSlNo88_1 = new OleDbCommand("update MainCalculatinInfo set ProdDate=#" + Common.DairyKharifDueDate + "#,BalaceAmount=switch(AdditionalDays IS NULL,ProductAmount+BalaceAmount,AdditionalDays IS NOT NULL,BalaceAmount),ProductAmount=0,TotalProduct=TotalDays*switch(AdditionalDays IS NULL,ProductAmount+BalaceAmount,AdditionalDays IS NOT NULL,BalaceAmount),DaysGOI=TotalDays ,ProductGOI=TotalDays*switch(AdditionalDays IS NULL,ProductAmount+BalaceAmount,AdditionalDays IS NOT NULL,BalaceAmount),TwoPer=TotalDays*switch(AdditionalDays IS NULL,ProductAmount+BalaceAmount,AdditionalDays IS NOT NULL,BalaceAmount)*1.50/36500,TwoPerAdd=TotalDays*switch(AdditionalDays IS NULL,ProductAmount+BalaceAmount,AdditionalDays IS NOT NULL,BalaceAmount)*1.50/36500 , Remark='OverDues' where SeasonId=1 and LoanType=2 and ProdDate> #" + Common.DairyKharifDueDate + "# and NTransID=NTransID", conn);
-				cmdSlNo89_1 = new OleDbCommand("update MainCalculatinInfo set ProdDate=#" + Common.DairyRabiDueDate + "#,BalaceAmount=switch(AdditionalDays IS NULL,ProductAmount+BalaceAmount,AdditionalDays IS NOT NULL,BalaceAmount),ProductAmount=0,TotalProduct=TotalDays*switch(AdditionalDays IS NULL,ProductAmount+BalaceAmount,AdditionalDays IS NOT NULL,BalaceAmount),DaysGOI=TotalDays ,ProductGOI=TotalDays*switch(AdditionalDays IS NULL,ProductAmount+BalaceAmount,AdditionalDays IS NOT NULL,BalaceAmount),TwoPer=TotalDays*switch(AdditionalDays IS NULL,ProductAmount+BalaceAmount,AdditionalDays IS NOT NULL,BalaceAmount)*1.50/36500,TwoPerAdd=TotalDays*switch(AdditionalDays IS NULL,ProductAmount+BalaceAmount,AdditionalDays IS NOT NULL,BalaceAmount)*1.50/36500 , Remark='OverDues' where SeasonId=2 and LoanType=2 and ProdDate> #" + Common.DairyRabiDueDate + "# and NTransID=NTransID", conn);
-				cmdSlNo90_1 = new OleDbCommand("update MainCalculatinInfo set ProdDate=#" + Common.FishriesKharifDueDate + "#,BalaceAmount=switch(AdditionalDays IS NULL,ProductAmount+BalaceAmount,AdditionalDays IS NOT NULL,BalaceAmount),ProductAmount=0,TotalProduct=TotalDays*switch(AdditionalDays IS NULL,ProductAmount+BalaceAmount,AdditionalDays IS NOT NULL,BalaceAmount),DaysGOI=TotalDays ,ProductGOI=TotalDays*switch(AdditionalDays IS NULL,ProductAmount+BalaceAmount,AdditionalDays IS NOT NULL,BalaceAmount),TwoPer=TotalDays*switch(AdditionalDays IS NULL,ProductAmount+BalaceAmount,AdditionalDays IS NOT NULL,BalaceAmount)*1.50/36500,TwoPerAdd=TotalDays*switch(AdditionalDays IS NULL,ProductAmount+BalaceAmount,AdditionalDays IS NOT NULL,BalaceAmount)*1.50/36500 , Remark='OverDues' where SeasonId=1 and LoanType=3 and ProdDate> #" + Common.FishriesKharifDueDate + "# and NTransID=NTransID", conn);
-				cmdSlNo91_2 = new OleDbCommand("update MainCalculatinInfo set ProdDate=#" + Common.FishriesRabiDueDate + "#,BalaceAmount=switch(AdditionalDays IS NULL,ProductAmount+BalaceAmount,AdditionalDays IS NOT NULL,BalaceAmount),ProductAmount=0,TotalProduct=TotalDays*switch(AdditionalDays IS NULL,ProductAmount+BalaceAmount,AdditionalDays IS NOT NULL,BalaceAmount),DaysGOI=TotalDays ,ProductGOI=TotalDays*switch(AdditionalDays IS NULL,ProductAmount+BalaceAmount,AdditionalDays IS NOT NULL,BalaceAmount),TwoPer=TotalDays*switch(AdditionalDays IS NULL,ProductAmount+BalaceAmount,AdditionalDays IS NOT NULL,BalaceAmount)*1.50/36500,TwoPerAdd=TotalDays*switch(AdditionalDays IS NULL,ProductAmount+BalaceAmount,AdditionalDays IS NOT NULL,BalaceAmount)*1.50/36500 , Remark='OverDues' where SeasonId=2 and LoanType=3 and ProdDate> #" + Common.FishriesRabiDueDate + "# and NTransID=NTransID", conn);
+				cmdKCCRabi = new OleDbCommand("update MainCalculatinInfo set ProdDate=#" + Common.KCCRabiDueDate + "#,BalaceAmount=switch(AdditionalDays IS NULL,ProductAmount+BalaceAmount,AdditionalDays IS NOT NULL,BalaceAmount),ProductAmount=0,TotalProduct=TotalDays*switch(AdditionalDays IS NULL,ProductAmount+BalaceAmount,AdditionalDays IS NOT NULL,BalaceAmount),DaysGOI=TotalDays ,ProductGOI=TotalDays*switch(AdditionalDays IS NULL,ProductAmount+BalaceAmount,AdditionalDays IS NOT NULL,BalaceAmount),TwoPer=TotalDays*switch(AdditionalDays IS NULL,ProductAmount+BalaceAmount,AdditionalDays IS NOT NULL,BalaceAmount)*1.50/36500,TwoPerAdd=TotalDays*switch(AdditionalDays IS NULL,ProductAmount+BalaceAmount,AdditionalDays IS NOT NULL,BalaceAmount)*1.50/36500 , Remark='OverDues' where SeasonId=2 and LoanType=1 and ProdDate> #" + Common.KCCRabiDueDate + "# and NTransID=NTransID", conn);
+				cmdDairyKharif = new OleDbCommand("update MainCalculatinInfo set ProdDate=#" + Common.DairyKharifDueDate + "#,BalaceAmount=switch(AdditionalDays IS NULL,ProductAmount+BalaceAmount,AdditionalDays IS NOT NULL,BalaceAmount),ProductAmount=0,TotalProduct=TotalDays*switch(AdditionalDays IS NULL,ProductAmount+BalaceAmount,AdditionalDays IS NOT NULL,BalaceAmount),DaysGOI=TotalDays ,ProductGOI=TotalDays*switch(AdditionalDays IS NULL,ProductAmount+BalaceAmount,AdditionalDays IS NOT NULL,BalaceAmount),TwoPer=TotalDays*switch(AdditionalDays IS NULL,ProductAmount+BalaceAmount,AdditionalDays IS NOT NULL,BalaceAmount)*1.50/36500,TwoPerAdd=TotalDays*switch(AdditionalDays IS NULL,ProductAmount+BalaceAmount,AdditionalDays IS NOT NULL,BalaceAmount)*1.50/36500 , Remark='OverDues' where SeasonId=1 and LoanType=2 and ProdDate> #" + Common.DairyKharifDueDate + "# and NTransID=NTransID", conn);
+				cmdDairyRabi = new OleDbCommand("update MainCalculatinInfo set ProdDate=#" + Common.DairyRabiDueDate + "#,BalaceAmount=switch(AdditionalDays IS NULL,ProductAmount+BalaceAmount,AdditionalDays IS NOT NULL,BalaceAmount),ProductAmount=0,TotalProduct=TotalDays*switch(AdditionalDays IS NULL,ProductAmount+BalaceAmount,AdditionalDays IS NOT NULL,BalaceAmount),DaysGOI=TotalDays ,ProductGOI=TotalDays*switch(AdditionalDays IS NULL,ProductAmount+BalaceAmount,AdditionalDays IS NOT NULL,BalaceAmount),TwoPer=TotalDays*switch(AdditionalDays IS NULL,ProductAmount+BalaceAmount,AdditionalDays IS NOT NULL,BalaceAmount)*1.50/36500,TwoPerAdd=TotalDays*switch(AdditionalDays IS NULL,ProductAmount+BalaceAmount,AdditionalDays IS NOT NULL,BalaceAmount)*1.50/36500 , Remark='OverDues' where SeasonId=2 and LoanType=2 and ProdDate> #" + Common.DairyRabiDueDate + "# and NTransID=NTransID", conn);
+				cmdFishriesKharif = new OleDbCommand("update MainCalculatinInfo set ProdDate=#" + Common.FishriesKharifDueDate + "#,BalaceAmount=switch(AdditionalDays IS NULL,ProductAmount+BalaceAmount,AdditionalDays IS NOT NULL,BalaceAmount),ProductAmount=0,TotalProduct=TotalDays*switch(AdditionalDays IS NULL,ProductAmount+BalaceAmount,AdditionalDays IS NOT NULL,BalaceAmount),DaysGOI=TotalDays ,ProductGOI=TotalDays*switch(AdditionalDays IS NULL,ProductAmount+BalaceAmount,AdditionalDays IS NOT NULL,BalaceAmount),TwoPer=TotalDays*switch(AdditionalDays IS NULL,ProductAmount+BalaceAmount,AdditionalDays IS NOT NULL,BalaceAmount)*1.50/36500,TwoPerAdd=TotalDays*switch(AdditionalDays IS NULL,ProductAmount+BalaceAmount,AdditionalDays IS NOT NULL,BalaceAmount)*1.50/36500 , Remark='OverDues' where SeasonId=1 and LoanType=3 and ProdDate> #" + Common.FishriesKharifDueDate + "# and NTransID=NTransID", conn);
+				cmdFishriesRabi = new OleDbCommand("update MainCalculatinInfo set ProdDate=#" + Common.FishriesRabiDueDate + "#,BalaceAmount=switch(AdditionalDays IS NULL,ProductAmount+BalaceAmount,AdditionalDays IS NOT NULL,BalaceAmount),ProductAmount=0,TotalProduct=TotalDays*switch(AdditionalDays IS NULL,ProductAmount+BalaceAmount,AdditionalDays IS NOT NULL,BalaceAmount),DaysGOI=TotalDays ,ProductGOI=TotalDays*switch(AdditionalDays IS NULL,ProductAmount+BalaceAmount,AdditionalDays IS NOT NULL,BalaceAmount),TwoPer=TotalDays*switch(AdditionalDays IS NULL,ProductAmount+BalaceAmount,AdditionalDays IS NOT NULL,BalaceAmount)*1.50/36500,TwoPerAdd=TotalDays*switch(AdditionalDays IS NULL,ProductAmount+BalaceAmount,AdditionalDays IS NOT NULL,BalaceAmount)*1.50/36500 , Remark='OverDues' where SeasonId=2 and LoanType=3 and ProdDate> #" + Common.FishriesRabiDueDate + "# and NTransID=NTransID", conn);
 				// Every row with exactly 365 total days gets its ProdDate set to one year after
 				// DebitDate. This runs last, so it overrides any due date written for those rows
 				// by the statements above.
-				cmdSlNo92_2 = new OleDbCommand("update MainCalculatinInfo set ProdDate=DateAdd('yyyy', 1, DebitDate) where Totaldays=365 and NTransID=NTransID", conn);
+				cmd365Days = new OleDbCommand("update MainCalculatinInfo set ProdDate=DateAdd('yyyy', 1, DebitDate) where Totaldays=365 and NTransID=NTransID", conn);
 
-				cmdSlNo44.CommandType = CommandType.Text;
+				cmdKCCKharif.CommandType = CommandType.Text;
 				cmdSamarthanMuly.CommandType = CommandType.Text;
-				cmdSlNo68_1.CommandType = CommandType.Text;
-				cmdSlNo88_1.CommandType = CommandType.Text;
-				cmdSlNo89_1.CommandType = CommandType.Text;
-				cmdSlNo90_1.CommandType = CommandType.Text;
-				cmdSlNo91_2.CommandType = CommandType.Text;
-				cmdSlNo92_2.CommandType = CommandType.Text;
+				cmdKCCRabi.CommandType = CommandType.Text;
+				cmdDairyKharif.CommandType = CommandType.Text;
+				cmdDairyRabi.CommandType = CommandType.Text;
+				cmdFishriesKharif.CommandType = CommandType.Text;
+				cmdFishriesRabi.CommandType = CommandType.Text;
+				cmd365Days.CommandType = CommandType.Text;
 
 				if (conn.State == ConnectionState.Closed) conn.Open();
 				// These commands have to run in this order. The final 365-day adjustment depends
 				// on the statements before it having finished.
-				cmdSlNo44.ExecuteNonQuery();
+				cmdKCCKharif.ExecuteNonQuery();
 				cmdSamarthanMuly.ExecuteNonQuery();
-				cmdSlNo68_1.ExecuteNonQuery();
-				cmdSlNo88_1.ExecuteNonQuery();
-				cmdSlNo89_1.ExecuteNonQuery();
-				cmdSlNo90_1.ExecuteNonQuery();
-				cmdSlNo91_2.ExecuteNonQuery();
-				cmdSlNo92_2.ExecuteNonQuery();
+				cmdKCCRabi.ExecuteNonQuery();
+				cmdDairyKharif.ExecuteNonQuery();
+				cmdDairyRabi.ExecuteNonQuery();
+				cmdFishriesKharif.ExecuteNonQuery();
+				cmdFishriesRabi.ExecuteNonQuery();
+				cmd365Days.ExecuteNonQuery();
 			}
 			catch (Exception ex)
 			{
@@ -279,12 +279,12 @@ namespace InterestSubvention
 		{
 			string connString = Connection.ConnectionString;
 			OleDbConnection conn = new OleDbConnection(connString);
-			OleDbCommand cmd_6, cmdupdateBalaceBackto0, cmd_5_kcc_kharif, cmd_5_kcc_rabi, cmd_5_Dairy_kharif, cmd_5_fishries_kharif;
+			OleDbCommand cmdAdditionalDays, cmdupdateBalaceBackto0, cmdKCCKharifOverDues, cmdKCCRabiOverDues, cmdDairyOverDues, cmdFishriesOverDues;
 
 			try
 			{
 				// Rows that have AdditionalDays get TwoPer and ThreePer zeroed.
-				cmd_6 = new OleDbCommand("Update MainCalculatinInfo set TwoPer=0,ThreePer=0 where AdditionalDays IS NOT NULL", conn);
+				cmdAdditionalDays = new OleDbCommand("Update MainCalculatinInfo set TwoPer=0,ThreePer=0 where AdditionalDays IS NOT NULL", conn);
 				// BalaceAmount is reset to 0 on every row of a farmer whose total debits equal
 				// their total credits across all loans.
 				cmdupdateBalaceBackto0 = new OleDbCommand("Update MainCalculatinInfo set BalaceAmount=0 where FarmId in (SELECT FarmId From MainCalculatinInfo Group by  FarmId Having (Sum(DebitAmount)-Sum(ProductAmount))=0)", conn);
@@ -292,27 +292,27 @@ namespace InterestSubvention
 				// A farmer is marked OverDues for a loan type and season when debits exceed
 				// credits within that group. Every one of that farmer's rows in the group loses
 				// SixPer and ThreePer.
-				cmd_5_kcc_kharif = new OleDbCommand("UPDATE MainCalculatinInfo SET REMARK ='OverDues',SixPer=0,ThreePer=0 where LoanType=1 and SeasonId=1 and FARMID in (select FARMID from MainCalculatinInfo where LoanType=1 and SeasonId=1 Group by FARMID HAving (Sum(DebitAmount)-Sum(Productamount))>0)", conn);
-				cmd_5_kcc_rabi = new OleDbCommand("UPDATE MainCalculatinInfo SET REMARK ='OverDues',SixPer=0,ThreePer=0 where LoanType=1 and SeasonId=2 and FARMID in (select FARMID from MainCalculatinInfo where LoanType=1 and SeasonId=2 Group by FARMID HAving (Sum(DebitAmount)-Sum(Productamount))>0)", conn);
+				cmdKCCKharifOverDues = new OleDbCommand("UPDATE MainCalculatinInfo SET REMARK ='OverDues',SixPer=0,ThreePer=0 where LoanType=1 and SeasonId=1 and FARMID in (select FARMID from MainCalculatinInfo where LoanType=1 and SeasonId=1 Group by FARMID HAving (Sum(DebitAmount)-Sum(Productamount))>0)", conn);
+				cmdKCCRabiOverDues = new OleDbCommand("UPDATE MainCalculatinInfo SET REMARK ='OverDues',SixPer=0,ThreePer=0 where LoanType=1 and SeasonId=2 and FARMID in (select FARMID from MainCalculatinInfo where LoanType=1 and SeasonId=2 Group by FARMID HAving (Sum(DebitAmount)-Sum(Productamount))>0)", conn);
 				// The dairy and fishery checks do not filter on SeasonId. Both seasons are summed
 				// together.
-				cmd_5_Dairy_kharif = new OleDbCommand("UPDATE MainCalculatinInfo SET REMARK ='OverDues',SixPer=0,ThreePer=0 where LoanType=2 and FARMID in (select FARMID from MainCalculatinInfo where LoanType=2 Group by FARMID HAving (Sum(DebitAmount)-Sum(Productamount))>0)", conn);
-				cmd_5_fishries_kharif = new OleDbCommand("UPDATE MainCalculatinInfo SET REMARK ='OverDues',SixPer=0,ThreePer=0 where LoanType=3 and FARMID in (select FARMID from MainCalculatinInfo where LoanType=3 Group by FARMID HAving (Sum(DebitAmount)-Sum(Productamount))>0)", conn);
+				cmdDairyOverDues = new OleDbCommand("UPDATE MainCalculatinInfo SET REMARK ='OverDues',SixPer=0,ThreePer=0 where LoanType=2 and FARMID in (select FARMID from MainCalculatinInfo where LoanType=2 Group by FARMID HAving (Sum(DebitAmount)-Sum(Productamount))>0)", conn);
+				cmdFishriesOverDues = new OleDbCommand("UPDATE MainCalculatinInfo SET REMARK ='OverDues',SixPer=0,ThreePer=0 where LoanType=3 and FARMID in (select FARMID from MainCalculatinInfo where LoanType=3 Group by FARMID HAving (Sum(DebitAmount)-Sum(Productamount))>0)", conn);
 
-				cmd_6.CommandType = CommandType.Text;
+				cmdAdditionalDays.CommandType = CommandType.Text;
 				cmdupdateBalaceBackto0.CommandType = CommandType.Text;
-				cmd_5_kcc_kharif.CommandType = CommandType.Text;
-				cmd_5_kcc_rabi.CommandType = CommandType.Text;
-				cmd_5_Dairy_kharif.CommandType = CommandType.Text;
-				cmd_5_fishries_kharif.CommandType = CommandType.Text;
+				cmdKCCKharifOverDues.CommandType = CommandType.Text;
+				cmdKCCRabiOverDues.CommandType = CommandType.Text;
+				cmdDairyOverDues.CommandType = CommandType.Text;
+				cmdFishriesOverDues.CommandType = CommandType.Text;
 
 				if (conn.State == ConnectionState.Closed) conn.Open();
-				cmd_6.ExecuteNonQuery();
+				cmdAdditionalDays.ExecuteNonQuery();
 				cmdupdateBalaceBackto0.ExecuteNonQuery();
-				cmd_5_kcc_kharif.ExecuteNonQuery();
-				cmd_5_kcc_rabi.ExecuteNonQuery();
-				cmd_5_Dairy_kharif.ExecuteNonQuery();
-				cmd_5_fishries_kharif.ExecuteNonQuery();
+				cmdKCCKharifOverDues.ExecuteNonQuery();
+				cmdKCCRabiOverDues.ExecuteNonQuery();
+				cmdDairyOverDues.ExecuteNonQuery();
+				cmdFishriesOverDues.ExecuteNonQuery();
 			}
 			catch (Exception ex)
 			{
@@ -329,49 +329,49 @@ namespace InterestSubvention
 		{
 			string connString = Connection.ConnectionString;
 			OleDbConnection conn = new OleDbConnection(connString);
-			OleDbCommand db;
-			OleDbCommand dQuery03 = new OleDbCommand();
-			OleDbCommand dQuery03_1 = new OleDbCommand();
-			OleDbCommand dQuery04 = new OleDbCommand();
+			OleDbCommand ddelete;
+			OleDbCommand dInsertDairyFishries = new OleDbCommand();
+			OleDbCommand dDeleteKCCNonEligible = new OleDbCommand();
+			OleDbCommand dInsertKCC = new OleDbCommand();
 
 			try
 			{
-				string strQuery02;
-				db = new OleDbCommand("Delete From FarmerAccountInfo");
-				// dQuery03
-				strQuery02 = "Insert into FarmerAccountInfo(FarmId,TotalDebit,NonEligibleDebit,TotalCredit,Product,ClaimofKind,SeasonId,FarmerStatus,TwoPerGOI,ThreePerGOI,SixPerStateGovt,TwoPerAdd,ThreePerAdd,SixPerAdd,PreClaimOfKind,LoanType,LoanName)";
+				string strInsert;
+				ddelete = new OleDbCommand("Delete From FarmerAccountInfo");
+				// dInsertDairyFishries
+				strInsert = "Insert into FarmerAccountInfo(FarmId,TotalDebit,NonEligibleDebit,TotalCredit,Product,ClaimofKind,SeasonId,FarmerStatus,TwoPerGOI,ThreePerGOI,SixPerStateGovt,TwoPerAdd,ThreePerAdd,SixPerAdd,PreClaimOfKind,LoanType,LoanName)";
 				// Dairy and fishery loans are rolled up to one row per farmer and loan.
 				// FarmerStatus takes the minimum, so a single OverDues row makes the whole summary
 				// 0. It ends up NULL when no row carries either remark.
-				strQuery02 += " SELECT FarmId,Sum(DebitAmount) As TotalDebit,Sum(NonEligibleDebit) As NonEligibleDebitAmt,Sum(ProductAmount) As TotalCredit,Sum(TotalProduct) As Product,Switch(sum(AdditionalDaysProduct)>0,Sum(TotalProduct)-sum(AdditionalDaysProduct),sum(AdditionalDaysProduct) IS NULL ,Sum(TotalProduct)) as Product365,Max(SeasonId) As SeasonId1 ,Min(Switch(Remark='OverDues',0,Remark='NoDues',1)) as FarmerStatus,Sum(TwoPer) as TwoPercent,Sum(ThreePer) as ThreePercent,Sum(SixPer) as SixPercent,sum(TwoPerAdd) as TwoPerAddPercent,sum(ThreePerAdd) as ThreePerAddPercent,sum(SixPerAdd) as SixPerAddPercent,sum(AdditionalDaysProduct) As AccessDaysProduct,LoanType,LoanName from MainCalculatinInfo Where LoanType in (2,3) Group by FarmId,LoanType,LoanName";
-				dQuery03_1 = new OleDbCommand("Delete From FarmerAccountInfo where LoanType='7' and LoanName='KCCNonEligible'");
-				dQuery03 = new OleDbCommand(strQuery02);
-				// dQuery04
-				strQuery02 = "Insert into FarmerAccountInfo(FarmId,TotalDebit,NonEligibleDebit,TotalCredit,Product,ClaimofKind,SeasonId,FarmerStatus,TwoPerGOI,ThreePerGOI,SixPerStateGovt,TwoPerAdd,ThreePerAdd,SixPerAdd,PreClaimOfKind,LoanType,LoanName)";
+				strInsert += " SELECT FarmId,Sum(DebitAmount) As TotalDebit,Sum(NonEligibleDebit) As NonEligibleDebitAmt,Sum(ProductAmount) As TotalCredit,Sum(TotalProduct) As Product,Switch(sum(AdditionalDaysProduct)>0,Sum(TotalProduct)-sum(AdditionalDaysProduct),sum(AdditionalDaysProduct) IS NULL ,Sum(TotalProduct)) as Product365,Max(SeasonId) As SeasonId1 ,Min(Switch(Remark='OverDues',0,Remark='NoDues',1)) as FarmerStatus,Sum(TwoPer) as TwoPercent,Sum(ThreePer) as ThreePercent,Sum(SixPer) as SixPercent,sum(TwoPerAdd) as TwoPerAddPercent,sum(ThreePerAdd) as ThreePerAddPercent,sum(SixPerAdd) as SixPerAddPercent,sum(AdditionalDaysProduct) As AccessDaysProduct,LoanType,LoanName from MainCalculatinInfo Where LoanType in (2,3) Group by FarmId,LoanType,LoanName";
+				dDeleteKCCNonEligible = new OleDbCommand("Delete From FarmerAccountInfo where LoanType='7' and LoanName='KCCNonEligible'");
+				dInsertDairyFishries = new OleDbCommand(strInsert);
+				// dInsertKCC
+				strInsert = "Insert into FarmerAccountInfo(FarmId,TotalDebit,NonEligibleDebit,TotalCredit,Product,ClaimofKind,SeasonId,FarmerStatus,TwoPerGOI,ThreePerGOI,SixPerStateGovt,TwoPerAdd,ThreePerAdd,SixPerAdd,PreClaimOfKind,LoanType,LoanName)";
 				// KCC loans are also grouped by season and remark, so one farmer can get separate
 				// rows for OverDues and NoDues within the same season.
-				strQuery02 += " SELECT FarmId,Sum(DebitAmount) As TotalDebit,Sum(NonEligibleDebit) As NonEligibleDebitAmt,Sum(ProductAmount) As TotalCredit,Sum(TotalProduct) As Product,Switch(sum(AdditionalDaysProduct)>0,Sum(TotalProduct)-sum(AdditionalDaysProduct),sum(AdditionalDaysProduct) IS NULL ,Sum(TotalProduct)) as Product365,SeasonId ,Switch(Remark='OverDues',0,Remark='NoDues',1) as FarmerStatus,Sum(TwoPer) as TwoPercent,Sum(ThreePer) as ThreePercent,Sum(SixPer) as SixPercent,sum(TwoPerAdd) as TwoPerAddPercent,sum(ThreePerAdd) as ThreePerAddPercent,sum(SixPerAdd) as SixPerAddPercent,sum(AdditionalDaysProduct) As AccessDaysProduct,LoanType,LoanName from MainCalculatinInfo Where LoanType=1 Group by FarmId,LoanType,LoanName,SeasonId,Remark";
-				dQuery04 = new OleDbCommand(strQuery02);
+				strInsert += " SELECT FarmId,Sum(DebitAmount) As TotalDebit,Sum(NonEligibleDebit) As NonEligibleDebitAmt,Sum(ProductAmount) As TotalCredit,Sum(TotalProduct) As Product,Switch(sum(AdditionalDaysProduct)>0,Sum(TotalProduct)-sum(AdditionalDaysProduct),sum(AdditionalDaysProduct) IS NULL ,Sum(TotalProduct)) as Product365,SeasonId ,Switch(Remark='OverDues',0,Remark='NoDues',1) as FarmerStatus,Sum(TwoPer) as TwoPercent,Sum(ThreePer) as ThreePercent,Sum(SixPer) as SixPercent,sum(TwoPerAdd) as TwoPerAddPercent,sum(ThreePerAdd) as ThreePerAddPercent,sum(SixPerAdd) as SixPerAddPercent,sum(AdditionalDaysProduct) As AccessDaysProduct,LoanType,LoanName from MainCalculatinInfo Where LoanType=1 Group by FarmId,LoanType,LoanName,SeasonId,Remark";
+				dInsertKCC = new OleDbCommand(strInsert);
 
-				db.CommandType = CommandType.Text;
-				dQuery03.CommandType = CommandType.Text;
-				dQuery04.CommandType = CommandType.Text;
-				dQuery03_1.CommandType = CommandType.Text;
+				ddelete.CommandType = CommandType.Text;
+				dInsertDairyFishries.CommandType = CommandType.Text;
+				dInsertKCC.CommandType = CommandType.Text;
+				dDeleteKCCNonEligible.CommandType = CommandType.Text;
 
-				db.Connection = conn;
-				dQuery03.Connection = conn;
-				dQuery04.Connection = conn;
-				dQuery03_1.Connection = conn;
+				ddelete.Connection = conn;
+				dInsertDairyFishries.Connection = conn;
+				dInsertKCC.Connection = conn;
+				dDeleteKCCNonEligible.Connection = conn;
 
 				if (conn.State == ConnectionState.Closed) conn.Open();
 				// The table is cleared first, and the KCCNonEligible cleanup runs only after both
 				// inserts, so it removes any such rows they brought in.
-				db.ExecuteNonQuery();
-				dQuery03.ExecuteNonQuery();
-				dQuery04.ExecuteNonQuery();
+				ddelete.ExecuteNonQuery();
+				dInsertDairyFishries.ExecuteNonQuery();
+				dInsertKCC.ExecuteNonQuery();
 				// The LoanType filter compares against the text '7' even though LoanType is
 				// compared as a number elsewhere in this file.
-				dQuery03_1.ExecuteNonQuery();
+				dDeleteKCCNonEligible.ExecuteNonQuery();
 			}
 			catch (Exception ex)
 			{
@@ -381,7 +381,7 @@ namespace InterestSubvention
 			{
 				if (conn.State == ConnectionState.Open) conn.Close();
 				conn.Dispose();
-				db = null;
+				ddelete = null;
 			}
 		}
 
