@@ -40,7 +40,7 @@ namespace InterestSubvention
         {
             tbxNameOfSociety.Text = Common.strSocietyName;
 
-            if (LoanType == 1)
+            if (LoanType == (int)Common.LoanType.KCC)
             {
                 pnlseason.Visible = true;
             }
@@ -81,7 +81,7 @@ namespace InterestSubvention
                 string Loanitem = null;
                 DataTable dt = new DataTable();
 
-                if (LoanType == 2)
+                if (LoanType == (int)Common.LoanType.Dairy)
                 {
                     Season = "";
                     // Loan and Loanitem are pasted into IN (...) lists, e.g. LoanType 2 gives
@@ -89,7 +89,7 @@ namespace InterestSubvention
                     Loan = LoanType + ",7";
                     Loanitem = "'Dairy','DairyNonEligible'";
                 }
-                else if (LoanType == 3)
+                else if (LoanType == (int)Common.LoanType.Fishries)
                 {
                     Season = "";
                     Loan = LoanType + ",7";
@@ -170,14 +170,14 @@ namespace InterestSubvention
                 // Season 1 is Kharif and 2 is Rabi. For loan types other than 1 the season panel
                 // is hidden and rdbKharif keeps its designer default, so seasonId is 1, though
                 // ZeroClaim ignores it for types 2 and 3.
-                seasonId = Convert.ToInt16(rdbKharif.Checked ? 1 : 2);
-                if (seasonId == 1)
+                seasonId = rdbKharif.Checked ? (int)Common.Season.Kharif : (int)Common.Season.Rabi;
+                if (seasonId == (int)Common.Season.Kharif)
                 {
-                    this.reportViewer1.LocalReport.DisplayName = (LoanType == 1 ? "KCC" : LoanType == 2 ? "Dairy" : LoanType == 3 ? "Fishries" : "") + " Prarup 1 (Kharif)-" + cmbCategory.SelectedValue;
+                    this.reportViewer1.LocalReport.DisplayName = (LoanType == (int)Common.LoanType.KCC ? "KCC" : LoanType == (int)Common.LoanType.Dairy ? "Dairy" : LoanType == (int)Common.LoanType.Fishries ? "Fishries" : "") + " Prarup 1 (Kharif)-" + cmbCategory.SelectedValue;
                 }
                 else
                 {
-                    this.reportViewer1.LocalReport.DisplayName = (LoanType == 1 ? "KCC" : LoanType == 2 ? "Dairy" : LoanType == 3 ? "Fishries" : "") + " Prarup 2 (Rabi)-" + cmbCategory.SelectedValue;
+                    this.reportViewer1.LocalReport.DisplayName = (LoanType == (int)Common.LoanType.KCC ? "KCC" : LoanType == (int)Common.LoanType.Dairy ? "Dairy" : LoanType == (int)Common.LoanType.Fishries ? "Fishries" : "") + " Prarup 2 (Rabi)-" + cmbCategory.SelectedValue;
                 }
 
                 // Categories 1 to 3 map to demand numbers 17, 41 and 64; category 4 and any other
@@ -185,36 +185,36 @@ namespace InterestSubvention
                 if (cmbCategory.SelectedValue.ToString() == "1")
                 {
                     demand = "17";
-                    catname = (seasonId == 1 ? "1 &" : "2 &") + "v ¼" + cmbCategory.Text + "½";
+                    catname = (seasonId == (int)Common.Season.Kharif ? "1 &" : "2 &") + "v ¼" + cmbCategory.Text + "½";
                 }
                 else if (cmbCategory.SelectedValue.ToString() == "2")
                 {
                     demand = "41";
-                    catname = (seasonId == 1 ? "1 &" : "2 &") + "c ¼" + cmbCategory.Text + "½";
+                    catname = (seasonId == (int)Common.Season.Kharif ? "1 &" : "2 &") + "c ¼" + cmbCategory.Text + "½";
                 }
                 else if (cmbCategory.SelectedValue.ToString() == "3")
                 {
                     demand = "64";
-                    catname = (seasonId == 1 ? "1 &" : "2 &") + "l ¼" + cmbCategory.Text + "½";
+                    catname = (seasonId == (int)Common.Season.Kharif ? "1 &" : "2 &") + "l ¼" + cmbCategory.Text + "½";
                 }
                 else if (cmbCategory.SelectedValue.ToString() == "4")
                 {
-                    catname = (seasonId == 1 ? "1 &" : "2 &") + "n ¼" + cmbCategory.Text + "½";
+                    catname = (seasonId == (int)Common.Season.Kharif ? "1 &" : "2 &") + "n ¼" + cmbCategory.Text + "½";
                 }
 
                 // A LoanType outside 1 to 3 leaves Loantype and VitranType as they were, null on a
                 // first run, and that is what goes to the report.
-                if (LoanType == 1)
+                if (LoanType == (int)Common.LoanType.KCC)
                 {
                     Loantype = "Q+ly";
                     VitranType = "Q+ly";
                 }
-                else if (LoanType == 2)
+                else if (LoanType == (int)Common.LoanType.Dairy)
                 {
                     Loantype = "i'kqikyu dslhlh";
                     VitranType = "i'kqikyu gsrq";
                 }
-                else if (LoanType == 3)
+                else if (LoanType == (int)Common.LoanType.Fishries)
                 {
                     Loantype = "eRL;ikyu ds-lh-lh-";
                     VitranType = "eRL;ikyu gsrq";
@@ -227,7 +227,7 @@ namespace InterestSubvention
                 this.reportViewer1.LocalReport.DataSources.Add(new ReportDataSource("MainReport", dt));
                 // ReportPath is a file path relative to the working folder, not an embedded
                 // resource like the one fnPrintMain uses.
-                if (LoanType == 1)
+                if (LoanType == (int)Common.LoanType.KCC)
                     this.reportViewer1.LocalReport.ReportPath = @"Reports\rptMainReportSearch3.rdlc";
                 else
                     this.reportViewer1.LocalReport.ReportPath = @"Reports\FDFormat1.rdlc";
@@ -236,7 +236,7 @@ namespace InterestSubvention
                 ReportParameter[] emprpt = new ReportParameter[10];
                 emprpt[0] = new ReportParameter("prmNameOfPACS", Common.strSocietyName);
                 emprpt[1] = new ReportParameter("prmCategory", catname);
-                emprpt[2] = new ReportParameter("prmSeason", seasonId == 1 ? Common.KharifSeason : Common.RabiSeason);
+                emprpt[2] = new ReportParameter("prmSeason", seasonId == (int)Common.Season.Kharif ? Common.KharifSeason : Common.RabiSeason);
                 emprpt[3] = new ReportParameter("prmDemandNo", demand);
                 // ProductAmount and TotalFarmer are read for the chosen season and category, as
                 // fnZeroPercent reads them.
@@ -244,9 +244,9 @@ namespace InterestSubvention
                 fnGetTotal(seasonId.ToString(), fcid.ToString(), LoanType);
                 emprpt[4] = new ReportParameter("prmProductAmount", ProductAmount);
                 emprpt[5] = new ReportParameter("prmTotalFarmer", TotalFarmer);
-                emprpt[6] = new ReportParameter("prmSeasonDate", seasonId == 1 ? Common.KharifSeasonDate : Common.RabiSeasonDate);
+                emprpt[6] = new ReportParameter("prmSeasonDate", seasonId == (int)Common.Season.Kharif ? Common.KharifSeasonDate : Common.RabiSeasonDate);
                 emprpt[7] = new ReportParameter("prmLoanType", Loantype);
-                emprpt[8] = new ReportParameter("prmLimit", LoanType == 1 ? "¼:-3-00 yk[k rd½" : "");
+                emprpt[8] = new ReportParameter("prmLimit", LoanType == (int)Common.LoanType.KCC ? "¼:-3-00 yk[k rd½" : "");
                 emprpt[9] = new ReportParameter("prmVitranType", VitranType);
                 this.reportViewer1.LocalReport.SetParameters(emprpt);
                 this.reportViewer1.RefreshReport();
@@ -329,7 +329,7 @@ namespace InterestSubvention
             reportViewer1.Visible = true;
             this.reportViewer1.ProcessingMode = ProcessingMode.Local;
             this.reportViewer1.LocalReport.ReportEmbeddedResource = reportName;
-            if (seasonId == 1) this.reportViewer1.LocalReport.DisplayName = "Prarup 1 (Kharif)-" + cmbCategory.SelectedValue; else this.reportViewer1.LocalReport.DisplayName = "Prarup 2 (Rabi)-" + cmbCategory.SelectedValue;
+            if (seasonId == (int)Common.Season.Kharif) this.reportViewer1.LocalReport.DisplayName = "Prarup 1 (Kharif)-" + cmbCategory.SelectedValue; else this.reportViewer1.LocalReport.DisplayName = "Prarup 2 (Rabi)-" + cmbCategory.SelectedValue;
             // With no rows nothing is refreshed, and the viewer keeps its earlier data sources.
             if (obDs.Tables[0].Rows.Count > 0)
             {
@@ -346,21 +346,21 @@ namespace InterestSubvention
                 if (cmbCategory.SelectedValue.ToString() == "1")
                 {
                     demand = "17";
-                    catname = (seasonId == 1 ? "1 &" : "2 &") + "v ¼" + cmbCategory.Text + "½";
+                    catname = (seasonId == (int)Common.Season.Kharif ? "1 &" : "2 &") + "v ¼" + cmbCategory.Text + "½";
                 }
                 else if (cmbCategory.SelectedValue.ToString() == "2")
                 {
                     demand = "41";
-                    catname = (seasonId == 1 ? "1 &" : "2 &") + "c ¼" + cmbCategory.Text + "½";
+                    catname = (seasonId == (int)Common.Season.Kharif ? "1 &" : "2 &") + "c ¼" + cmbCategory.Text + "½";
                 }
                 else if (cmbCategory.SelectedValue.ToString() == "3")
                 {
                     demand = "64";
-                    catname = (seasonId == 1 ? "1 &" : "2 &") + "l ¼" + cmbCategory.Text + "½";
+                    catname = (seasonId == (int)Common.Season.Kharif ? "1 &" : "2 &") + "l ¼" + cmbCategory.Text + "½";
                 }
                 else if (cmbCategory.SelectedValue.ToString() == "4")
                 {
-                    catname = (seasonId == 1 ? "1 &" : "2 &") + "n ¼" + cmbCategory.Text + "½";
+                    catname = (seasonId == (int)Common.Season.Kharif ? "1 &" : "2 &") + "n ¼" + cmbCategory.Text + "½";
                 }
 
                 // Thirteen parameters here against ten in fnprint, because this report also takes
@@ -369,16 +369,16 @@ namespace InterestSubvention
 
                 emprpt[0] = new ReportParameter("prmNameOfPACS", Common.strSocietyName);
                 emprpt[1] = new ReportParameter("prmCategory", catname);
-                emprpt[2] = new ReportParameter("prmSeason", seasonId == 1 ? "[kjhQ 2022" : "jch 2022&23");
+                emprpt[2] = new ReportParameter("prmSeason", seasonId == (int)Common.Season.Kharif ? "[kjhQ 2022" : "jch 2022&23");
                 emprpt[3] = new ReportParameter("prmDemandNo", demand);
                 emprpt[4] = new ReportParameter("rpmProductGoI", productGoI);
                 emprpt[5] = new ReportParameter("prmAdditional", productAdd);
                 emprpt[6] = new ReportParameter("prmProductAmount", ProductAmount);
                 emprpt[7] = new ReportParameter("prmTotalFarmer", TotalFarmer);
-                emprpt[8] = new ReportParameter("prmSeasonDate", seasonId == 1 ? "¼01-04-2022 ls 30-09-2022½" : "¼01-10-2022 ls 31-03-2023½");
-                emprpt[9] = new ReportParameter("prmDueDate", seasonId == 1 ? "30-vçSy-2023" : "15-जून-2023");
+                emprpt[8] = new ReportParameter("prmSeasonDate", seasonId == (int)Common.Season.Kharif ? "¼01-04-2022 ls 30-09-2022½" : "¼01-10-2022 ls 31-03-2023½");
+                emprpt[9] = new ReportParameter("prmDueDate", seasonId == (int)Common.Season.Kharif ? "30-vçSy-2023" : "15-जून-2023");
                 emprpt[10] = new ReportParameter("prmLoanType", Loantype);
-                emprpt[11] = new ReportParameter("prmLimit", LoanType == 1 ? "¼:-3-00 yk[k rd½" : "");
+                emprpt[11] = new ReportParameter("prmLimit", LoanType == (int)Common.LoanType.KCC ? "¼:-3-00 yk[k rd½" : "");
                 emprpt[12] = new ReportParameter("prmVitranType", VitranType);
 
                 this.reportViewer1.LocalReport.SetParameters(emprpt);

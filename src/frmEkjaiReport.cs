@@ -30,7 +30,7 @@ namespace InterestSubvention
         private void frmEkjaiReport_Load(object sender, EventArgs e)
         {
             this.tbxNameOfSociety.Text = Common.strSocietyNameFull;
-            if (LoanType == 1)
+            if (LoanType == (int)Common.LoanType.KCC)
             {
                 this.pnlseason.Visible = true;
             }
@@ -130,7 +130,7 @@ namespace InterestSubvention
             
             // The display name is the default file name the viewer offers on export. Any seasonId
             // other than 1 is labelled as the second season.
-            if (seasonId == 1) this.reportViewer1.LocalReport.DisplayName = "Prarup 1 (Kharif Ekjai)"; else this.reportViewer1.LocalReport.DisplayName = "Prarup 2 (Rabi Ekjai)";
+            if (seasonId == (int)Common.Season.Kharif) this.reportViewer1.LocalReport.DisplayName = "Prarup 1 (Kharif Ekjai)"; else this.reportViewer1.LocalReport.DisplayName = "Prarup 2 (Rabi Ekjai)";
             if (obDs.Rows.Count > 0)
             {
                 // The table name is set to match the data source name given in the report
@@ -145,10 +145,10 @@ namespace InterestSubvention
                 this.reportViewer1.LocalReport.SetParameters(new Microsoft.Reporting.WinForms.ReportParameter[] {
                                                                                                                     new Microsoft.Reporting.WinForms.ReportParameter("prmNameOfPACS", Common.strSocietyNameFull),
                                                                                                                     new Microsoft.Reporting.WinForms.ReportParameter("prmCategory", reportCaste),
-                                                                                                                    new Microsoft.Reporting.WinForms.ReportParameter("prmSeason", seasonId==1 ? ("[kjhQ 2021") : ("jch 2021&22")),
-                                                                                                                    new Microsoft.Reporting.WinForms.ReportParameter("prmSeasonDate",seasonId==1 ? ("¼01-04-2021 ls 30-09-2021½") : ("¼01-10-2021 ls 31-03-2022½")),
-                                                                                                                    new Microsoft.Reporting.WinForms.ReportParameter("prmDueDate", seasonId==1?("15-अप्रैल-2022"):("15-जून-2022")),
-                                                                                                                    new Microsoft.Reporting.WinForms.ReportParameter("prmLoanType", LoanType == 1 ? ("Qlyh") : LoanType == 2 ? ("i'kqikyu") : ("eRL;ikyu"))
+                                                                                                                    new Microsoft.Reporting.WinForms.ReportParameter("prmSeason", seasonId==(int)Common.Season.Kharif ? ("[kjhQ 2021") : ("jch 2021&22")),
+                                                                                                                    new Microsoft.Reporting.WinForms.ReportParameter("prmSeasonDate",seasonId==(int)Common.Season.Kharif ? ("¼01-04-2021 ls 30-09-2021½") : ("¼01-10-2021 ls 31-03-2022½")),
+                                                                                                                    new Microsoft.Reporting.WinForms.ReportParameter("prmDueDate", seasonId==(int)Common.Season.Kharif?("15-अप्रैल-2022"):("15-जून-2022")),
+                                                                                                                    new Microsoft.Reporting.WinForms.ReportParameter("prmLoanType", LoanType == (int)Common.LoanType.KCC ? ("Qlyh") : LoanType == (int)Common.LoanType.Dairy ? ("i'kqikyu") : ("eRL;ikyu"))
             });
                 this.reportViewer1.RefreshReport();
             }
@@ -173,7 +173,7 @@ namespace InterestSubvention
             {
                 string LoanLn = null;
                 string LoanNa = null;
-                if (LoanType == 2)
+                if (LoanType == (int)Common.LoanType.Dairy)
                 {
                     // Dairy loans are reported across all seasons. Clearing the season here turns
                     // the Like filter further down into a match-all.
@@ -183,7 +183,7 @@ namespace InterestSubvention
                     LoanLn = "'2','7'";
                     LoanNa = "'Dairy','DairyNonEligible'";
                 }
-                else if (LoanType == 3)
+                else if (LoanType == (int)Common.LoanType.Fishries)
                 {
                     // Fishery loans are handled like dairy loans: the season filter is cleared so
                     // every season is included.
@@ -386,20 +386,20 @@ namespace InterestSubvention
         {
             // The season is read from the radio buttons only for crop loans. For the other loan
             // types seasonId keeps whatever value it had, and FormatExise ignores it anyway.
-            if (LoanType == 1)
+            if (LoanType == (int)Common.LoanType.KCC)
             {
                 LoanName = "Qlyh";
                 if (this.rdbKharif.Checked == true)
                 {
-                    seasonId = 1;
+                    seasonId = (int)Common.Season.Kharif;
                 }
                 else
                 {
-                    seasonId = 2;
+                    seasonId = (int)Common.Season.Rabi;
                 }
-                if (seasonId == 1) this.reportViewer1.LocalReport.DisplayName = "KCC Prarup 1 (Kharif Ekjai)"; else this.reportViewer1.LocalReport.DisplayName = "KCC Prarup 2 (Rabi Ekjai)";
+                if (seasonId == (int)Common.Season.Kharif) this.reportViewer1.LocalReport.DisplayName = "KCC Prarup 1 (Kharif Ekjai)"; else this.reportViewer1.LocalReport.DisplayName = "KCC Prarup 2 (Rabi Ekjai)";
             }
-            else if (LoanType == 2)
+            else if (LoanType == (int)Common.LoanType.Dairy)
             {
                 LoanName = "i'kqikyu dslhlh";
                 this.reportViewer1.LocalReport.DisplayName = "Dairy Prarup (Ekjai)";
@@ -424,14 +424,14 @@ namespace InterestSubvention
             this.reportViewer1.LocalReport.DataSources.Add(new Microsoft.Reporting.WinForms.ReportDataSource("Exise4A", obdtMainForm1));
             // Crop loans use one report layout and dairy and fishery loans use another. Both
             // layouts must define the parameters set below and a data source named "Exise4A".
-            if (LoanType == 1) this.reportViewer1.LocalReport.ReportPath = "Reports\\rptExiseReport.rdlc"; else this.reportViewer1.LocalReport.ReportPath = "Reports\\FDFormatExise.rdlc";
+            if (LoanType == (int)Common.LoanType.KCC) this.reportViewer1.LocalReport.ReportPath = "Reports\\rptExiseReport.rdlc"; else this.reportViewer1.LocalReport.ReportPath = "Reports\\FDFormatExise.rdlc";
             // LocalReport.SetParameters throws if a name is not declared in the current report
             // definition. For that reason it runs after ReportPath is set.
             this.reportViewer1.LocalReport.SetParameters(new Microsoft.Reporting.WinForms.ReportParameter[] {
                                                                                                                     new Microsoft.Reporting.WinForms.ReportParameter("prmNameOfPACS", Common.strSocietyNameFull),
                                                                                                                     new Microsoft.Reporting.WinForms.ReportParameter("prmCategory", reportCaste),
-                                                                                                                    new Microsoft.Reporting.WinForms.ReportParameter("prmSeason", seasonId==1 ? (Common.KharifSeason) : (Common.RabiSeason)),
-                                                                                                                    new Microsoft.Reporting.WinForms.ReportParameter("prmSeasonDate",seasonId==1 ? (Common.KharifSeasonDate) : (Common.RabiSeasonDate)),
+                                                                                                                    new Microsoft.Reporting.WinForms.ReportParameter("prmSeason", seasonId==(int)Common.Season.Kharif ? (Common.KharifSeason) : (Common.RabiSeason)),
+                                                                                                                    new Microsoft.Reporting.WinForms.ReportParameter("prmSeasonDate",seasonId==(int)Common.Season.Kharif ? (Common.KharifSeasonDate) : (Common.RabiSeasonDate)),
                                                                                                                     new Microsoft.Reporting.WinForms.ReportParameter("prmDueDate", ""),
                                                                                                                     new Microsoft.Reporting.WinForms.ReportParameter("prmLoanType", LoanName)
             });
@@ -662,7 +662,7 @@ namespace InterestSubvention
                 // Slashes in the society code are replaced with hyphens because a file name cannot
                 // contain '/'. The timestamp uses hyphens in place of colons for the same reason.
                 // Any seasonId other than 1 is named as Rabi.
-                sfd.FileName = (seasonId == 1 ? "Kharif_" : "Rabi_") + Common.strSocietyCode.Replace('/', '-') + "_" + DateTime.Now.ToString("yyyy-MM-dd HH-mm") + ".xml";
+                sfd.FileName = (seasonId == (int)Common.Season.Kharif ? "Kharif_" : "Rabi_") + Common.strSocietyCode.Replace('/', '-') + "_" + DateTime.Now.ToString("yyyy-MM-dd HH-mm") + ".xml";
                 if (sfd.ShowDialog() == DialogResult.OK)
                 {
                     if (File.Exists(sfd.FileName) == false)

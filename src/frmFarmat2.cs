@@ -30,7 +30,7 @@ namespace InterestSubvention
 
             // The season selector only applies to crop loans. For other loan types it is hidden
             // and the season is ignored.
-            if (LoanType == 1)
+            if (LoanType == (int)Common.LoanType.KCC)
             {
                 pnlseason.Visible = true;
             }
@@ -56,7 +56,7 @@ namespace InterestSubvention
             {
                 // Dairy and fisheries loans have no season choice. Blanking the season turns the
                 // LIKE pattern below into "%", which matches every season.
-                if (LoanType == 2 || LoanType == 3)
+                if (LoanType == (int)Common.LoanType.Dairy || LoanType == (int)Common.LoanType.Fishries)
                 {
                     Season = "";
                 }
@@ -218,7 +218,7 @@ namespace InterestSubvention
                 prms[2] = new ReportParameter("prmSeason", (rdbKharif.Checked ? "[kjhQ 2021" : "jch 2021&22"));
                 prms[3] = new ReportParameter("prmHederName", strHederName);
                 prms[4] = new ReportParameter("prmDueDate", (rdbKharif.Checked ? "15-अप्रैल-2022" : "15-जून-2022"));
-                prms[5] = new ReportParameter("prmLoanType", (LoanType == 1 ? "Qlyh" : LoanType == 2 ? "i'kqikyu dslhlh" : "eRL;ikyu ds-lh-lh-"));
+                prms[5] = new ReportParameter("prmLoanType", (LoanType == (int)Common.LoanType.KCC ? "Qlyh" : LoanType == (int)Common.LoanType.Dairy ? "i'kqikyu dslhlh" : "eRL;ikyu ds-lh-lh-"));
                 reportViewer1.LocalReport.SetParameters(prms);
 
                 reportViewer1.RefreshReport();
@@ -236,14 +236,14 @@ namespace InterestSubvention
             int Season = 0;
             int Percent = 0;
 
-            if (LoanType == 1)
+            if (LoanType == (int)Common.LoanType.KCC)
             {
                 // Kharif is checked by default in the designer, so a crop report starts as Kharif
                 // at 2%.
                 if (rdbKharif.Checked)
                 {
                     strHederName = "2&v";
-                    Season = 1;
+                    Season = (int)Common.Season.Kharif;
                     Percent = 2;
                     reportViewer1.LocalReport.DisplayName = "KCC Prarup 2A (2 per Kharif)";
                     if (rdbThreePer.Checked)
@@ -256,7 +256,7 @@ namespace InterestSubvention
                 else if (rdbRabi.Checked)
                 {
                     strHederName = "2&c ¼A½";
-                    Season = 2;
+                    Season = (int)Common.Season.Rabi;
                     Percent = 2;
                     reportViewer1.LocalReport.DisplayName = "KCC Prarup 2B I (2 per Rabi)";
                     if (rdbThreePer.Checked)
@@ -274,7 +274,7 @@ namespace InterestSubvention
                 {
                     Percent = 2;
                     strHederName = "2&v";
-                    if (LoanType == 2)
+                    if (LoanType == (int)Common.LoanType.Dairy)
                     {
                         reportViewer1.LocalReport.DisplayName = "Dairy Prarup 2A";
                     }
@@ -287,7 +287,7 @@ namespace InterestSubvention
                 {
                     Percent = 3;
                     strHederName = "2&c";
-                    if (LoanType == 2)
+                    if (LoanType == (int)Common.LoanType.Dairy)
                     {
                         reportViewer1.LocalReport.DisplayName = "Dairy Prarup 2B";
                     }
@@ -313,28 +313,28 @@ namespace InterestSubvention
             // dairy/fisheries layouts. Paths are relative to the working directory.
             if (rdbTwoPer.Checked)
             {
-                if (LoanType == 1)
+                if (LoanType == (int)Common.LoanType.KCC)
                     reportViewer1.LocalReport.ReportPath = "Reports\\rptFormat2Report.rdlc";
                 else
                     reportViewer1.LocalReport.ReportPath = "Reports\\FDFormat2.rdlc";
             }
             if (rdbThreePer.Checked)
             {
-                if (LoanType == 1)
+                if (LoanType == (int)Common.LoanType.KCC)
                     reportViewer1.LocalReport.ReportPath = "Reports\\rptFormat3Report.rdlc";
                 else
                     reportViewer1.LocalReport.ReportPath = "Reports\\FDFormat3.rdlc";
             }
             // LoanName is left unchanged for any LoanType other than 1, 2 or 3.
-            if (LoanType == 1)
+            if (LoanType == (int)Common.LoanType.KCC)
             {
                 LoanName = "Qlyh";
             }
-            else if (LoanType == 2)
+            else if (LoanType == (int)Common.LoanType.Dairy)
             {
                 LoanName = "i'kqikyu dslhlh";
             }
-            else if (LoanType == 3)
+            else if (LoanType == (int)Common.LoanType.Fishries)
             {
                 LoanName = "eRL;ikyu ds-lh-lh-";
             }

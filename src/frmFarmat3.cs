@@ -25,7 +25,7 @@ namespace InterestSubvention
         {
             tbxNameOfSociety.Text = Common.strSocietyName;
 
-            if (LoanType == 1)
+            if (LoanType == (int)Common.LoanType.KCC)
             {
                 pnlseason.Visible = true;
             }
@@ -60,7 +60,7 @@ namespace InterestSubvention
             for (int band = 1; band <= 2; band++)
             {
                 search.MinAmount = band == 1 ? 0 : 50000;
-                search.MaxAmount = band == 1 ? 50000 : (LoanType == 1 ? 300000 : 200000);
+                search.MaxAmount = band == 1 ? 50000 : (LoanType == (int)Common.LoanType.KCC ? 300000 : 200000);
 
                 // Both searches give one row per season, so the rows are added up.
                 int totalAc = 0, validAc = 0;
@@ -77,7 +77,7 @@ namespace InterestSubvention
                     threePer += Convert.ToDouble(dr["ThreePerGoI"]);
                 }
 
-                string description = band == 1 ? "रु.50000 तक ऋण" : (LoanType == 1 ? "रु.50000 से अधिक और रु . 3 लाख तक ऋण" : "रु.50000 से अधिक और रु . 2 लाख तक ऋण");
+                string description = band == 1 ? "रु.50000 तक ऋण" : (LoanType == (int)Common.LoanType.KCC ? "रु.50000 से अधिक और रु . 3 लाख तक ऋण" : "रु.50000 से अधिक और रु . 2 लाख तक ऋण");
                 dtbReport.Rows.Add(band, description, totalAc, totalDebit, validAc, totalCredit, threePer);
             }
             return dtbReport;
@@ -102,18 +102,18 @@ namespace InterestSubvention
         {
             int Season = 0;
 
-            if (LoanType == 1)
+            if (LoanType == (int)Common.LoanType.KCC)
             {
                 LoanName = "Qlyh";
-                Season = rdbKharif.Checked ? 1 : 2;
+                Season = rdbKharif.Checked ? (int)Common.Season.Kharif : (int)Common.Season.Rabi;
                 reportViewer1.LocalReport.DisplayName = rdbKharif.Checked ? "KCC Prarup 3 (Kharif)" : "KCC Prarup 3 (Rabi)";
             }
-            else if (LoanType == 2)
+            else if (LoanType == (int)Common.LoanType.Dairy)
             {
                 LoanName = "i'kqikyu dslhlh";
                 reportViewer1.LocalReport.DisplayName = "Dairy Prarup 3";
             }
-            else if (LoanType == 3)
+            else if (LoanType == (int)Common.LoanType.Fishries)
             {
                 LoanName = "eRL;ikyu ds-lh-lh-";
                 reportViewer1.LocalReport.DisplayName = "Fishries Prarup 3";
@@ -126,7 +126,7 @@ namespace InterestSubvention
 
             ReportParameter[] prms = new ReportParameter[3];
             prms[0] = new ReportParameter("prmNameOfPACS", Common.strSocietyName);
-            prms[1] = new ReportParameter("prmSeason", LoanType == 1 ? (rdbKharif.Checked ? Common.KharifSeason : Common.RabiSeason) : "");
+            prms[1] = new ReportParameter("prmSeason", LoanType == (int)Common.LoanType.KCC ? (rdbKharif.Checked ? Common.KharifSeason : Common.RabiSeason) : "");
             prms[2] = new ReportParameter("prmLoanType", LoanName);
             reportViewer1.LocalReport.SetParameters(prms);
 

@@ -41,9 +41,9 @@ namespace InterestSubvention
             clsReportSearch objSearch = new clsReportSearch();
             objSearch.SocId = Common.intSocId;
             if (rdbKharif.Checked)
-                objSearch.SeasonId = 1;
+                objSearch.SeasonId = (short)Common.Season.Kharif;
             else if (rdbRabi.Checked)
-                objSearch.SeasonId = 2;
+                objSearch.SeasonId = (short)Common.Season.Rabi;
             if (cmbCategory.SelectedIndex > 0)
                 objSearch.FCTypeId = Convert.ToInt16(cmbCategory.SelectedValue);
             if (chkSmallFarmer.Checked)

@@ -27,7 +27,7 @@ namespace InterestSubvention
         {
             clsReportSearch objSearch = new clsReportSearch();
             objSearch.SocId = Common.intSocId;
-            objSearch.SeasonId = Convert.ToInt16(rdbKharif.Checked ? 1 : 2);
+            objSearch.SeasonId = Convert.ToInt16(rdbKharif.Checked ? (int)Common.Season.Kharif : (int)Common.Season.Rabi);
             DataTable dtSummary = objSearch.fnSummaryReport2();
             DataTable dtMistak = objSearch.fnMistakReport().Tables[0];
             objSearch = null;
