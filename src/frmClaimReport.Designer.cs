@@ -29,7 +29,7 @@ namespace InterestSubvention
             this.label5 = new System.Windows.Forms.Label();
             this.lblScheme = new System.Windows.Forms.Label();
             this.cmbCategory = new System.Windows.Forms.ComboBox();
-            this.btnSave = new System.Windows.Forms.Button();
+            this.btnSearch = new System.Windows.Forms.Button();
             this.btnExit = new System.Windows.Forms.Button();
             this.shapeContainer1 = new Microsoft.VisualBasic.PowerPacks.ShapeContainer();
             this.lineShape1 = new Microsoft.VisualBasic.PowerPacks.LineShape();
@@ -68,7 +68,7 @@ namespace InterestSubvention
             this.panel2.Controls.Add(this.label5);
             this.panel2.Controls.Add(this.lblScheme);
             this.panel2.Controls.Add(this.cmbCategory);
-            this.panel2.Controls.Add(this.btnSave);
+            this.panel2.Controls.Add(this.btnSearch);
             this.panel2.Controls.Add(this.btnExit);
             this.panel2.Controls.Add(this.shapeContainer1);
             this.panel2.Dock = System.Windows.Forms.DockStyle.Top;
@@ -180,17 +180,17 @@ namespace InterestSubvention
             this.cmbCategory.Size = new System.Drawing.Size(216, 28);
             this.cmbCategory.TabIndex = 23;
             // 
-            // btnSave
+            // btnSearch
             // 
-            this.btnSave.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(128)))), ((int)(((byte)(255)))), ((int)(((byte)(128)))));
-            this.btnSave.Font = new System.Drawing.Font("Kruti Dev 010", 14.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.btnSave.Location = new System.Drawing.Point(484, 13);
-            this.btnSave.Name = "btnSave";
-            this.btnSave.Size = new System.Drawing.Size(115, 29);
-            this.btnSave.TabIndex = 157;
-            this.btnSave.Text = "lpZ djsa";
-            this.btnSave.UseVisualStyleBackColor = false;
-            this.btnSave.Click += new System.EventHandler(this.btnSave_Click);
+            this.btnSearch.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(128)))), ((int)(((byte)(255)))), ((int)(((byte)(128)))));
+            this.btnSearch.Font = new System.Drawing.Font("Kruti Dev 010", 14.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.btnSearch.Location = new System.Drawing.Point(484, 13);
+            this.btnSearch.Name = "btnSearch";
+            this.btnSearch.Size = new System.Drawing.Size(115, 29);
+            this.btnSearch.TabIndex = 157;
+            this.btnSearch.Text = "lpZ djsa";
+            this.btnSearch.UseVisualStyleBackColor = false;
+            this.btnSearch.Click += new System.EventHandler(this.btnSearch_Click);
             // 
             // btnExit
             // 
@@ -262,7 +262,7 @@ namespace InterestSubvention
         private System.Windows.Forms.Label label5;
         private System.Windows.Forms.Label lblScheme;
         private System.Windows.Forms.ComboBox cmbCategory;
-        private System.Windows.Forms.Button btnSave;
+        private System.Windows.Forms.Button btnSearch;
         private System.Windows.Forms.Button btnExit;
         private System.Windows.Forms.Panel panel1;
         private Microsoft.Reporting.WinForms.ReportViewer reportViewer1;

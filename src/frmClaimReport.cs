@@ -54,10 +54,10 @@ namespace InterestSubvention
             else 
                 lblScheme.Text = "eq[;ea=h —\"kd lgdkjh _.k lgk;rk";
 
-            Common x = new Common();
+            Common objCommon = new Common();
             string sql = "SELECT * FROM [FarmerCategoryInfo] WHERE [IsActive]=Yes";
             DataTable dt = new DataTable();
-            dt = x.fnDataRetriveByQuery(sql).Tables[0];
+            dt = objCommon.fnDataRetriveByQuery(sql).Tables[0];
             //InsertFirst
             DataRow dr = dt.NewRow();
             dr["FCTypeHnd"] = "oxZ lsysDV djsa";
@@ -257,7 +257,7 @@ namespace InterestSubvention
             }
         }
 
-        private void btnSave_Click(object sender, EventArgs e)
+        private void btnSearch_Click(object sender, EventArgs e)
         {
             fnprint();
         }

@@ -37,7 +37,7 @@ namespace InterestSubvention
             this.lblCount = new System.Windows.Forms.Label();
             this.label7 = new System.Windows.Forms.Label();
             this.tbxNameOfSociety = new System.Windows.Forms.TextBox();
-            this.btnSave = new System.Windows.Forms.Button();
+            this.btnSearch = new System.Windows.Forms.Button();
             this.btnExit = new System.Windows.Forms.Button();
             this.shapeContainer1 = new Microsoft.VisualBasic.PowerPacks.ShapeContainer();
             this.lineShape1 = new Microsoft.VisualBasic.PowerPacks.LineShape();
@@ -56,7 +56,7 @@ namespace InterestSubvention
             this.panel2.Controls.Add(this.lblCount);
             this.panel2.Controls.Add(this.label7);
             this.panel2.Controls.Add(this.tbxNameOfSociety);
-            this.panel2.Controls.Add(this.btnSave);
+            this.panel2.Controls.Add(this.btnSearch);
             this.panel2.Controls.Add(this.btnExit);
             this.panel2.Controls.Add(this.shapeContainer1);
             this.panel2.Dock = System.Windows.Forms.DockStyle.Top;
@@ -148,17 +148,17 @@ namespace InterestSubvention
             this.tbxNameOfSociety.Size = new System.Drawing.Size(427, 29);
             this.tbxNameOfSociety.TabIndex = 158;
             // 
-            // btnSave
+            // btnSearch
             // 
-            this.btnSave.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(128)))), ((int)(((byte)(255)))), ((int)(((byte)(128)))));
-            this.btnSave.Font = new System.Drawing.Font("Kruti Dev 010", 14.25F);
-            this.btnSave.Location = new System.Drawing.Point(241, 13);
-            this.btnSave.Name = "btnSave";
-            this.btnSave.Size = new System.Drawing.Size(105, 31);
-            this.btnSave.TabIndex = 157;
-            this.btnSave.Text = "lpZ djsa";
-            this.btnSave.UseVisualStyleBackColor = false;
-            this.btnSave.Click += new System.EventHandler(this.btnSave_Click);
+            this.btnSearch.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(128)))), ((int)(((byte)(255)))), ((int)(((byte)(128)))));
+            this.btnSearch.Font = new System.Drawing.Font("Kruti Dev 010", 14.25F);
+            this.btnSearch.Location = new System.Drawing.Point(241, 13);
+            this.btnSearch.Name = "btnSearch";
+            this.btnSearch.Size = new System.Drawing.Size(105, 31);
+            this.btnSearch.TabIndex = 157;
+            this.btnSearch.Text = "lpZ djsa";
+            this.btnSearch.UseVisualStyleBackColor = false;
+            this.btnSearch.Click += new System.EventHandler(this.btnSearch_Click);
             // 
             // btnExit
             // 
@@ -233,7 +233,7 @@ namespace InterestSubvention
         private System.Windows.Forms.Panel panel2;
         private System.Windows.Forms.Label label7;
         private System.Windows.Forms.TextBox tbxNameOfSociety;
-        private System.Windows.Forms.Button btnSave;
+        private System.Windows.Forms.Button btnSearch;
         private System.Windows.Forms.Button btnExit;
         private System.Windows.Forms.Panel panel1;
         private Microsoft.Reporting.WinForms.ReportViewer reportViewer1;

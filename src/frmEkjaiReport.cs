@@ -76,7 +76,7 @@ namespace InterestSubvention
 
         #region [fnZeroPercentCentral]
 
-        private void btnSave_Click(object sender, EventArgs e)
+        private void btnSearch_Click(object sender, EventArgs e)
         {
             this.lblCount.Visible = false;
             // A fresh DataSet is created on each run, so an export reflects only the latest run.
@@ -554,7 +554,7 @@ namespace InterestSubvention
                 if (ds.Tables.Count > 0 && ds.Tables[0].Rows.Count > 0)
                 {
                     // The COUNT(*) column is not used. Only the number of grouped rows is taken.
-                    TotalFarmerOvd = Convert.ToInt32(ds.Tables[0].Rows.Count.ToString());
+                    TotalFarmerOvd = ds.Tables[0].Rows.Count;
                 }
                 else
                 {
@@ -568,7 +568,7 @@ namespace InterestSubvention
                 ds = com.fnDataRetriveByQuery(strQuery);
                 if (ds.Tables.Count > 0 && ds.Tables[0].Rows.Count > 0)
                 {
-                    TotalFarmer = Convert.ToInt32(ds.Tables[0].Rows.Count.ToString());
+                    TotalFarmer = ds.Tables[0].Rows.Count;
                 }
                 else
                 {

@@ -47,8 +47,8 @@ namespace InterestSubvention
         /// </summary>
         private DataTable Format2percent(string Season, int percent)
         {
-            string sql = Connection.ConnectionString;
-            OleDbConnection cn = new OleDbConnection(sql);
+            string conString = Connection.ConnectionString;
+            OleDbConnection cn = new OleDbConnection(conString);
             OleDbCommand cmd = new OleDbCommand();
             DataTable dtbReport = new DataTable();
 

@@ -18,10 +18,10 @@ namespace InterestSubvention
         {
             tbxNameOfSociety.Text = Common.strSocietyName;
 
-            Common x = new Common();
+            Common objCommon = new Common();
             string sql = "SELECT * FROM [FarmerCategoryInfo] WHERE [IsActive]=Yes";
             DataTable dt = new DataTable();
-            dt = x.fnDataRetriveByQuery(sql).Tables[0];
+            dt = objCommon.fnDataRetriveByQuery(sql).Tables[0];
             //InsertFirst: all categories
             DataRow dr = dt.NewRow();
             dr["FCTypeHnd"] = "lHkh oxZ";
