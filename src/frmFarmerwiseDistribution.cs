@@ -18,10 +18,10 @@ namespace InterestSubvention
         {
             tbxNameOfSociety.Text = Common.strSocietyName;
 
-            Common x = new Common();
+            Common objCommon = new Common();
             string sql = "SELECT * FROM [FarmerCategoryInfo] WHERE [IsActive]=Yes";
             DataTable dt = new DataTable();
-            dt = x.fnDataRetriveByQuery(sql).Tables[0];
+            dt = objCommon.fnDataRetriveByQuery(sql).Tables[0];
             //InsertFirst: all categories
             DataRow dr = dt.NewRow();
             dr["FCTypeHnd"] = "lHkh oxZ";
@@ -41,9 +41,9 @@ namespace InterestSubvention
             clsReportSearch objSearch = new clsReportSearch();
             objSearch.SocId = Common.intSocId;
             if (rdbKharif.Checked)
-                objSearch.SeasonId = 1;
+                objSearch.SeasonId = (short)Common.Season.Kharif;
             else if (rdbRabi.Checked)
-                objSearch.SeasonId = 2;
+                objSearch.SeasonId = (short)Common.Season.Rabi;
             if (cmbCategory.SelectedIndex > 0)
                 objSearch.FCTypeId = Convert.ToInt16(cmbCategory.SelectedValue);
             if (chkSmallFarmer.Checked)
