@@ -31,7 +31,7 @@ namespace InterestSubvention
             double lDebit = 0;
             double lCreditAmt = 0;
             double DebitAmount = 0, Excess = 0, ProductAmount = 0, balanceAmt = 0;
-            int rnLoop = 0;
+            int j = 0;
 
             try
             {
@@ -53,72 +53,72 @@ namespace InterestSubvention
                 da = new OleDbDataAdapter(command);
                 da.Fill(dsCredit);
 
-                int intDebitCount = dsDebit.Tables[0].Rows.Count;
-                int intCreditCount = dsCredit.Tables[0].Rows.Count;
+                int nDebit = dsDebit.Tables[0].Rows.Count;
+                int nCredit = dsCredit.Tables[0].Rows.Count;
 
-                int LoopCount = 0;
-                LoopCount = (intDebitCount > intCreditCount) ? intDebitCount : intCreditCount;
+                int maxRows = 0;
+                maxRows = (nDebit > nCredit) ? nDebit : nCredit;
                 int LastFarTransId = 0;
 
-                if (intDebitCount > 0 && intCreditCount > 0)
+                if (nDebit > 0 && nCredit > 0)
                 {
 
-                    rnLoop = 0;
-                    int rnDebit = 0;
-                    int rnCredit = 0;
+                    j = 0;
+                    int k = 0;
+                    int l = 0;
                     lDebit = 0;
                     lCreditAmt = 0;
                     DebitAmount = 0;
                     Excess = 0;
-                    FarTransId = Convert.ToInt32(dsDebit.Tables[0].Rows[rnLoop]["FarTransId"].ToString());
-                    EligibleDate = Convert.ToDateTime(dsDebit.Tables[0].Rows[rnLoop]["EligibleDate"].ToString());
-                    DebitDate = Convert.ToDateTime(dsDebit.Tables[0].Rows[rnLoop]["TransDate"].ToString());
-                    lDebit = Convert.ToDouble(dsDebit.Tables[0].Rows[rnLoop]["Debit"].ToString());
-                    lSeasonId = Convert.ToInt32(dsDebit.Tables[0].Rows[rnLoop]["SeasonId"].ToString());
-                    lLoanType = Convert.ToInt32(dsDebit.Tables[0].Rows[rnLoop]["LoanType"].ToString());
-                    lLoanName = dsDebit.Tables[0].Rows[rnLoop]["LoanName"].ToString();
+                    FarTransId = Convert.ToInt32(dsDebit.Tables[0].Rows[j]["FarTransId"].ToString());
+                    EligibleDate = Convert.ToDateTime(dsDebit.Tables[0].Rows[j]["EligibleDate"].ToString());
+                    DebitDate = Convert.ToDateTime(dsDebit.Tables[0].Rows[j]["TransDate"].ToString());
+                    lDebit = Convert.ToDouble(dsDebit.Tables[0].Rows[j]["Debit"].ToString());
+                    lSeasonId = Convert.ToInt32(dsDebit.Tables[0].Rows[j]["SeasonId"].ToString());
+                    lLoanType = Convert.ToInt32(dsDebit.Tables[0].Rows[j]["LoanType"].ToString());
+                    lLoanName = dsDebit.Tables[0].Rows[j]["LoanName"].ToString();
 
-                    EndDate = Convert.ToDateTime(dsCredit.Tables[0].Rows[rnLoop]["EligibleDate"].ToString());
-                    lCreditAmt = Convert.ToDouble(dsCredit.Tables[0].Rows[rnLoop]["Credit"].ToString());
+                    EndDate = Convert.ToDateTime(dsCredit.Tables[0].Rows[j]["EligibleDate"].ToString());
+                    lCreditAmt = Convert.ToDouble(dsCredit.Tables[0].Rows[j]["Credit"].ToString());
                     DebitAmount = lDebit;
-                    // rnLoop counts passes rather than indexing rows after the first read. rnDebit
-                    // walks the debit rows and rnCredit walks the credit rows. A branch that moves
-                    // rnDebit or rnCredit does rnLoop = rnLoop - 1, and a successful insert later
-                    // does rnLoop = rnLoop + 1, so rnLoop stays put while the cursors advance. The
-                    // loop ends through the explicit breaks once both lists are used up.
-                    while (rnLoop < LoopCount)
+                    // j counts passes rather than indexing rows after the first read. k walks the
+                    // debit rows and l walks the credit rows. A branch that moves k or l does j =
+                    // j - 1, and a successful insert later does j = j + 1, so j stays put while
+                    // the cursors advance. The loop ends through the explicit breaks once both
+                    // lists are used up.
+                    while (j < maxRows)
                     {
                         typeLastDay = 5;
                         // Both amounts of the previous pair are used up, for example a debit of
                         // 5000 repaid by a credit of exactly 5000. This branch moves to the next
                         // disbursement and the next repayment together.
-                        if (lDebit == 0 && Excess == 0 && rnLoop > 0)
+                        if (lDebit == 0 && Excess == 0 && j > 0)
                         {
-                            rnDebit = rnDebit + 1;
+                            k = k + 1;
                             // With no disbursement left, nothing more is owed in this season, so
                             // the loop stops even if credit rows remain.
-                            if (rnDebit < intDebitCount)
+                            if (k < nDebit)
                             {
-                                FarTransId = Convert.ToInt32(dsDebit.Tables[0].Rows[rnDebit]["FarTransId"].ToString());
-                                EligibleDate = Convert.ToDateTime(dsDebit.Tables[0].Rows[rnDebit]["EligibleDate"].ToString());
-                                DebitDate = Convert.ToDateTime(dsDebit.Tables[0].Rows[rnDebit]["TransDate"].ToString());
-                                lDebit = Convert.ToDouble(dsDebit.Tables[0].Rows[rnDebit]["Debit"].ToString());
-                                lSeasonId = Convert.ToInt32(dsDebit.Tables[0].Rows[rnDebit]["SeasonId"].ToString());
-                                lLoanType = Convert.ToInt32(dsDebit.Tables[0].Rows[rnDebit]["LoanType"].ToString());
-                                lLoanName = dsDebit.Tables[0].Rows[rnDebit]["LoanName"].ToString();
+                                FarTransId = Convert.ToInt32(dsDebit.Tables[0].Rows[k]["FarTransId"].ToString());
+                                EligibleDate = Convert.ToDateTime(dsDebit.Tables[0].Rows[k]["EligibleDate"].ToString());
+                                DebitDate = Convert.ToDateTime(dsDebit.Tables[0].Rows[k]["TransDate"].ToString());
+                                lDebit = Convert.ToDouble(dsDebit.Tables[0].Rows[k]["Debit"].ToString());
+                                lSeasonId = Convert.ToInt32(dsDebit.Tables[0].Rows[k]["SeasonId"].ToString());
+                                lLoanType = Convert.ToInt32(dsDebit.Tables[0].Rows[k]["LoanType"].ToString());
+                                lLoanName = dsDebit.Tables[0].Rows[k]["LoanName"].ToString();
                             }
                             else
                                 break;
 
-                            rnCredit = rnCredit + 1;
+                            l = l + 1;
                             // When repayments run out, the new disbursement has nothing against
                             // it. Its whole amount is then carried to the season's due date
                             // instead of a credit's eligible date.
-                            if (rnCredit < intCreditCount)
+                            if (l < nCredit)
                             {
-                                EndDate = Convert.ToDateTime(dsCredit.Tables[0].Rows[rnCredit]["EligibleDate"].ToString());
-                                lCreditAmt = Convert.ToDouble(dsCredit.Tables[0].Rows[rnCredit]["Credit"].ToString());
-                                rnLoop = rnLoop - 1;
+                                EndDate = Convert.ToDateTime(dsCredit.Tables[0].Rows[l]["EligibleDate"].ToString());
+                                lCreditAmt = Convert.ToDouble(dsCredit.Tables[0].Rows[l]["Credit"].ToString());
+                                j = j - 1;
                             }
                             else
                             {
@@ -163,37 +163,37 @@ namespace InterestSubvention
                                 goto SkipCalcAmounts;
                             }
                         }
-                        else if (Excess > 0 && rnLoop > 0 && balanceAmt == 0)
+                        else if (Excess > 0 && j > 0 && balanceAmt == 0)
                         {
-                            rnDebit = rnDebit + 1;
+                            k = k + 1;
                             lDebit = 0;
                             lCreditAmt = Excess;
                             // If there is no further disbursement to absorb the surplus, the
                             // calculation stops.
-                            if (rnDebit < intDebitCount)
+                            if (k < nDebit)
                             {
-                                FarTransId = Convert.ToInt32(dsDebit.Tables[0].Rows[rnDebit]["FarTransId"].ToString());
-                                EligibleDate = Convert.ToDateTime(dsDebit.Tables[0].Rows[rnDebit]["EligibleDate"].ToString());
-                                DebitDate = Convert.ToDateTime(dsDebit.Tables[0].Rows[rnDebit]["TransDate"].ToString());
-                                lDebit = Convert.ToDouble(dsDebit.Tables[0].Rows[rnDebit]["Debit"].ToString());
-                                lSeasonId = Convert.ToInt32(dsDebit.Tables[0].Rows[rnDebit]["SeasonId"].ToString());
-                                lLoanType = Convert.ToInt32(dsDebit.Tables[0].Rows[rnDebit]["LoanType"].ToString());
-                                lLoanName = dsDebit.Tables[0].Rows[rnDebit]["LoanName"].ToString();
-                                rnLoop = rnLoop - 1;
+                                FarTransId = Convert.ToInt32(dsDebit.Tables[0].Rows[k]["FarTransId"].ToString());
+                                EligibleDate = Convert.ToDateTime(dsDebit.Tables[0].Rows[k]["EligibleDate"].ToString());
+                                DebitDate = Convert.ToDateTime(dsDebit.Tables[0].Rows[k]["TransDate"].ToString());
+                                lDebit = Convert.ToDouble(dsDebit.Tables[0].Rows[k]["Debit"].ToString());
+                                lSeasonId = Convert.ToInt32(dsDebit.Tables[0].Rows[k]["SeasonId"].ToString());
+                                lLoanType = Convert.ToInt32(dsDebit.Tables[0].Rows[k]["LoanType"].ToString());
+                                lLoanName = dsDebit.Tables[0].Rows[k]["LoanName"].ToString();
+                                j = j - 1;
                             }
                             else
                                 break;
                         }
-                        else if (balanceAmt > 0 && rnLoop > 0 && rnCredit < intCreditCount - 1)
+                        else if (balanceAmt > 0 && j > 0 && l < nCredit - 1)
                         {
-                            rnCredit = rnCredit + 1;
+                            l = l + 1;
                             lCreditAmt = 0;
                             lDebit = balanceAmt;
-                            EndDate = Convert.ToDateTime(dsCredit.Tables[0].Rows[rnCredit]["EligibleDate"].ToString());
-                            lCreditAmt = Convert.ToDouble(dsCredit.Tables[0].Rows[rnCredit]["Credit"].ToString());
-                            rnLoop = rnLoop - 1;
+                            EndDate = Convert.ToDateTime(dsCredit.Tables[0].Rows[l]["EligibleDate"].ToString());
+                            lCreditAmt = Convert.ToDouble(dsCredit.Tables[0].Rows[l]["Credit"].ToString());
+                            j = j - 1;
                         }
-                        else if (balanceAmt > 0 && rnLoop > 0)
+                        else if (balanceAmt > 0 && j > 0)
                         {
                             lCreditAmt = 0;
                             lDebit = 0;
@@ -223,9 +223,9 @@ namespace InterestSubvention
                             }
                             typeLastDay = 0;
                             ProductAmount = balanceAmt;
-                            // Offsets the rnLoop + 1 that follows a successful insert, so this
-                            // pass does not use up a slot of LoopCount.
-                            rnLoop = rnLoop - 1;
+                            // Offsets the j + 1 that follows a successful insert, so this pass
+                            // does not use up a slot of maxRows.
+                            j = j - 1;
                             goto SkipCalcAmounts;
                         }
                         // Settles the current debit against the current credit. ProductAmount is
@@ -277,12 +277,12 @@ namespace InterestSubvention
                             LastFarTransId = FarTransId;
                             // Last debit and last credit are both used, and nothing is left
                             // unpaid, so the run is complete.
-                            if (rnDebit == intDebitCount - 1 && rnCredit == intCreditCount - 1 && balanceAmt == 0)
+                            if (k == nDebit - 1 && l == nCredit - 1 && balanceAmt == 0)
                             {
-                                rnLoop = LoopCount;
+                                j = maxRows;
                                 break;
                             }
-                            else if (rnDebit == intDebitCount - 1 && rnCredit == intCreditCount - 1 && balanceAmt > 0)
+                            else if (k == nDebit - 1 && l == nCredit - 1 && balanceAmt > 0)
                             {
                                 ProductAmount = balanceAmt;
                                 if (lSeasonId == (int)Common.Season.Kharif && lLoanType == (int)Common.LoanType.KCC)
@@ -326,26 +326,26 @@ namespace InterestSubvention
                                 bool isTranInserted1 = fnProductCalculation(FarmId, FarTransId, DebitDate, EligibleDate, DebitAmount, EndDate, ProductAmount, ProductAmount, lSeasonId, lLoanType, lLoanName, SamarthanMulyMark, typeLastDay, DueStatus);
                                 if (isTranInserted1 == true)
                                 {
-                                    rnLoop = LoopCount;
+                                    j = maxRows;
                                     break;
                                 }
                             }
                             else
-                                rnLoop = rnLoop + 1;
+                                j = j + 1;
                         }
                     }
                 }
-                else if (intDebitCount > 0 && intCreditCount == 0)
+                else if (nDebit > 0 && nCredit == 0)
                 {
-                    rnLoop = 0;
+                    j = 0;
                     lDebit = 0;
-                    FarTransId = Convert.ToInt32(dsDebit.Tables[0].Rows[rnLoop]["FarTransId"].ToString());
-                    EligibleDate = Convert.ToDateTime(dsDebit.Tables[0].Rows[rnLoop]["EligibleDate"].ToString());
-                    DebitDate = Convert.ToDateTime(dsDebit.Tables[0].Rows[rnLoop]["TransDate"].ToString());
-                    lDebit = Convert.ToDouble(dsDebit.Tables[0].Rows[rnLoop]["Debit"].ToString());
-                    lSeasonId = Convert.ToInt32(dsDebit.Tables[0].Rows[rnLoop]["SeasonId"].ToString());
-                    lLoanType = Convert.ToInt32(dsDebit.Tables[0].Rows[rnLoop]["LoanType"].ToString());
-                    lLoanName = dsDebit.Tables[0].Rows[rnLoop]["LoanName"].ToString();
+                    FarTransId = Convert.ToInt32(dsDebit.Tables[0].Rows[j]["FarTransId"].ToString());
+                    EligibleDate = Convert.ToDateTime(dsDebit.Tables[0].Rows[j]["EligibleDate"].ToString());
+                    DebitDate = Convert.ToDateTime(dsDebit.Tables[0].Rows[j]["TransDate"].ToString());
+                    lDebit = Convert.ToDouble(dsDebit.Tables[0].Rows[j]["Debit"].ToString());
+                    lSeasonId = Convert.ToInt32(dsDebit.Tables[0].Rows[j]["SeasonId"].ToString());
+                    lLoanType = Convert.ToInt32(dsDebit.Tables[0].Rows[j]["LoanType"].ToString());
+                    lLoanName = dsDebit.Tables[0].Rows[j]["LoanName"].ToString();
                     // Sets the due date from the first row. The loop below recomputes it for every
                     // row anyway.
                     if (lSeasonId == (int)Common.Season.Kharif && lLoanType == (int)Common.LoanType.KCC)
@@ -372,17 +372,17 @@ namespace InterestSubvention
                     {
                         EndDate = Common.FishriesRabiDueDate;
                     }
-                    // Here intCreditCount is 0, so LoopCount equals intDebitCount and rnLoop
-                    // indexes the debit rows directly.
-                    while (rnLoop < LoopCount)
+                    // Here nCredit is 0, so maxRows equals nDebit and j indexes the debit rows
+                    // directly.
+                    while (j < maxRows)
                     {
-                        FarTransId = Convert.ToInt32(dsDebit.Tables[0].Rows[rnLoop]["FarTransId"].ToString());
-                        EligibleDate = Convert.ToDateTime(dsDebit.Tables[0].Rows[rnLoop]["EligibleDate"].ToString());
-                        DebitDate = Convert.ToDateTime(dsDebit.Tables[0].Rows[rnLoop]["TransDate"].ToString());
-                        lDebit = Convert.ToDouble(dsDebit.Tables[0].Rows[rnLoop]["Debit"].ToString());
-                        lSeasonId = Convert.ToInt16(dsDebit.Tables[0].Rows[rnLoop]["SeasonId"].ToString());
-                        lLoanType = Convert.ToInt32(dsDebit.Tables[0].Rows[rnLoop]["LoanType"].ToString());
-                        lLoanName = dsDebit.Tables[0].Rows[rnLoop]["LoanName"].ToString();
+                        FarTransId = Convert.ToInt32(dsDebit.Tables[0].Rows[j]["FarTransId"].ToString());
+                        EligibleDate = Convert.ToDateTime(dsDebit.Tables[0].Rows[j]["EligibleDate"].ToString());
+                        DebitDate = Convert.ToDateTime(dsDebit.Tables[0].Rows[j]["TransDate"].ToString());
+                        lDebit = Convert.ToDouble(dsDebit.Tables[0].Rows[j]["Debit"].ToString());
+                        lSeasonId = Convert.ToInt16(dsDebit.Tables[0].Rows[j]["SeasonId"].ToString());
+                        lLoanType = Convert.ToInt32(dsDebit.Tables[0].Rows[j]["LoanType"].ToString());
+                        lLoanName = dsDebit.Tables[0].Rows[j]["LoanName"].ToString();
                         if (lSeasonId == (int)Common.Season.Kharif && lLoanType == (int)Common.LoanType.KCC)
                         {
                             EndDate = Common.KCCKharifDueDate;
@@ -408,11 +408,11 @@ namespace InterestSubvention
                             EndDate = Common.FishriesRabiDueDate;
                         }
                         // The full debit amount is passed as interest, current and balance amount
-                        // alike, because no repayment reduces it. rnLoop moves on only once the row
-                        // is inserted.
+                        // alike, because no repayment reduces it. j moves on only once the row is
+                        // inserted.
                         if (fnProductCalculation(FarmId, FarTransId, DebitDate, EligibleDate, lDebit, EndDate, lDebit, lDebit, lSeasonId, lLoanType, lLoanName, SamarthanMulyMark, 0, 0))
                         {
-                            rnLoop = rnLoop + 1;
+                            j = j + 1;
                         }
                     }
                 }
@@ -457,7 +457,7 @@ namespace InterestSubvention
             double lDebit = 0;
             double lCreditAmt = 0;
             double DebitAmount = 0, Excess = 0, ProductAmount = 0, balanceAmt = 0;
-            int rnLoop = 0;
+            int j = 0;
 
             try
             {
@@ -479,66 +479,66 @@ namespace InterestSubvention
                 da = new OleDbDataAdapter(command);
                 da.Fill(dsCredit);
 
-                int intDebitCount = dsDebit.Tables[0].Rows.Count;
-                int intCreditCount = dsCredit.Tables[0].Rows.Count;
+                int nDebit = dsDebit.Tables[0].Rows.Count;
+                int nCredit = dsCredit.Tables[0].Rows.Count;
 
-                int LoopCount = 0;
-                LoopCount = (intDebitCount > intCreditCount) ? intDebitCount : intCreditCount;
+                int maxRows = 0;
+                maxRows = (nDebit > nCredit) ? nDebit : nCredit;
                 int LastFarTransId = 0;
 
-                if (intDebitCount > 0 && intCreditCount > 0)
+                if (nDebit > 0 && nCredit > 0)
                 {
 
-                    rnLoop = 0;
-                    int rnDebit = 0;
-                    int rnCredit = 0;
+                    j = 0;
+                    int k = 0;
+                    int l = 0;
                     lDebit = 0;
                     lCreditAmt = 0;
                     DebitAmount = 0;
                     Excess = 0;
-                    FarTransId = Convert.ToInt32(dsDebit.Tables[0].Rows[rnLoop]["FarTransId"].ToString());
-                    EligibleDate = Convert.ToDateTime(dsDebit.Tables[0].Rows[rnLoop]["EligibleDate"].ToString());
-                    DebitDate = Convert.ToDateTime(dsDebit.Tables[0].Rows[rnLoop]["TransDate"].ToString());
-                    lDebit = Convert.ToDouble(dsDebit.Tables[0].Rows[rnLoop]["Debit"].ToString());
-                    lSeasonId = Convert.ToInt32(dsDebit.Tables[0].Rows[rnLoop]["SeasonId"].ToString());
-                    lLoanType = Convert.ToInt32(dsDebit.Tables[0].Rows[rnLoop]["LoanType"].ToString());
-                    lLoanName = dsDebit.Tables[0].Rows[rnLoop]["LoanName"].ToString();
+                    FarTransId = Convert.ToInt32(dsDebit.Tables[0].Rows[j]["FarTransId"].ToString());
+                    EligibleDate = Convert.ToDateTime(dsDebit.Tables[0].Rows[j]["EligibleDate"].ToString());
+                    DebitDate = Convert.ToDateTime(dsDebit.Tables[0].Rows[j]["TransDate"].ToString());
+                    lDebit = Convert.ToDouble(dsDebit.Tables[0].Rows[j]["Debit"].ToString());
+                    lSeasonId = Convert.ToInt32(dsDebit.Tables[0].Rows[j]["SeasonId"].ToString());
+                    lLoanType = Convert.ToInt32(dsDebit.Tables[0].Rows[j]["LoanType"].ToString());
+                    lLoanName = dsDebit.Tables[0].Rows[j]["LoanName"].ToString();
 
-                    EndDate = Convert.ToDateTime(dsCredit.Tables[0].Rows[rnLoop]["EligibleDate"].ToString());
-                    lCreditAmt = Convert.ToDouble(dsCredit.Tables[0].Rows[rnLoop]["Credit"].ToString());
+                    EndDate = Convert.ToDateTime(dsCredit.Tables[0].Rows[j]["EligibleDate"].ToString());
+                    lCreditAmt = Convert.ToDouble(dsCredit.Tables[0].Rows[j]["Credit"].ToString());
                     DebitAmount = lDebit;
-                    // rnLoop counts passes rather than rows. rnDebit and rnCredit are the debit
-                    // and credit cursors. Branches that move a cursor do rnLoop = rnLoop - 1 to
-                    // offset the rnLoop + 1 made after a successful insert.
-                    while (rnLoop < LoopCount)
+                    // j counts passes rather than rows. k and l are the debit and credit cursors.
+                    // Branches that move a cursor do j = j - 1 to offset the j + 1 made after a
+                    // successful insert.
+                    while (j < maxRows)
                     {
                         typeLastDay = 5;
                         // The previous debit and credit cancelled out exactly, so the next
                         // disbursement and the next repayment are loaded together.
-                        if (lDebit == 0 && Excess == 0 && rnLoop > 0)
+                        if (lDebit == 0 && Excess == 0 && j > 0)
                         {
-                            rnDebit = rnDebit + 1;
-                            if (rnDebit < intDebitCount)
+                            k = k + 1;
+                            if (k < nDebit)
                             {
-                                FarTransId = Convert.ToInt32(dsDebit.Tables[0].Rows[rnDebit]["FarTransId"].ToString());
-                                EligibleDate = Convert.ToDateTime(dsDebit.Tables[0].Rows[rnDebit]["EligibleDate"].ToString());
-                                DebitDate = Convert.ToDateTime(dsDebit.Tables[0].Rows[rnDebit]["TransDate"].ToString());
-                                lDebit = Convert.ToDouble(dsDebit.Tables[0].Rows[rnDebit]["Debit"].ToString());
-                                lSeasonId = Convert.ToInt32(dsDebit.Tables[0].Rows[rnDebit]["SeasonId"].ToString());
-                                lLoanType = Convert.ToInt32(dsDebit.Tables[0].Rows[rnDebit]["LoanType"].ToString());
-                                lLoanName = dsDebit.Tables[0].Rows[rnDebit]["LoanName"].ToString();
+                                FarTransId = Convert.ToInt32(dsDebit.Tables[0].Rows[k]["FarTransId"].ToString());
+                                EligibleDate = Convert.ToDateTime(dsDebit.Tables[0].Rows[k]["EligibleDate"].ToString());
+                                DebitDate = Convert.ToDateTime(dsDebit.Tables[0].Rows[k]["TransDate"].ToString());
+                                lDebit = Convert.ToDouble(dsDebit.Tables[0].Rows[k]["Debit"].ToString());
+                                lSeasonId = Convert.ToInt32(dsDebit.Tables[0].Rows[k]["SeasonId"].ToString());
+                                lLoanType = Convert.ToInt32(dsDebit.Tables[0].Rows[k]["LoanType"].ToString());
+                                lLoanName = dsDebit.Tables[0].Rows[k]["LoanName"].ToString();
                             }
                             else
                                 break;
 
-                            rnCredit = rnCredit + 1;
+                            l = l + 1;
                             // When no repayment is left, the new disbursement runs in full to the
                             // season due date with typeLastDay 0.
-                            if (rnCredit < intCreditCount)
+                            if (l < nCredit)
                             {
-                                EndDate = Convert.ToDateTime(dsCredit.Tables[0].Rows[rnCredit]["EligibleDate"].ToString());
-                                lCreditAmt = Convert.ToDouble(dsCredit.Tables[0].Rows[rnCredit]["Credit"].ToString());
-                                rnLoop = rnLoop - 1;
+                                EndDate = Convert.ToDateTime(dsCredit.Tables[0].Rows[l]["EligibleDate"].ToString());
+                                lCreditAmt = Convert.ToDouble(dsCredit.Tables[0].Rows[l]["Credit"].ToString());
+                                j = j - 1;
                             }
                             else
                             {
@@ -578,35 +578,35 @@ namespace InterestSubvention
                                 goto SkipCalcAmounts;
                             }
                         }
-                        else if (Excess > 0 && rnLoop > 0 && balanceAmt == 0)
+                        else if (Excess > 0 && j > 0 && balanceAmt == 0)
                         {
-                            rnDebit = rnDebit + 1;
+                            k = k + 1;
                             lDebit = 0;
                             lCreditAmt = Excess;
-                            if (rnDebit < intDebitCount)
+                            if (k < nDebit)
                             {
-                                FarTransId = Convert.ToInt32(dsDebit.Tables[0].Rows[rnDebit]["FarTransId"].ToString());
-                                EligibleDate = Convert.ToDateTime(dsDebit.Tables[0].Rows[rnDebit]["EligibleDate"].ToString());
-                                DebitDate = Convert.ToDateTime(dsDebit.Tables[0].Rows[rnDebit]["TransDate"].ToString());
-                                lDebit = Convert.ToDouble(dsDebit.Tables[0].Rows[rnDebit]["Debit"].ToString());
-                                lSeasonId = Convert.ToInt32(dsDebit.Tables[0].Rows[rnDebit]["SeasonId"].ToString());
-                                lLoanType = Convert.ToInt32(dsDebit.Tables[0].Rows[rnDebit]["LoanType"].ToString());
-                                lLoanName = dsDebit.Tables[0].Rows[rnDebit]["LoanName"].ToString();
-                                rnLoop = rnLoop - 1;
+                                FarTransId = Convert.ToInt32(dsDebit.Tables[0].Rows[k]["FarTransId"].ToString());
+                                EligibleDate = Convert.ToDateTime(dsDebit.Tables[0].Rows[k]["EligibleDate"].ToString());
+                                DebitDate = Convert.ToDateTime(dsDebit.Tables[0].Rows[k]["TransDate"].ToString());
+                                lDebit = Convert.ToDouble(dsDebit.Tables[0].Rows[k]["Debit"].ToString());
+                                lSeasonId = Convert.ToInt32(dsDebit.Tables[0].Rows[k]["SeasonId"].ToString());
+                                lLoanType = Convert.ToInt32(dsDebit.Tables[0].Rows[k]["LoanType"].ToString());
+                                lLoanName = dsDebit.Tables[0].Rows[k]["LoanName"].ToString();
+                                j = j - 1;
                             }
                             else
                                 break;
                         }
-                        else if (balanceAmt > 0 && rnLoop > 0 && rnCredit < intCreditCount - 1)
+                        else if (balanceAmt > 0 && j > 0 && l < nCredit - 1)
                         {
-                            rnCredit = rnCredit + 1;
+                            l = l + 1;
                             lCreditAmt = 0;
                             lDebit = balanceAmt;
-                            EndDate = Convert.ToDateTime(dsCredit.Tables[0].Rows[rnCredit]["EligibleDate"].ToString());
-                            lCreditAmt = Convert.ToDouble(dsCredit.Tables[0].Rows[rnCredit]["Credit"].ToString());
-                            rnLoop = rnLoop - 1;
+                            EndDate = Convert.ToDateTime(dsCredit.Tables[0].Rows[l]["EligibleDate"].ToString());
+                            lCreditAmt = Convert.ToDouble(dsCredit.Tables[0].Rows[l]["Credit"].ToString());
+                            j = j - 1;
                         }
-                        else if (balanceAmt > 0 && rnLoop > 0)
+                        else if (balanceAmt > 0 && j > 0)
                         {
                             lCreditAmt = 0;
                             lDebit = 0;
@@ -636,7 +636,7 @@ namespace InterestSubvention
                             }
                             typeLastDay = 0;
                             ProductAmount = balanceAmt;
-                            rnLoop = rnLoop - 1;
+                            j = j - 1;
                             goto SkipCalcAmounts;
                         }
                         // Example: debit 10000 against credit 4000 gives ProductAmount 4000 and
@@ -681,12 +681,12 @@ namespace InterestSubvention
                             LastFarTransId = FarTransId;
                             // All debits and credits are consumed and nothing is unpaid, so the
                             // run ends here.
-                            if (rnDebit == intDebitCount - 1 && rnCredit == intCreditCount - 1 && balanceAmt == 0)
+                            if (k == nDebit - 1 && l == nCredit - 1 && balanceAmt == 0)
                             {
-                                rnLoop = LoopCount;
+                                j = maxRows;
                                 break;
                             }
-                            else if (rnDebit == intDebitCount - 1 && rnCredit == intCreditCount - 1 && balanceAmt > 0)
+                            else if (k == nDebit - 1 && l == nCredit - 1 && balanceAmt > 0)
                             {
                                 ProductAmount = balanceAmt;
                                 if (lSeasonId == (int)Common.Season.Kharif && lLoanType == (int)Common.LoanType.KCC)
@@ -726,26 +726,26 @@ namespace InterestSubvention
                                 bool isTranInserted1 = fnProductCalculation(FarmId, FarTransId, DebitDate, EligibleDate, DebitAmount, EndDate, ProductAmount, ProductAmount, lSeasonId, lLoanType, lLoanName, SamarthanMulyMark, typeLastDay, DueStatus);
                                 if (isTranInserted1 == true)
                                 {
-                                    rnLoop = LoopCount;
+                                    j = maxRows;
                                     break;
                                 }
                             }
                             else
-                                rnLoop = rnLoop + 1;
+                                j = j + 1;
                         }
                     }
                 }
-                else if (intDebitCount > 0 && intCreditCount == 0)
+                else if (nDebit > 0 && nCredit == 0)
                 {
-                    rnLoop = 0;
+                    j = 0;
                     lDebit = 0;
-                    FarTransId = Convert.ToInt32(dsDebit.Tables[0].Rows[rnLoop]["FarTransId"].ToString());
-                    EligibleDate = Convert.ToDateTime(dsDebit.Tables[0].Rows[rnLoop]["EligibleDate"].ToString());
-                    DebitDate = Convert.ToDateTime(dsDebit.Tables[0].Rows[rnLoop]["TransDate"].ToString());
-                    lDebit = Convert.ToDouble(dsDebit.Tables[0].Rows[rnLoop]["Debit"].ToString());
-                    lSeasonId = Convert.ToInt32(dsDebit.Tables[0].Rows[rnLoop]["SeasonId"].ToString());
-                    lLoanType = Convert.ToInt32(dsDebit.Tables[0].Rows[rnLoop]["LoanType"].ToString());
-                    lLoanName = dsDebit.Tables[0].Rows[rnLoop]["LoanName"].ToString();
+                    FarTransId = Convert.ToInt32(dsDebit.Tables[0].Rows[j]["FarTransId"].ToString());
+                    EligibleDate = Convert.ToDateTime(dsDebit.Tables[0].Rows[j]["EligibleDate"].ToString());
+                    DebitDate = Convert.ToDateTime(dsDebit.Tables[0].Rows[j]["TransDate"].ToString());
+                    lDebit = Convert.ToDouble(dsDebit.Tables[0].Rows[j]["Debit"].ToString());
+                    lSeasonId = Convert.ToInt32(dsDebit.Tables[0].Rows[j]["SeasonId"].ToString());
+                    lLoanType = Convert.ToInt32(dsDebit.Tables[0].Rows[j]["LoanType"].ToString());
+                    lLoanName = dsDebit.Tables[0].Rows[j]["LoanName"].ToString();
                     if (lSeasonId == (int)Common.Season.Kharif && lLoanType == (int)Common.LoanType.KCC)
                     {
                         EndDate = Common.KCCKharifDueDate;
@@ -770,17 +770,17 @@ namespace InterestSubvention
                     {
                         EndDate = Common.FishriesRabiDueDate;
                     }
-                    // With no credits, LoopCount equals intDebitCount, so rnLoop is the debit row
-                    // index. It advances only after a successful insert.
-                    while (rnLoop < LoopCount)
+                    // With no credits, maxRows equals nDebit, so j is the debit row index. It
+                    // advances only after a successful insert.
+                    while (j < maxRows)
                     {
-                        FarTransId = Convert.ToInt32(dsDebit.Tables[0].Rows[rnLoop]["FarTransId"].ToString());
-                        EligibleDate = Convert.ToDateTime(dsDebit.Tables[0].Rows[rnLoop]["EligibleDate"].ToString());
-                        DebitDate = Convert.ToDateTime(dsDebit.Tables[0].Rows[rnLoop]["TransDate"].ToString());
-                        lDebit = Convert.ToDouble(dsDebit.Tables[0].Rows[rnLoop]["Debit"].ToString());
-                        lSeasonId = Convert.ToInt16(dsDebit.Tables[0].Rows[rnLoop]["SeasonId"].ToString());
-                        lLoanType = Convert.ToInt32(dsDebit.Tables[0].Rows[rnLoop]["LoanType"].ToString());
-                        lLoanName = dsDebit.Tables[0].Rows[rnLoop]["LoanName"].ToString();
+                        FarTransId = Convert.ToInt32(dsDebit.Tables[0].Rows[j]["FarTransId"].ToString());
+                        EligibleDate = Convert.ToDateTime(dsDebit.Tables[0].Rows[j]["EligibleDate"].ToString());
+                        DebitDate = Convert.ToDateTime(dsDebit.Tables[0].Rows[j]["TransDate"].ToString());
+                        lDebit = Convert.ToDouble(dsDebit.Tables[0].Rows[j]["Debit"].ToString());
+                        lSeasonId = Convert.ToInt16(dsDebit.Tables[0].Rows[j]["SeasonId"].ToString());
+                        lLoanType = Convert.ToInt32(dsDebit.Tables[0].Rows[j]["LoanType"].ToString());
+                        lLoanName = dsDebit.Tables[0].Rows[j]["LoanName"].ToString();
                         if (lSeasonId == (int)Common.Season.Kharif && lLoanType == (int)Common.LoanType.KCC)
                         {
                             EndDate = Common.KCCKharifDueDate;
@@ -807,7 +807,7 @@ namespace InterestSubvention
                         }
                         if (fnProductCalculation(FarmId, FarTransId, DebitDate, EligibleDate, lDebit, EndDate, lDebit, lDebit, lSeasonId, lLoanType, lLoanName, SamarthanMulyMark, 0, 0))
                         {
-                            rnLoop = rnLoop + 1;
+                            j = j + 1;
                         }
                     }
                 }

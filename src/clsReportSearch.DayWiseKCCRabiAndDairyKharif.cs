@@ -14,8 +14,8 @@ namespace InterestSubvention
         /// <summary>
         /// Pairs each KCC Rabi loan drawn (LoanType 1, SeasonId 2, Debit &gt; 0) with the
         /// repayments booked under LoanType 5 for the same farmer. Each portion is passed to
-        /// fnProductCalculation as it is settled. rnDebit indexes loans, rnCredit indexes
-        /// repayments, and rnLoop only bounds the loop.
+        /// fnProductCalculation as it is settled. j indexes loans, k indexes repayments, and i only
+        /// bounds the loop.
         /// </summary>
         public void fnDayWiseCalculationMain_KCCRabi()
         {
@@ -70,21 +70,21 @@ namespace InterestSubvention
                 da = new OleDbDataAdapter(cmd);
                 da.Fill(dsCredit);
 
-                int intDebitCount = dsDebit.Tables[0].Rows.Count;
-                int intCreditCount = dsCredit.Tables[0].Rows.Count;
+                int iLoanCount = dsDebit.Tables[0].Rows.Count;
+                int iInstallmentCount = dsCredit.Tables[0].Rows.Count;
                 int LoopCount = 0;
 
                 // The larger of the two row counts bounds the loop.
-                LoopCount = (intDebitCount > intCreditCount) ? intDebitCount : intCreditCount;
+                LoopCount = (iLoanCount > iInstallmentCount) ? iLoanCount : iInstallmentCount;
                 int LastFarTransId = 0;
 
                 // Pairing runs only when both loans and repayments exist. With no loans nothing is
                 // recorded at all.
-                if (intDebitCount > 0 && intCreditCount > 0)
+                if (iLoanCount > 0 && iInstallmentCount > 0)
                 {
-                    int rnLoop = 0;
-                    int rnDebit = 0;
-                    int rnCredit = 0;
+                    int i = 0;
+                    int j = 0;
+                    int k = 0;
 
                     lDebit = 0;
                     lCreditAmt = 0;
@@ -92,50 +92,50 @@ namespace InterestSubvention
                     Excess = 0;
 
                     // Seed the first pass with the first loan and the first repayment.
-                    FarTransId = Convert.ToInt32(dsDebit.Tables[0].Rows[rnLoop]["FarTransId"].ToString());
-                    EligibleDate = Convert.ToDateTime(dsDebit.Tables[0].Rows[rnLoop]["EligibleDate"].ToString());
-                    DebitDate = Convert.ToDateTime(dsDebit.Tables[0].Rows[rnLoop]["TransDate"].ToString());
-                    lDebit = Convert.ToDouble(dsDebit.Tables[0].Rows[rnLoop]["Debit"].ToString());
-                    lSeasonId = Convert.ToInt32(dsDebit.Tables[0].Rows[rnLoop]["SeasonId"].ToString());
-                    lLoanType = Convert.ToInt32(dsDebit.Tables[0].Rows[rnLoop]["LoanType"].ToString());
-                    lLoanName = dsDebit.Tables[0].Rows[rnLoop]["LoanName"].ToString();
-                    EndDate = Convert.ToDateTime(dsCredit.Tables[0].Rows[rnLoop]["EligibleDate"].ToString());
-                    lCreditAmt = Convert.ToDouble(dsCredit.Tables[0].Rows[rnLoop]["Credit"].ToString());
+                    FarTransId = Convert.ToInt32(dsDebit.Tables[0].Rows[i]["FarTransId"].ToString());
+                    EligibleDate = Convert.ToDateTime(dsDebit.Tables[0].Rows[i]["EligibleDate"].ToString());
+                    DebitDate = Convert.ToDateTime(dsDebit.Tables[0].Rows[i]["TransDate"].ToString());
+                    lDebit = Convert.ToDouble(dsDebit.Tables[0].Rows[i]["Debit"].ToString());
+                    lSeasonId = Convert.ToInt32(dsDebit.Tables[0].Rows[i]["SeasonId"].ToString());
+                    lLoanType = Convert.ToInt32(dsDebit.Tables[0].Rows[i]["LoanType"].ToString());
+                    lLoanName = dsDebit.Tables[0].Rows[i]["LoanName"].ToString();
+                    EndDate = Convert.ToDateTime(dsCredit.Tables[0].Rows[i]["EligibleDate"].ToString());
+                    lCreditAmt = Convert.ToDouble(dsCredit.Tables[0].Rows[i]["Credit"].ToString());
 
                     // The first portion carries the full loan amount as its interest-bearing
                     // amount.
                     DebitAmount = lDebit;
 
-                    // rnLoop is the loop guard, not a row index. Branches that pull the next loan
-                    // or repayment step rnLoop back by one, and the success path steps it forward,
-                    // so rnLoop stays put while rows are still being paired. The loop leaves
-                    // through the explicit breaks once the last loan and the last repayment have
-                    // both been used.
-                    while (rnLoop < LoopCount)
+                    // i is the loop guard, not a row index. Branches that pull the next loan or
+                    // repayment step i back by one, and the success path steps it forward, so i
+                    // stays put while rows are still being paired. The loop leaves through the
+                    // explicit breaks once the last loan and the last repayment have both been
+                    // used.
+                    while (i < LoopCount)
                     {
 
 
                         // 5 marks a portion closed by an actual repayment. The due-date branches
                         // reset it to 0.
                         typeLastDay = 5;
-                        bool IsDueDateEntry = false;
+                        bool lSkipSplit = false;
                         // Both sides used up: the next loan and the next repayment are loaded
                         // together. When repayments run out first, the whole new loan runs to the
                         // due date unpaid.
-                        if (lDebit == 0 && Excess == 0 & rnLoop > 0)
+                        if (lDebit == 0 && Excess == 0 & i > 0)
                         {
-                            rnDebit = rnDebit + 1;
+                            j = j + 1;
 
-                            if (rnDebit < intDebitCount)
+                            if (j < iLoanCount)
                             {
 
-                                FarTransId = Convert.ToInt32(dsDebit.Tables[0].Rows[rnDebit]["FarTransId"].ToString());
-                                EligibleDate = Convert.ToDateTime(dsDebit.Tables[0].Rows[rnDebit]["EligibleDate"].ToString());
-                                DebitDate = Convert.ToDateTime(dsDebit.Tables[0].Rows[rnDebit]["TransDate"].ToString());
-                                lDebit = Convert.ToDouble(dsDebit.Tables[0].Rows[rnDebit]["Debit"].ToString());
-                                lSeasonId = Convert.ToInt32(dsDebit.Tables[0].Rows[rnDebit]["SeasonId"].ToString());
-                                lLoanType = Convert.ToInt32(dsDebit.Tables[0].Rows[rnDebit]["LoanType"].ToString());
-                                lLoanName = dsDebit.Tables[0].Rows[rnDebit]["LoanName"].ToString();
+                                FarTransId = Convert.ToInt32(dsDebit.Tables[0].Rows[j]["FarTransId"].ToString());
+                                EligibleDate = Convert.ToDateTime(dsDebit.Tables[0].Rows[j]["EligibleDate"].ToString());
+                                DebitDate = Convert.ToDateTime(dsDebit.Tables[0].Rows[j]["TransDate"].ToString());
+                                lDebit = Convert.ToDouble(dsDebit.Tables[0].Rows[j]["Debit"].ToString());
+                                lSeasonId = Convert.ToInt32(dsDebit.Tables[0].Rows[j]["SeasonId"].ToString());
+                                lLoanType = Convert.ToInt32(dsDebit.Tables[0].Rows[j]["LoanType"].ToString());
+                                lLoanName = dsDebit.Tables[0].Rows[j]["LoanName"].ToString();
 
 
 
@@ -145,12 +145,12 @@ namespace InterestSubvention
                                 break;
                             }
 
-                            rnCredit = rnCredit + 1;
-                            if (rnCredit < intCreditCount)
+                            k = k + 1;
+                            if (k < iInstallmentCount)
                             {
-                                EndDate = Convert.ToDateTime(dsCredit.Tables[0].Rows[rnCredit]["EligibleDate"].ToString());
-                                lCreditAmt = Convert.ToDouble(dsCredit.Tables[0].Rows[rnCredit]["Credit"].ToString());
-                                rnLoop = rnLoop - 1;
+                                EndDate = Convert.ToDateTime(dsCredit.Tables[0].Rows[k]["EligibleDate"].ToString());
+                                lCreditAmt = Convert.ToDouble(dsCredit.Tables[0].Rows[k]["Credit"].ToString());
+                                i = i - 1;
 
                             }
                             else
@@ -190,35 +190,35 @@ namespace InterestSubvention
                                 {
                                     EndDate = Common.FishriesRabiDueDate;
                                 }
-                                // IsDueDateEntry keeps the debit/credit split from overwriting the
+                                // lSkipSplit keeps the debit/credit split from overwriting the
                                 // amounts just set for the due-date portion.
                                 typeLastDay = 0;
                                 lCreditAmt = 0;
                                 lDebit = 0;
                                 Excess = 0;
-                                IsDueDateEntry = true;
+                                lSkipSplit = true;
                             }
 
 
                         }
 
-                        else if (Excess > 0 && rnLoop > 0 && balanceAmt == 0)
+                        else if (Excess > 0 && i > 0 && balanceAmt == 0)
                         {
-                            rnDebit = rnDebit + 1;
+                            j = j + 1;
 
                             lDebit = 0;
                             lCreditAmt = Excess;
 
-                            if (rnDebit < intDebitCount)
+                            if (j < iLoanCount)
                             {
-                                FarTransId = Convert.ToInt32(dsDebit.Tables[0].Rows[rnDebit]["FarTransId"].ToString());
-                                EligibleDate = Convert.ToDateTime(dsDebit.Tables[0].Rows[rnDebit]["EligibleDate"].ToString());
-                                DebitDate = Convert.ToDateTime(dsDebit.Tables[0].Rows[rnDebit]["TransDate"].ToString());
-                                lDebit = Convert.ToDouble(dsDebit.Tables[0].Rows[rnDebit]["Debit"].ToString());
-                                lSeasonId = Convert.ToInt32(dsDebit.Tables[0].Rows[rnDebit]["SeasonId"].ToString());
-                                lLoanType = Convert.ToInt32(dsDebit.Tables[0].Rows[rnDebit]["LoanType"].ToString());
-                                lLoanName = dsDebit.Tables[0].Rows[rnDebit]["LoanName"].ToString();
-                                rnLoop = rnLoop - 1;
+                                FarTransId = Convert.ToInt32(dsDebit.Tables[0].Rows[j]["FarTransId"].ToString());
+                                EligibleDate = Convert.ToDateTime(dsDebit.Tables[0].Rows[j]["EligibleDate"].ToString());
+                                DebitDate = Convert.ToDateTime(dsDebit.Tables[0].Rows[j]["TransDate"].ToString());
+                                lDebit = Convert.ToDouble(dsDebit.Tables[0].Rows[j]["Debit"].ToString());
+                                lSeasonId = Convert.ToInt32(dsDebit.Tables[0].Rows[j]["SeasonId"].ToString());
+                                lLoanType = Convert.ToInt32(dsDebit.Tables[0].Rows[j]["LoanType"].ToString());
+                                lLoanName = dsDebit.Tables[0].Rows[j]["LoanName"].ToString();
+                                i = i - 1;
                             }
                             else
                             {
@@ -227,20 +227,20 @@ namespace InterestSubvention
 
                             }
                         }
-                        else if (balanceAmt > 0 && rnLoop > 0 && rnCredit < intCreditCount - 1)
+                        else if (balanceAmt > 0 && i > 0 && k < iInstallmentCount - 1)
                         {
-                            rnCredit = rnCredit + 1;
+                            k = k + 1;
                             lCreditAmt = 0;
                             lDebit = balanceAmt;
 
-                            EndDate = Convert.ToDateTime(dsCredit.Tables[0].Rows[rnCredit]["EligibleDate"].ToString());
-                            lCreditAmt = Convert.ToDouble(dsCredit.Tables[0].Rows[rnCredit]["Credit"].ToString());
-                            rnLoop = rnLoop - 1;
+                            EndDate = Convert.ToDateTime(dsCredit.Tables[0].Rows[k]["EligibleDate"].ToString());
+                            lCreditAmt = Convert.ToDouble(dsCredit.Tables[0].Rows[k]["Credit"].ToString());
+                            i = i - 1;
 
 
 
                         }
-                        else if (balanceAmt > 0 && rnLoop > 0)
+                        else if (balanceAmt > 0 && i > 0)
                         {
                             lCreditAmt = 0;
                             lDebit = 0;
@@ -272,13 +272,13 @@ namespace InterestSubvention
                             typeLastDay = 0;
 
                             ProductAmount = balanceAmt;
-                            rnLoop = rnLoop - 1;
+                            i = i - 1;
 
-                            IsDueDateEntry = true;
+                            lSkipSplit = true;
                         }
 
 
-                        if (!IsDueDateEntry)
+                        if (!lSkipSplit)
                         {
                             // The split below settles the current loan against the current
                             // repayment. ProductAmount is the portion repaid at EndDate.
@@ -340,19 +340,19 @@ namespace InterestSubvention
                         {
 
 
-                            // LastFarTransId is updated only after a call succeeds. rnLoop advances
+                            // LastFarTransId is updated only after a call succeeds. i advances
                             // only on success, so a call that returns false repeats the same step.
                             LastFarTransId = FarTransId;
                             // The last loan and the last repayment are both used and fully
                             // matched, so pairing is complete.
-                            if (rnDebit == intDebitCount - 1 && rnCredit == intCreditCount - 1 && balanceAmt == 0)
+                            if (j == iLoanCount - 1 && k == iInstallmentCount - 1 && balanceAmt == 0)
                             {
 
-                                rnLoop = LoopCount;
+                                i = LoopCount;
                                 break;
                             }
 
-                            else if (rnDebit == intDebitCount - 1 && rnCredit == intCreditCount - 1 && balanceAmt > 0)
+                            else if (j == iLoanCount - 1 && k == iInstallmentCount - 1 && balanceAmt > 0)
                             {
 
 
@@ -403,13 +403,13 @@ namespace InterestSubvention
                                                                  EndDate, ProductAmount,
                                                 ProductAmount, lSeasonId, lLoanType, lLoanName, SamarthanMulyMark, typeLastDay, DueStatus))
                                 {
-                                    rnLoop = LoopCount;
+                                    i = LoopCount;
                                     break;
                                 }
 
                             }
                             else
-                                rnLoop = rnLoop + 1;
+                                i = i + 1;
 
                         }
                     }
@@ -417,17 +417,17 @@ namespace InterestSubvention
                 }
 
 
-                else if (intDebitCount > 0 && intCreditCount == 0)
+                else if (iLoanCount > 0 && iInstallmentCount == 0)
                 {
-                    int rnDebit = 0;
+                    int i = 0;
                     lDebit = 0;
-                    FarTransId = Convert.ToInt32(dsDebit.Tables[0].Rows[rnDebit]["FarTransId"].ToString());
-                    EligibleDate = Convert.ToDateTime(dsDebit.Tables[0].Rows[rnDebit]["EligibleDate"].ToString());
-                    DebitDate = Convert.ToDateTime(dsDebit.Tables[0].Rows[rnDebit]["TransDate"].ToString());
-                    lDebit = Convert.ToDouble(dsDebit.Tables[0].Rows[rnDebit]["Debit"].ToString());
-                    lSeasonId = Convert.ToInt32(dsDebit.Tables[0].Rows[rnDebit]["SeasonId"].ToString());
-                    lLoanType = Convert.ToInt32(dsDebit.Tables[0].Rows[rnDebit]["LoanType"].ToString());
-                    lLoanName = dsDebit.Tables[0].Rows[rnDebit]["LoanName"].ToString();
+                    FarTransId = Convert.ToInt32(dsDebit.Tables[0].Rows[i]["FarTransId"].ToString());
+                    EligibleDate = Convert.ToDateTime(dsDebit.Tables[0].Rows[i]["EligibleDate"].ToString());
+                    DebitDate = Convert.ToDateTime(dsDebit.Tables[0].Rows[i]["TransDate"].ToString());
+                    lDebit = Convert.ToDouble(dsDebit.Tables[0].Rows[i]["Debit"].ToString());
+                    lSeasonId = Convert.ToInt32(dsDebit.Tables[0].Rows[i]["SeasonId"].ToString());
+                    lLoanType = Convert.ToInt32(dsDebit.Tables[0].Rows[i]["LoanType"].ToString());
+                    lLoanName = dsDebit.Tables[0].Rows[i]["LoanName"].ToString();
                     if (lSeasonId == (int)Common.Season.Kharif && lLoanType == (int)Common.LoanType.KCC)
                     {
 
@@ -454,19 +454,18 @@ namespace InterestSubvention
                         EndDate = Common.FishriesRabiDueDate;
                     }
 
-                    // Here LoopCount equals the loan count, so rnDebit walks the loan rows
-                    // directly.
-                    while (rnDebit < LoopCount)
+                    // Here LoopCount equals the loan count, so i walks the loan rows directly.
+                    while (i < LoopCount)
                     {
 
 
-                        FarTransId = Convert.ToInt32(dsDebit.Tables[0].Rows[rnDebit]["FarTransId"].ToString());
-                        EligibleDate = Convert.ToDateTime(dsDebit.Tables[0].Rows[rnDebit]["EligibleDate"].ToString());
-                        DebitDate = Convert.ToDateTime(dsDebit.Tables[0].Rows[rnDebit]["TransDate"].ToString());
-                        lDebit = Convert.ToDouble(dsDebit.Tables[0].Rows[rnDebit]["Debit"].ToString());
-                        lSeasonId = Convert.ToInt16(dsDebit.Tables[0].Rows[rnDebit]["SeasonId"].ToString());
-                        lLoanType = Convert.ToInt32(dsDebit.Tables[0].Rows[rnDebit]["LoanType"].ToString());
-                        lLoanName = dsDebit.Tables[0].Rows[rnDebit]["LoanName"].ToString();
+                        FarTransId = Convert.ToInt32(dsDebit.Tables[0].Rows[i]["FarTransId"].ToString());
+                        EligibleDate = Convert.ToDateTime(dsDebit.Tables[0].Rows[i]["EligibleDate"].ToString());
+                        DebitDate = Convert.ToDateTime(dsDebit.Tables[0].Rows[i]["TransDate"].ToString());
+                        lDebit = Convert.ToDouble(dsDebit.Tables[0].Rows[i]["Debit"].ToString());
+                        lSeasonId = Convert.ToInt16(dsDebit.Tables[0].Rows[i]["SeasonId"].ToString());
+                        lLoanType = Convert.ToInt32(dsDebit.Tables[0].Rows[i]["LoanType"].ToString());
+                        lLoanName = dsDebit.Tables[0].Rows[i]["LoanName"].ToString();
 
                         if (lSeasonId == (int)Common.Season.Kharif && lLoanType == (int)Common.LoanType.KCC)
                         {
@@ -500,8 +499,8 @@ namespace InterestSubvention
                                                         lDebit, lSeasonId, lLoanType, lLoanName, SamarthanMulyMark, 0, 0))
                         {
 
-                            // As above, rnDebit advances only when the call succeeds.
-                            rnDebit = rnDebit + 1;
+                            // As above, i advances only when the call succeeds.
+                            i = i + 1;
                         }
 
                     }
@@ -534,8 +533,8 @@ namespace InterestSubvention
         #region ' for Loan and Installment Amount Calculation for Dairy Kharif '
         /// <summary>
         /// Same pairing as the KCC Rabi routine, but for Dairy Kharif. Loans drawn are LoanType 2
-        /// with SeasonId 1, and repayments are LoanType 6 with SeasonId 1. rnDebit indexes loans,
-        /// rnCredit indexes repayments, and rnLoop only bounds the loop.
+        /// with SeasonId 1, and repayments are LoanType 6 with SeasonId 1. j indexes loans, k
+        /// indexes repayments, and i only bounds the loop.
         /// </summary>
         public void fnDayWiseCalculationMain_DairyKharif()
         {
@@ -588,61 +587,61 @@ namespace InterestSubvention
                 da = new OleDbDataAdapter(cmd);
                 da.Fill(dsCredit);
 
-                int intDebitCount = dsDebit.Tables[0].Rows.Count;
-                int intCreditCount = dsCredit.Tables[0].Rows.Count;
+                int iLoanCount = dsDebit.Tables[0].Rows.Count;
+                int iInstallmentCount = dsCredit.Tables[0].Rows.Count;
                 int LoopCount = 0;
 
-                LoopCount = (intDebitCount > intCreditCount) ? intDebitCount : intCreditCount;
+                LoopCount = (iLoanCount > iInstallmentCount) ? iLoanCount : iInstallmentCount;
                 int LastFarTransId = 0;
 
-                if (intDebitCount > 0 && intCreditCount > 0)
+                if (iLoanCount > 0 && iInstallmentCount > 0)
                 {
-                    int rnLoop = 0;
-                    int rnDebit = 0;
-                    int rnCredit = 0;
+                    int i = 0;
+                    int j = 0;
+                    int k = 0;
 
                     lDebit = 0;
                     lCreditAmt = 0;
                     balanceAmt = 0;
                     Excess = 0;
 
-                    FarTransId = Convert.ToInt32(dsDebit.Tables[0].Rows[rnLoop]["FarTransId"].ToString());
-                    EligibleDate = Convert.ToDateTime(dsDebit.Tables[0].Rows[rnLoop]["EligibleDate"].ToString());
-                    DebitDate = Convert.ToDateTime(dsDebit.Tables[0].Rows[rnLoop]["TransDate"].ToString());
-                    lDebit = Convert.ToDouble(dsDebit.Tables[0].Rows[rnLoop]["Debit"].ToString());
-                    lSeasonId = Convert.ToInt32(dsDebit.Tables[0].Rows[rnLoop]["SeasonId"].ToString());
-                    lLoanType = Convert.ToInt32(dsDebit.Tables[0].Rows[rnLoop]["LoanType"].ToString());
-                    lLoanName = dsDebit.Tables[0].Rows[rnLoop]["LoanName"].ToString();
-                    EndDate = Convert.ToDateTime(dsCredit.Tables[0].Rows[rnLoop]["EligibleDate"].ToString());
-                    lCreditAmt = Convert.ToDouble(dsCredit.Tables[0].Rows[rnLoop]["Credit"].ToString());
+                    FarTransId = Convert.ToInt32(dsDebit.Tables[0].Rows[i]["FarTransId"].ToString());
+                    EligibleDate = Convert.ToDateTime(dsDebit.Tables[0].Rows[i]["EligibleDate"].ToString());
+                    DebitDate = Convert.ToDateTime(dsDebit.Tables[0].Rows[i]["TransDate"].ToString());
+                    lDebit = Convert.ToDouble(dsDebit.Tables[0].Rows[i]["Debit"].ToString());
+                    lSeasonId = Convert.ToInt32(dsDebit.Tables[0].Rows[i]["SeasonId"].ToString());
+                    lLoanType = Convert.ToInt32(dsDebit.Tables[0].Rows[i]["LoanType"].ToString());
+                    lLoanName = dsDebit.Tables[0].Rows[i]["LoanName"].ToString();
+                    EndDate = Convert.ToDateTime(dsCredit.Tables[0].Rows[i]["EligibleDate"].ToString());
+                    lCreditAmt = Convert.ToDouble(dsCredit.Tables[0].Rows[i]["Credit"].ToString());
 
                     DebitAmount = lDebit;
 
-                    // rnLoop is stepped back whenever the next loan or repayment is pulled in, so it
+                    // i is stepped back whenever the next loan or repayment is pulled in, so it
                     // only guards the loop. The loop exits through the breaks once both lists are
                     // used up.
-                    while (rnLoop < LoopCount)
+                    while (i < LoopCount)
                     {
 
 
                         typeLastDay = 5;
-                        bool IsDueDateEntry = false;
+                        bool lSkipSplit = false;
                         // Both sides used up: load the next loan and the next repayment. If
                         // repayments run out, the whole loan runs to the due date.
-                        if (lDebit == 0 && Excess == 0 & rnLoop > 0)
+                        if (lDebit == 0 && Excess == 0 & i > 0)
                         {
-                            rnDebit = rnDebit + 1;
+                            j = j + 1;
 
-                            if (rnDebit < intDebitCount)
+                            if (j < iLoanCount)
                             {
 
-                                FarTransId = Convert.ToInt32(dsDebit.Tables[0].Rows[rnDebit]["FarTransId"].ToString());
-                                EligibleDate = Convert.ToDateTime(dsDebit.Tables[0].Rows[rnDebit]["EligibleDate"].ToString());
-                                DebitDate = Convert.ToDateTime(dsDebit.Tables[0].Rows[rnDebit]["TransDate"].ToString());
-                                lDebit = Convert.ToDouble(dsDebit.Tables[0].Rows[rnDebit]["Debit"].ToString());
-                                lSeasonId = Convert.ToInt32(dsDebit.Tables[0].Rows[rnDebit]["SeasonId"].ToString());
-                                lLoanType = Convert.ToInt32(dsDebit.Tables[0].Rows[rnDebit]["LoanType"].ToString());
-                                lLoanName = dsDebit.Tables[0].Rows[rnDebit]["LoanName"].ToString();
+                                FarTransId = Convert.ToInt32(dsDebit.Tables[0].Rows[j]["FarTransId"].ToString());
+                                EligibleDate = Convert.ToDateTime(dsDebit.Tables[0].Rows[j]["EligibleDate"].ToString());
+                                DebitDate = Convert.ToDateTime(dsDebit.Tables[0].Rows[j]["TransDate"].ToString());
+                                lDebit = Convert.ToDouble(dsDebit.Tables[0].Rows[j]["Debit"].ToString());
+                                lSeasonId = Convert.ToInt32(dsDebit.Tables[0].Rows[j]["SeasonId"].ToString());
+                                lLoanType = Convert.ToInt32(dsDebit.Tables[0].Rows[j]["LoanType"].ToString());
+                                lLoanName = dsDebit.Tables[0].Rows[j]["LoanName"].ToString();
 
 
 
@@ -652,12 +651,12 @@ namespace InterestSubvention
                                 break;
                             }
 
-                            rnCredit = rnCredit + 1;
-                            if (rnCredit < intCreditCount)
+                            k = k + 1;
+                            if (k < iInstallmentCount)
                             {
-                                EndDate = Convert.ToDateTime(dsCredit.Tables[0].Rows[rnCredit]["EligibleDate"].ToString());
-                                lCreditAmt = Convert.ToDouble(dsCredit.Tables[0].Rows[rnCredit]["Credit"].ToString());
-                                rnLoop = rnLoop - 1;
+                                EndDate = Convert.ToDateTime(dsCredit.Tables[0].Rows[k]["EligibleDate"].ToString());
+                                lCreditAmt = Convert.ToDouble(dsCredit.Tables[0].Rows[k]["Credit"].ToString());
+                                i = i - 1;
 
                             }
                             else
@@ -698,29 +697,29 @@ namespace InterestSubvention
                                 lCreditAmt = 0;
                                 lDebit = 0;
                                 Excess = 0;
-                                IsDueDateEntry = true;
+                                lSkipSplit = true;
                             }
 
 
                         }
 
-                        else if (Excess > 0 && rnLoop > 0 && balanceAmt == 0)
+                        else if (Excess > 0 && i > 0 && balanceAmt == 0)
                         {
-                            rnDebit = rnDebit + 1;
+                            j = j + 1;
 
                             lDebit = 0;
                             lCreditAmt = Excess;
 
-                            if (rnDebit < intDebitCount)
+                            if (j < iLoanCount)
                             {
-                                FarTransId = Convert.ToInt32(dsDebit.Tables[0].Rows[rnDebit]["FarTransId"].ToString());
-                                EligibleDate = Convert.ToDateTime(dsDebit.Tables[0].Rows[rnDebit]["EligibleDate"].ToString());
-                                DebitDate = Convert.ToDateTime(dsDebit.Tables[0].Rows[rnDebit]["TransDate"].ToString());
-                                lDebit = Convert.ToDouble(dsDebit.Tables[0].Rows[rnDebit]["Debit"].ToString());
-                                lSeasonId = Convert.ToInt32(dsDebit.Tables[0].Rows[rnDebit]["SeasonId"].ToString());
-                                lLoanType = Convert.ToInt32(dsDebit.Tables[0].Rows[rnDebit]["LoanType"].ToString());
-                                lLoanName = dsDebit.Tables[0].Rows[rnDebit]["LoanName"].ToString();
-                                rnLoop = rnLoop - 1;
+                                FarTransId = Convert.ToInt32(dsDebit.Tables[0].Rows[j]["FarTransId"].ToString());
+                                EligibleDate = Convert.ToDateTime(dsDebit.Tables[0].Rows[j]["EligibleDate"].ToString());
+                                DebitDate = Convert.ToDateTime(dsDebit.Tables[0].Rows[j]["TransDate"].ToString());
+                                lDebit = Convert.ToDouble(dsDebit.Tables[0].Rows[j]["Debit"].ToString());
+                                lSeasonId = Convert.ToInt32(dsDebit.Tables[0].Rows[j]["SeasonId"].ToString());
+                                lLoanType = Convert.ToInt32(dsDebit.Tables[0].Rows[j]["LoanType"].ToString());
+                                lLoanName = dsDebit.Tables[0].Rows[j]["LoanName"].ToString();
+                                i = i - 1;
                             }
                             else
                             {
@@ -729,20 +728,20 @@ namespace InterestSubvention
 
                             }
                         }
-                        else if (balanceAmt > 0 && rnLoop > 0 && rnCredit < intCreditCount - 1)
+                        else if (balanceAmt > 0 && i > 0 && k < iInstallmentCount - 1)
                         {
-                            rnCredit = rnCredit + 1;
+                            k = k + 1;
                             lCreditAmt = 0;
                             lDebit = balanceAmt;
 
-                            EndDate = Convert.ToDateTime(dsCredit.Tables[0].Rows[rnCredit]["EligibleDate"].ToString());
-                            lCreditAmt = Convert.ToDouble(dsCredit.Tables[0].Rows[rnCredit]["Credit"].ToString());
-                            rnLoop = rnLoop - 1;
+                            EndDate = Convert.ToDateTime(dsCredit.Tables[0].Rows[k]["EligibleDate"].ToString());
+                            lCreditAmt = Convert.ToDouble(dsCredit.Tables[0].Rows[k]["Credit"].ToString());
+                            i = i - 1;
 
 
 
                         }
-                        else if (balanceAmt > 0 && rnLoop > 0)
+                        else if (balanceAmt > 0 && i > 0)
                         {
                             lCreditAmt = 0;
                             lDebit = 0;
@@ -774,13 +773,13 @@ namespace InterestSubvention
                             typeLastDay = 0;
 
                             ProductAmount = balanceAmt;
-                            rnLoop = rnLoop - 1;
+                            i = i - 1;
 
-                            IsDueDateEntry = true;
+                            lSkipSplit = true;
                         }
 
 
-                        if (!IsDueDateEntry)
+                        if (!lSkipSplit)
                         {
                             // Split example: a loan of 1000 against 400 gives 400 repaid and 600
                             // open. A loan of 600 against 700 gives 600 repaid and 100 carried to
@@ -834,14 +833,14 @@ namespace InterestSubvention
                             LastFarTransId = FarTransId;
                             // Done when the last loan and the last repayment are both used with
                             // nothing open.
-                            if (rnDebit == intDebitCount - 1 && rnCredit == intCreditCount - 1 && balanceAmt == 0)
+                            if (j == iLoanCount - 1 && k == iInstallmentCount - 1 && balanceAmt == 0)
                             {
 
-                                rnLoop = LoopCount;
+                                i = LoopCount;
                                 break;
                             }
 
-                            else if (rnDebit == intDebitCount - 1 && rnCredit == intCreditCount - 1 && balanceAmt > 0)
+                            else if (j == iLoanCount - 1 && k == iInstallmentCount - 1 && balanceAmt > 0)
                             {
 
 
@@ -887,13 +886,13 @@ namespace InterestSubvention
                                                                  EndDate, ProductAmount,
                                                 ProductAmount, lSeasonId, lLoanType, lLoanName, SamarthanMulyMark, typeLastDay, DueStatus))
                                 {
-                                    rnLoop = LoopCount;
+                                    i = LoopCount;
                                     break;
                                 }
 
                             }
                             else
-                                rnLoop = rnLoop + 1;
+                                i = i + 1;
 
                         }
                     }
@@ -901,17 +900,17 @@ namespace InterestSubvention
                 }
 
 
-                else if (intDebitCount > 0 && intCreditCount == 0)
+                else if (iLoanCount > 0 && iInstallmentCount == 0)
                 {
-                    int rnDebit = 0;
+                    int i = 0;
                     lDebit = 0;
-                    FarTransId = Convert.ToInt32(dsDebit.Tables[0].Rows[rnDebit]["FarTransId"].ToString());
-                    EligibleDate = Convert.ToDateTime(dsDebit.Tables[0].Rows[rnDebit]["EligibleDate"].ToString());
-                    DebitDate = Convert.ToDateTime(dsDebit.Tables[0].Rows[rnDebit]["TransDate"].ToString());
-                    lDebit = Convert.ToDouble(dsDebit.Tables[0].Rows[rnDebit]["Debit"].ToString());
-                    lSeasonId = Convert.ToInt32(dsDebit.Tables[0].Rows[rnDebit]["SeasonId"].ToString());
-                    lLoanType = Convert.ToInt32(dsDebit.Tables[0].Rows[rnDebit]["LoanType"].ToString());
-                    lLoanName = dsDebit.Tables[0].Rows[rnDebit]["LoanName"].ToString();
+                    FarTransId = Convert.ToInt32(dsDebit.Tables[0].Rows[i]["FarTransId"].ToString());
+                    EligibleDate = Convert.ToDateTime(dsDebit.Tables[0].Rows[i]["EligibleDate"].ToString());
+                    DebitDate = Convert.ToDateTime(dsDebit.Tables[0].Rows[i]["TransDate"].ToString());
+                    lDebit = Convert.ToDouble(dsDebit.Tables[0].Rows[i]["Debit"].ToString());
+                    lSeasonId = Convert.ToInt32(dsDebit.Tables[0].Rows[i]["SeasonId"].ToString());
+                    lLoanType = Convert.ToInt32(dsDebit.Tables[0].Rows[i]["LoanType"].ToString());
+                    lLoanName = dsDebit.Tables[0].Rows[i]["LoanName"].ToString();
                     if (lSeasonId == (int)Common.Season.Kharif && lLoanType == (int)Common.LoanType.KCC)
                     {
 
@@ -938,17 +937,17 @@ namespace InterestSubvention
                         EndDate = Common.FishriesRabiDueDate;
                     }
 
-                    while (rnDebit < LoopCount)
+                    while (i < LoopCount)
                     {
 
 
-                        FarTransId = Convert.ToInt32(dsDebit.Tables[0].Rows[rnDebit]["FarTransId"].ToString());
-                        EligibleDate = Convert.ToDateTime(dsDebit.Tables[0].Rows[rnDebit]["EligibleDate"].ToString());
-                        DebitDate = Convert.ToDateTime(dsDebit.Tables[0].Rows[rnDebit]["TransDate"].ToString());
-                        lDebit = Convert.ToDouble(dsDebit.Tables[0].Rows[rnDebit]["Debit"].ToString());
-                        lSeasonId = Convert.ToInt16(dsDebit.Tables[0].Rows[rnDebit]["SeasonId"].ToString());
-                        lLoanType = Convert.ToInt32(dsDebit.Tables[0].Rows[rnDebit]["LoanType"].ToString());
-                        lLoanName = dsDebit.Tables[0].Rows[rnDebit]["LoanName"].ToString();
+                        FarTransId = Convert.ToInt32(dsDebit.Tables[0].Rows[i]["FarTransId"].ToString());
+                        EligibleDate = Convert.ToDateTime(dsDebit.Tables[0].Rows[i]["EligibleDate"].ToString());
+                        DebitDate = Convert.ToDateTime(dsDebit.Tables[0].Rows[i]["TransDate"].ToString());
+                        lDebit = Convert.ToDouble(dsDebit.Tables[0].Rows[i]["Debit"].ToString());
+                        lSeasonId = Convert.ToInt16(dsDebit.Tables[0].Rows[i]["SeasonId"].ToString());
+                        lLoanType = Convert.ToInt32(dsDebit.Tables[0].Rows[i]["LoanType"].ToString());
+                        lLoanName = dsDebit.Tables[0].Rows[i]["LoanName"].ToString();
 
                         if (lSeasonId == (int)Common.Season.Kharif && lLoanType == (int)Common.LoanType.KCC)
                         {
@@ -980,8 +979,8 @@ namespace InterestSubvention
                                                         lDebit, lSeasonId, lLoanType, lLoanName, SamarthanMulyMark, 0, 0))
                         {
 
-                            // rnDebit advances only when the call succeeds.
-                            rnDebit = rnDebit + 1;
+                            // i advances only when the call succeeds.
+                            i = i + 1;
                         }
 
                     }

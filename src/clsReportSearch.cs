@@ -415,61 +415,60 @@ namespace InterestSubvention
                 int LoopCount=0;
                 LoopCount = intDebitCount > intCreditCount ? intDebitCount : intCreditCount;
                 int typeLastDay = 0;
-                int rnLoop;
+                int i;
                 // The matching runs only when both debits and repayments exist. With no debits
                 // nothing is written at all.
                 if (intDebitCount > 0 && intCreditCount > 0)
                 {
-                    rnLoop = 0;
-                    int rnDebit = 0, rnCredit = 0;
+                    i = 0;
+                    int k = 0, j = 0;
                     lDebit = 0; lCreditAmt = 0; balanceAmt = 0; Excess = 0;
 
-                    FarTransId = Convert.ToInt32(dsDebit.Tables[0].Rows[rnLoop]["FarTransId"].ToString());
-                    EligibleDate = Convert.ToDateTime(dsDebit.Tables[0].Rows[rnLoop]["EligibleDate"].ToString());
-                    DebitDate = Convert.ToDateTime(dsDebit.Tables[0].Rows[rnLoop]["TransDate"].ToString());
+                    FarTransId = Convert.ToInt32(dsDebit.Tables[0].Rows[i]["FarTransId"].ToString());
+                    EligibleDate = Convert.ToDateTime(dsDebit.Tables[0].Rows[i]["EligibleDate"].ToString());
+                    DebitDate = Convert.ToDateTime(dsDebit.Tables[0].Rows[i]["TransDate"].ToString());
 
-                    lDebit = Convert.ToDouble(dsDebit.Tables[0].Rows[rnLoop]["Debit"].ToString());
-                    lSeasonId = Convert.ToInt32(dsDebit.Tables[0].Rows[rnLoop]["SeasonId"].ToString());
-                    lLoanType = Convert.ToInt32(dsDebit.Tables[0].Rows[rnLoop]["LoanType"].ToString());
-                    lLoanName = dsDebit.Tables[0].Rows[rnLoop]["LoanName"].ToString();
-                    SamarthanMulyMark = Convert.ToInt32(dsDebit.Tables[0].Rows[rnLoop]["SamarthanMulyMark"].ToString());
+                    lDebit = Convert.ToDouble(dsDebit.Tables[0].Rows[i]["Debit"].ToString());
+                    lSeasonId = Convert.ToInt32(dsDebit.Tables[0].Rows[i]["SeasonId"].ToString());
+                    lLoanType = Convert.ToInt32(dsDebit.Tables[0].Rows[i]["LoanType"].ToString());
+                    lLoanName = dsDebit.Tables[0].Rows[i]["LoanName"].ToString();
+                    SamarthanMulyMark = Convert.ToInt32(dsDebit.Tables[0].Rows[i]["SamarthanMulyMark"].ToString());
 
-                    EndDate = Convert.ToDateTime(dsCredit.Tables[0].Rows[rnCredit]["EligibleDate"].ToString());
+                    EndDate = Convert.ToDateTime(dsCredit.Tables[0].Rows[j]["EligibleDate"].ToString());
 
-                    lCreditAmt = Convert.ToDouble(dsCredit.Tables[0].Rows[rnCredit]["Credit"].ToString());
+                    lCreditAmt = Convert.ToDouble(dsCredit.Tables[0].Rows[j]["Credit"].ToString());
 
                     DebitAmount = lDebit;
 
 
                     // Matches each debit (loan type 1) against each repayment (loan type 5) in
-                    // date order, like a two-pointer merge. rnDebit indexes the debit rows and
-                    // rnCredit the repayment rows; rnLoop only bounds the loop and is stepped back by
-                    // one whenever a branch moves rnDebit or rnCredit, so one more pass runs for the
-                    // new pair.
-                    while (rnLoop < LoopCount)
+                    // date order, like a two-pointer merge. k indexes the debit rows and j the
+                    // repayment rows; i only bounds the loop and is stepped back by one whenever a
+                    // branch moves k or j, so one more pass runs for the new pair.
+                    while (i < LoopCount)
                     {
                         typeLastDay = 5;
                         bool IsDueDateEntry = false;
 
                         // Both sides were used up exactly on the last pass, so the next debit and
-                        // the next repayment are loaded together. The rnLoop > 0 guard keeps this from
+                        // the next repayment are loaded together. The i > 0 guard keeps this from
                         // firing on the first pass, which works on the rows loaded before the
                         // loop.
-                        if (lDebit == 0 && Excess == 0 && rnLoop > 0)
+                        if (lDebit == 0 && Excess == 0 && i > 0)
                         {
-                            rnDebit = rnDebit + 1;
-                            if (rnDebit < intDebitCount)
+                            k = k + 1;
+                            if (k < intDebitCount)
                             {
-                                FarTransId = Convert.ToInt32(dsDebit.Tables[0].Rows[rnDebit]["FarTransId"].ToString());
-                                EligibleDate = Convert.ToDateTime(dsDebit.Tables[0].Rows[rnDebit]["EligibleDate"].ToString());
-                                DebitDate = Convert.ToDateTime(dsDebit.Tables[0].Rows[rnDebit]["TransDate"].ToString());
+                                FarTransId = Convert.ToInt32(dsDebit.Tables[0].Rows[k]["FarTransId"].ToString());
+                                EligibleDate = Convert.ToDateTime(dsDebit.Tables[0].Rows[k]["EligibleDate"].ToString());
+                                DebitDate = Convert.ToDateTime(dsDebit.Tables[0].Rows[k]["TransDate"].ToString());
 
-                                lDebit = Convert.ToDouble(dsDebit.Tables[0].Rows[rnDebit]["Debit"].ToString());
+                                lDebit = Convert.ToDouble(dsDebit.Tables[0].Rows[k]["Debit"].ToString());
 
-                                lSeasonId = Convert.ToInt32(dsDebit.Tables[0].Rows[rnDebit]["SeasonId"].ToString());
-                                lLoanType = Convert.ToInt32(dsDebit.Tables[0].Rows[rnDebit]["LoanType"].ToString());
-                                lLoanName = dsDebit.Tables[0].Rows[rnDebit]["LoanName"].ToString();
-                                SamarthanMulyMark = Convert.ToInt32(dsDebit.Tables[0].Rows[rnDebit]["SamarthanMulyMark"].ToString());
+                                lSeasonId = Convert.ToInt32(dsDebit.Tables[0].Rows[k]["SeasonId"].ToString());
+                                lLoanType = Convert.ToInt32(dsDebit.Tables[0].Rows[k]["LoanType"].ToString());
+                                lLoanName = dsDebit.Tables[0].Rows[k]["LoanName"].ToString();
+                                SamarthanMulyMark = Convert.ToInt32(dsDebit.Tables[0].Rows[k]["SamarthanMulyMark"].ToString());
                             }
                             else
                             {
@@ -479,12 +478,12 @@ namespace InterestSubvention
                             // No repayment is left for the new debit, so it runs to its due date
                             // for the full amount, with settled and outstanding both equal to the
                             // debit.
-                            rnCredit = rnCredit + 1;
-                            if (rnCredit < intCreditCount)
+                            j = j + 1;
+                            if (j < intCreditCount)
                             {
-                                EndDate = Convert.ToDateTime(dsCredit.Tables[0].Rows[rnCredit]["EligibleDate"].ToString());
-                                lCreditAmt = Convert.ToDouble(dsCredit.Tables[0].Rows[rnCredit]["Credit"].ToString());
-                                rnLoop = rnLoop - 1;
+                                EndDate = Convert.ToDateTime(dsCredit.Tables[0].Rows[j]["EligibleDate"].ToString());
+                                lCreditAmt = Convert.ToDouble(dsCredit.Tables[0].Rows[j]["Credit"].ToString());
+                                i = i - 1;
                             }
                             else
                             {
@@ -534,40 +533,40 @@ namespace InterestSubvention
                                 IsDueDateEntry = true;
                             }
                         }
-                        else if (Excess > 0 && rnLoop > 0 && balanceAmt == 0)
+                        else if (Excess > 0 && i > 0 && balanceAmt == 0)
                         {
-                            rnDebit = rnDebit + 1;
+                            k = k + 1;
                             lDebit = 0;
                             lCreditAmt = Excess;
-                            if (rnDebit < intDebitCount)
+                            if (k < intDebitCount)
                             {
-                                FarTransId = Convert.ToInt32(dsDebit.Tables[0].Rows[rnDebit]["FarTransId"].ToString());
-                                EligibleDate = Convert.ToDateTime(dsDebit.Tables[0].Rows[rnDebit]["EligibleDate"].ToString());
-                                DebitDate = Convert.ToDateTime(dsDebit.Tables[0].Rows[rnDebit]["TransDate"].ToString());
+                                FarTransId = Convert.ToInt32(dsDebit.Tables[0].Rows[k]["FarTransId"].ToString());
+                                EligibleDate = Convert.ToDateTime(dsDebit.Tables[0].Rows[k]["EligibleDate"].ToString());
+                                DebitDate = Convert.ToDateTime(dsDebit.Tables[0].Rows[k]["TransDate"].ToString());
 
-                                lDebit = Convert.ToDouble(dsDebit.Tables[0].Rows[rnDebit]["Debit"].ToString());
+                                lDebit = Convert.ToDouble(dsDebit.Tables[0].Rows[k]["Debit"].ToString());
 
-                                lSeasonId = Convert.ToInt32(dsDebit.Tables[0].Rows[rnDebit]["SeasonId"].ToString());
-                                lLoanType = Convert.ToInt32(dsDebit.Tables[0].Rows[rnDebit]["LoanType"].ToString());
-                                lLoanName = dsDebit.Tables[0].Rows[rnDebit]["LoanName"].ToString();
-                                SamarthanMulyMark = Convert.ToInt32(dsDebit.Tables[0].Rows[rnDebit]["SamarthanMulyMark"].ToString());
-                                rnLoop = rnLoop - 1;
+                                lSeasonId = Convert.ToInt32(dsDebit.Tables[0].Rows[k]["SeasonId"].ToString());
+                                lLoanType = Convert.ToInt32(dsDebit.Tables[0].Rows[k]["LoanType"].ToString());
+                                lLoanName = dsDebit.Tables[0].Rows[k]["LoanName"].ToString();
+                                SamarthanMulyMark = Convert.ToInt32(dsDebit.Tables[0].Rows[k]["SamarthanMulyMark"].ToString());
+                                i = i - 1;
                             }
                             else
                             {
                                 break;
                             }
                         }
-                        else if (balanceAmt > 0 && rnLoop > 0 && rnCredit < intCreditCount - 1)
+                        else if (balanceAmt > 0 && i > 0 && j < intCreditCount - 1)
                         {
-                            rnCredit = rnCredit + 1;
+                            j = j + 1;
                             lCreditAmt = 0;
                             lDebit = balanceAmt;
-                            EndDate = Convert.ToDateTime(dsCredit.Tables[0].Rows[rnCredit]["EligibleDate"].ToString());
-                            lCreditAmt = Convert.ToDouble(dsCredit.Tables[0].Rows[rnCredit]["Credit"].ToString());
-                            rnLoop = rnLoop - 1;
+                            EndDate = Convert.ToDateTime(dsCredit.Tables[0].Rows[j]["EligibleDate"].ToString());
+                            lCreditAmt = Convert.ToDouble(dsCredit.Tables[0].Rows[j]["Credit"].ToString());
+                            i = i - 1;
                         }
-                        else if (balanceAmt > 0 && rnLoop > 0)
+                        else if (balanceAmt > 0 && i > 0)
                         {
                             lCreditAmt = 0;
                             lDebit = 0;
@@ -605,7 +604,7 @@ namespace InterestSubvention
                             }
                             typeLastDay = 0;
                             ProductAmount = balanceAmt;
-                            rnLoop = rnLoop - 1;
+                            i = i - 1;
                             IsDueDateEntry = true;
                         }
 
@@ -668,12 +667,12 @@ namespace InterestSubvention
                             // Both tables are used up. With nothing left owing the loop ends here.
                             // With a balance left, one final slice runs to the due date before the
                             // loop ends.
-                            if (rnDebit == intDebitCount - 1 && rnCredit == intCreditCount - 1 && balanceAmt == 0)
+                            if (k == intDebitCount - 1 && j == intCreditCount - 1 && balanceAmt == 0)
                             {
-                                rnLoop = LoopCount;
+                                i = LoopCount;
                                 break;
                             }
-                            if (rnDebit == intDebitCount - 1 && rnCredit == intCreditCount - 1 && balanceAmt > 0)
+                            if (k == intDebitCount - 1 && j == intCreditCount - 1 && balanceAmt > 0)
                             {
                                 ProductAmount = balanceAmt;
                                 if (lSeasonId == (int)Common.Season.Kharif && lLoanType == (int)Common.LoanType.KCC)
@@ -725,28 +724,28 @@ namespace InterestSubvention
                                 if (fnProductCalculation(FarmId, FarTransId, DebitDate, EligibleDate, DebitAmount,
                                     EndDate, ProductAmount, ProductAmount, lSeasonId, lLoanType, lLoanName, SamarthanMulyMark, typeLastDay, DueStatus))
                                 {
-                                    rnLoop = LoopCount;
+                                    i = LoopCount;
                                     break;
                                 }
                             }
                             else
-                                rnLoop++;
+                                i++;
                         }
                     }
                 }
                 else if (intDebitCount > 0 && intCreditCount == 0)
                 {
-                    rnLoop = 0;
+                    i = 0;
                     lDebit = 0;
-                    FarTransId = Convert.ToInt32(dsDebit.Tables[0].Rows[rnLoop]["FarTransId"].ToString());
-                    EligibleDate = Convert.ToDateTime(dsDebit.Tables[0].Rows[rnLoop]["EligibleDate"].ToString());
-                    DebitDate = Convert.ToDateTime(dsDebit.Tables[0].Rows[rnLoop]["TransDate"].ToString());
+                    FarTransId = Convert.ToInt32(dsDebit.Tables[0].Rows[i]["FarTransId"].ToString());
+                    EligibleDate = Convert.ToDateTime(dsDebit.Tables[0].Rows[i]["EligibleDate"].ToString());
+                    DebitDate = Convert.ToDateTime(dsDebit.Tables[0].Rows[i]["TransDate"].ToString());
 
-                    lDebit = Convert.ToDouble(dsDebit.Tables[0].Rows[rnLoop]["Debit"].ToString());
-                    lSeasonId = Convert.ToInt32(dsDebit.Tables[0].Rows[rnLoop]["SeasonId"].ToString());
-                    lLoanType = Convert.ToInt32(dsDebit.Tables[0].Rows[rnLoop]["LoanType"].ToString());
-                    lLoanName = dsDebit.Tables[0].Rows[rnLoop]["LoanName"].ToString();
-                    SamarthanMulyMark = Convert.ToInt32(dsDebit.Tables[0].Rows[rnLoop]["SamarthanMulyMark"].ToString());
+                    lDebit = Convert.ToDouble(dsDebit.Tables[0].Rows[i]["Debit"].ToString());
+                    lSeasonId = Convert.ToInt32(dsDebit.Tables[0].Rows[i]["SeasonId"].ToString());
+                    lLoanType = Convert.ToInt32(dsDebit.Tables[0].Rows[i]["LoanType"].ToString());
+                    lLoanName = dsDebit.Tables[0].Rows[i]["LoanName"].ToString();
+                    SamarthanMulyMark = Convert.ToInt32(dsDebit.Tables[0].Rows[i]["SamarthanMulyMark"].ToString());
 
                     if (lSeasonId == (int)Common.Season.Kharif && lLoanType == (int)Common.LoanType.KCC)
                     {
@@ -782,18 +781,18 @@ namespace InterestSubvention
                     }
 
 
-                    while (rnLoop < intDebitCount)
+                    while (i < intDebitCount)
                     {
-                        FarTransId = Convert.ToInt32(dsDebit.Tables[0].Rows[rnLoop]["FarTransId"].ToString());
-                        EligibleDate = Convert.ToDateTime(dsDebit.Tables[0].Rows[rnLoop]["EligibleDate"].ToString());
-                        DebitDate = Convert.ToDateTime(dsDebit.Tables[0].Rows[rnLoop]["TransDate"].ToString());
+                        FarTransId = Convert.ToInt32(dsDebit.Tables[0].Rows[i]["FarTransId"].ToString());
+                        EligibleDate = Convert.ToDateTime(dsDebit.Tables[0].Rows[i]["EligibleDate"].ToString());
+                        DebitDate = Convert.ToDateTime(dsDebit.Tables[0].Rows[i]["TransDate"].ToString());
 
-                        lDebit = Convert.ToDouble(dsDebit.Tables[0].Rows[rnLoop]["Debit"].ToString());
+                        lDebit = Convert.ToDouble(dsDebit.Tables[0].Rows[i]["Debit"].ToString());
 
-                        lSeasonId = Convert.ToInt16(dsDebit.Tables[0].Rows[rnLoop]["SeasonId"].ToString());
-                        lLoanType = Convert.ToInt32(dsDebit.Tables[0].Rows[rnLoop]["LoanType"].ToString());
-                        lLoanName = dsDebit.Tables[0].Rows[rnLoop]["LoanName"].ToString();
-                        SamarthanMulyMark = Convert.ToInt32(dsDebit.Tables[0].Rows[rnLoop]["SamarthanMulyMark"].ToString());
+                        lSeasonId = Convert.ToInt16(dsDebit.Tables[0].Rows[i]["SeasonId"].ToString());
+                        lLoanType = Convert.ToInt32(dsDebit.Tables[0].Rows[i]["LoanType"].ToString());
+                        lLoanName = dsDebit.Tables[0].Rows[i]["LoanName"].ToString();
+                        SamarthanMulyMark = Convert.ToInt32(dsDebit.Tables[0].Rows[i]["SamarthanMulyMark"].ToString());
 
                         if (lSeasonId == (int)Common.Season.Kharif && lLoanType == (int)Common.LoanType.KCC)
                         {
@@ -828,12 +827,12 @@ namespace InterestSubvention
                             EndDate = Common.FishriesRabiDueDate;
                         }
                         // The whole debit is passed as principal, settled and outstanding, with
-                        // typeLastDay and the status value both 0. If this returns false, rnLoop does
+                        // typeLastDay and the status value both 0. If this returns false, i does
                         // not advance and the same row is written again.
                         if (fnProductCalculation(FarmId, FarTransId,DebitDate,EligibleDate, lDebit,
                             EndDate,lDebit, lDebit, lSeasonId, lLoanType, lLoanName, SamarthanMulyMark, 0, 0))
                         {
-                            rnLoop++;
+                            i++;
                         }
                     }
 
